@@ -729,6 +729,14 @@ namespace CarService.C
 
                 Company_PromptPay = 821,
                 #endregion
+                #region "names of the main menu"
+                CreateDatabase = DB_New, DBManager = DB, DBConnect = DB_Connect, BackupDatabase = DB_Backup, CleanDatabase = DB_Clean,
+                Buy = Bill_Buy, Sale = Bill_Sale, Reserve = Bill_Quotation, Service = Bill_Service, AdjustStock = Bill_AdjustStock, ReceiptCar = Bill_ReceiptCar,
+                BuyEdit = Bill_Edit_Buy, SaleEdit = Bill_Edit_Sale, ReserveEdit = Bill_Edit_Quotation, ServiceEdit = Bill_Edit_Service, AdjustStockEdit = Bill_Edit_AdjustStock, ReceiptCarEdit = Bill_Edit_ReceiptCar,
+                ListBuy = 41, ListSale = 42, ListReserve = 43, ListService = 44, ListAdjustStock = 45, ListReceiptCar = 46,
+                Product = Stock, CustomerAndSupplier = CustomerSupplier, ReportBasic = Report_General, ReportDaily = Report_Summary, ReportAnalyse = Report_Analyze, ReportHistory = Report_History,
+                SystemInforamtion = System_Company, DocumentTemplate = System_Document, User = System_Permission,
+                #endregion
             }
             #endregion
 

@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -258,7 +259,7 @@ namespace CarService.C
             this.label7 = new System.Windows.Forms.Label();
             this.BrowseCustomer = new Drarivan.C.uBrowse();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.uImage = new Drarivan.C.uImageShow();
+            this.uImage = new uImageShow();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -54,7 +54,7 @@ namespace CarService.C
 
             // "Now" sends the current DateTime; any other choice sends the year as text, so the
             // value type passed to IncomeOutCome differs by mode.
-            if ((int)cboMonthType.SelectedValue == (int)App.Setting.eGraphMonthType.Now) //เด
+            if ((int)cboMonthType.SelectedValue == (int)App.Setting.eGraphMonthType.Month) //เด
                 arg.Add(cboMonthType.Name, System.DateTime.Now);
             else //ตามปี
                 arg.Add(cboMonthType.Name, cboYear.Text);

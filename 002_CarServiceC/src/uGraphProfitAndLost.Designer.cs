@@ -49,7 +49,7 @@ namespace CarService.C
             //ส่ง argument ไปแต่ละ thread
             Dictionary<string, object> arg = new Dictionary<string, object>();
 
-            if ((int)cboMonthType.SelectedValue == (int)App.Setting.eGraphMonthType.Now) //เด
+            if ((int)cboMonthType.SelectedValue == (int)App.Setting.eGraphMonthType.Month) //เด
                 arg.Add(cboMonthType.Name, System.DateTime.Now);
             else //ตามปี
                 arg.Add(cboMonthType.Name, cboYear.Text);

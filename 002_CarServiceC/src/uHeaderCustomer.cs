@@ -183,12 +183,12 @@ namespace CarService.C
 
 		private void txtCustomerName_MouseEnter(System.Object sender, System.EventArgs e)
 		{
-			UI.SetToolTip(sender, App.GetCustomerDescription(_dr));
+			Drarivan.C.Global.UI.SetToolTip(sender, App.GetCustomerDescription(_dr));
 		}
 
 		private void txtCarRegistration_MouseEnter(System.Object sender, System.EventArgs e)
 		{
-			UI.SetToolTip(sender, App.GetCarDescription(_dr));
+			Drarivan.C.Global.UI.SetToolTip(sender, App.GetCarDescription(_dr));
 		}
 
 		private void txtCarRegistration_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)

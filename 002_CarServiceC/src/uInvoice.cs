@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -273,15 +274,15 @@ namespace CarService.C
                 if (App.Systems.Company.IsUsedPromptPay)
                 {
                     _bill.payment.BillType = App.Setting.eDocument.AR_Service.ToString();
-                    _bill.payment.MapControl(chkPromptpay, Payment.ePaymentType.Transfer);
+                    _bill.payment.MapControl(chkPromptpay, Drarivan.C.Payment.ePaymentType.Transfer);
                 }
                 else
                 {
-                    _bill.payment.MapControl(chkPromptpay, Payment.ePaymentType.Transfer);
+                    _bill.payment.MapControl(chkPromptpay, Drarivan.C.Payment.ePaymentType.Transfer);
                 }
             }
             else
-                _bill.payment.MapControl(chkPromptpay, Payment.ePaymentType.Transfer);
+                _bill.payment.MapControl(chkPromptpay, Drarivan.C.Payment.ePaymentType.Transfer);
 
             //Display ข้อมูล
             if (m.BillID != 0)

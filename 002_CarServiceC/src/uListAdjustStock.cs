@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using Drarivan.C;
 using System;
 using System.Collections.Generic;
@@ -249,7 +250,7 @@ namespace CarService.C
 
             #region " Update LINE "
 
-            if (App.oSystem.IsUse((int)SystemLib.LicenseKeys.eKeys.LINEMsg))
+            if (App.oSystem.IsUse((int)App.Setting.eNotify.AdjustStock))
             {
                 string msg = App.Language.GetString("เลขที่") + " " + oMaster.BillCode;
                 // Only sets the message text; it is sent when the refresh commits the transaction.

@@ -217,7 +217,7 @@ namespace CarService.C
             // has invoices, quotations or cars; nothing is marked deleted unless it returns true.
             if (!ValidateData(row)) return;
 
-            base.App.DB.BeginTransaction();
+            App.DB.BeginTransaction();
             try
             {
                 DataTable dt = (DataTable)grid.DataSource;
@@ -234,7 +234,7 @@ namespace CarService.C
             }
             catch (Exception ex)
             {
-                base.App.DB.RollbackTransaction();
+                App.DB.RollbackTransaction();
                 UI.MessageBox.Warning.Show(ex.Message);
             }
 

@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.Windows.Forms;
 using Drarivan.C;
@@ -294,7 +295,7 @@ namespace CarService.C
 
 
             // Only the message text is set here; it is sent once the transaction commits.
-            if (App.oSystem.IsUse((int)CarService.C.Global.AppSetting.eMenu.LINE_NOTIFY))
+            if (App.oSystem.IsUse((int)App.Setting.eNotify.Sale))
             {
 
                 string billNo = App.Language.GetString("เลขที่") + " " + v.BillCodeReceipt;

@@ -84,7 +84,7 @@ namespace CarService.C
 		{
             try
             {
-                App.Combo.Load(cboCategory, new DataObject.ServiceCategories(), UI.eComboList.All);
+                App.Combo.Load(cboCategory, new DataObject.ServiceCategories(), Drarivan.C.Utility.UI.eComboList.All);
             }
             catch (Exception ex)
             {
@@ -136,7 +136,7 @@ namespace CarService.C
             if(cboCategory.SelectedValue != null)
             {
                 var value = cboCategory.SelectedValue;
-                App.Combo.Load(cboCategory, new DataObject.ServiceCategories(), UI.eComboList.All);
+                App.Combo.Load(cboCategory, new DataObject.ServiceCategories(), Drarivan.C.Utility.UI.eComboList.All);
                 cboCategory.SelectedValue = value;
             }
 		}

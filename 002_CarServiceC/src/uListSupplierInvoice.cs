@@ -74,13 +74,13 @@ namespace CarService.C
             if (grid.Rows.Count > 0)
             {
                 var Info = Drarivan.C.Global.Config.ActiveUser;
-                Drarivan.C.Global.UI.SetEnabled(btnEdit, Info.HasPermission((int)Information.eUserPermission.AP_Invoice_Edit));
+                Drarivan.C.Global.UI.SetEnabled(btnEdit, Info.HasPermission((int)App.Setting.ePermission.Bill_Edit_Buy));
 
                 // The delete permission replaces the row-count result only when that permission
                 // exists for the user; otherwise the button keeps the row-count value.
                 if (Drarivan.C.Global.Config.Edition != Drarivan.C.Global.Config.eEdition.Basic)
-                    if (Info.CheckPermission((int)Information.eUserPermission.AP_Invoice_Delete).IsExist)
-                        btnDelete.Enabled = Info.HasPermission((int)Information.eUserPermission.AP_Invoice_Delete);
+                    if (Info.CheckPermission((int)App.Setting.ePermission.Bill_Delete_Buy).IsExist)
+                        btnDelete.Enabled = Info.HasPermission((int)App.Setting.ePermission.Bill_Delete_Buy);
             }
 
             base.EnableControl(IsEnabled);

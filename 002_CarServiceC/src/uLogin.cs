@@ -33,7 +33,7 @@ namespace CarService.C
         {
             #region CrystalReportInstall
 
-            Drarivan.C.Utility.Install Install = Drarivan.C.Global.Install;
+            Drarivan.C.Utility.Install Install = new Drarivan.C.Utility.Install();
             // The report runtime is installed before the panel is used. Installation is skipped
             // when it is already present.
             if (!Install.CrystalRuntime.Installed)

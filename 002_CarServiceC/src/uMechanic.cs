@@ -5,8 +5,7 @@ using CarService.C.DataObject;
 using Drarivan.C;
 using Drarivan.C.DataObject;
 using Drarivan.C.Global;
-using Drarivan.C.Utility.UI;
-using App;
+using static Drarivan.C.Utility.UI;
 using CarService.C.Biz;
 
 namespace CarService.C

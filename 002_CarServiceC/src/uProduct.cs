@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -7,7 +8,6 @@ using Drarivan.C.Utility.Resources;
 using Drarivan.C;
 using CarService.C;
 using CarService.C.DataObject;
-using CarService.C.DataObject.Report;
 using CarService.C.Biz;
 
 namespace CarService.C
@@ -383,7 +383,7 @@ namespace CarService.C
             this.lblMinLevel1 = new System.Windows.Forms.Label();
             this.lblMinLevel1Unit = new System.Windows.Forms.Label();
             this.cboFloor = new System.Windows.Forms.ComboBox();
-            this.uImage = new Drarivan.C.uImageShow();
+            this.uImage = new uImageShow();
             this.SuspendLayout();
             // btnCancel
             this.btnCancel.FlatAppearance.MouseDownBackColor = System.Drawing.SystemColors.Highlight;

@@ -581,7 +581,7 @@ namespace CarService.C
 
             //  short product code
             if (App.oSystem.Document(eDoc).Bill.IsShowProductCode) {
-                if (App.oSystem.Document(eDoc).PaperSize != App.Setting.ePaperSize.A5 || App.oSystem.Document(eDoc).PaperSize == App.Setting.ePaperSize.A5) {
+                if (App.oSystem.Document(eDoc).PaperSize != (int)Drarivan.C.Global.AppSetting.ePaperSize.A5 || App.oSystem.Document(eDoc).PaperSize == (int)Drarivan.C.Global.AppSetting.ePaperSize.A5) {
                     foreach (DataRow dr in dt.Rows) {
                         dr["ProductName"] = dr["ProductCode"]?.ToString() + " " + dr["ProductName"]?.ToString();
                     }
@@ -644,7 +644,7 @@ namespace CarService.C
             newDataSource.Tables.Add(cadt.ToTable());
 
             if (sd.Bill.IsShowProductCode) {
-                if (sd.PaperSize != App.Setting.ePaperSize.A5 || sd.PaperSize == App.Setting.ePaperSize.A5) {
+                if (sd.PaperSize != (int)Drarivan.C.Global.AppSetting.ePaperSize.A5 || sd.PaperSize == (int)Drarivan.C.Global.AppSetting.ePaperSize.A5) {
                     foreach (DataRow dr in newDataSource.Tables[1].Rows) {
                         if (Drarivan.C.Global.Config.Edition == Drarivan.C.Global.Config.eEdition.SMP) {
                             if (dr["UnitName"].ToString() != "")
@@ -846,7 +846,7 @@ namespace CarService.C
 
         private void txtDiscountPercent_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            App.Setting.ValidateValue(Drarivan.C.Utility.Format.eValidate.Digit, sender, e);
+            Drarivan.C.Global.utFormat.ValidateValue(Drarivan.C.Utility.Format.eValidate.Digit, sender, ref e);
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Collections.Generic;
 using CarService.C.Biz;
-using Drarivan.C.Utility.UI;
+using static Drarivan.C.Utility.UI;
 using Drarivan.C.Global;
 using Drarivan.C.Data;
 

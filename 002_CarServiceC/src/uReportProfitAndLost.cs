@@ -10,10 +10,8 @@ using Drarivan.C.DataObject;
 using Drarivan.C.Global;
 using Drarivan.C.Utility;
 using Drarivan.C.Utility.Popup;
-using Drarivan.C.Utility.UI;
-using App;
+using static Drarivan.C.Utility.UI;
 using CarService.C.DataObject;
-using CarService.C.Sql;
 
 namespace CarService.C
 {

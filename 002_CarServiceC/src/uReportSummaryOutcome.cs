@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using Drarivan.C;
 using System;
 using System.Collections.Generic;

@@ -87,7 +87,7 @@ namespace CarService.C
                     ++i;
                     // Logs the attempt count only when a retry eventually returned a table.
                     if (_dt != null)
-                    { Utility.WriteAppLog(new Exception(this.GetType().Name + " : โหลดปี " + i.ToString() + " ครั้ง")); }
+                    { Drarivan.C.Global.UI.WriteAppLog(new Exception(this.GetType().Name + " : โหลดปี " + i.ToString() + " ครั้ง")); }
                     //  ถ้าระยะเวลาเกิน 1 นาที ให้หยุดรอ
                     // มิฉนั้น จะค้างตลอดการทำงาน
                     if (i == 240) break;

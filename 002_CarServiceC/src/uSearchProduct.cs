@@ -1,10 +1,11 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Drarivan.C;
 using Drarivan.C.Global;
-using Drarivan.C.Utility.UI;
+using static Drarivan.C.Utility.UI;
 using CarService.C;
 
 namespace CarService.C

@@ -1,3 +1,4 @@
+using Global = Drarivan.C.Global;
 using Drarivan.C;
 
 namespace CarService.C

@@ -700,9 +700,9 @@ namespace CarService.C
             CashPrice = Convert.ToDecimal(uPayment.txtCash.Text) - OldCash;
             Biz.Bill.AR_Service old = new Biz.Bill.AR_Service(Config.eDBType.MsSql);
             old.Load(_bill.oMaster.BillID);
-            if (old.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Complete)
+            if (old.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Paid)
             {
-                if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Incomplete)
+                if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                 {
                     // Complete to Incomplete returns the whole previous grand total, held in
                     // txtGrandTotal.Tag, as a negative amount. For example, a previous total of
@@ -717,7 +717,7 @@ namespace CarService.C
 
                 // A bill that was not Complete and stays unpaid moves no cash. One that becomes
                 // paid brings in its full TotalPrice.
-                if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Incomplete)
+                if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                     CashPrice = 0;
                 else
                 {

@@ -1,10 +1,11 @@
+using Global = Drarivan.C.Global;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
 using Drarivan.C;
-using CarService.C.Biz.SystemSetting;
+using static CarService.C.Biz.SystemSetting;
 
 namespace CarService.C
 {
@@ -274,8 +275,8 @@ namespace CarService.C
 
             if (Global.Config.Edition == Global.Config.eEdition.CarCare)
             {
-              Drarivan.C.Global.UI.SetKeyText(this.btnSave, Utility.UI.eHotKey.F10);
-              Drarivan.C.Global.UI.SetKeyText(this.btnCancel, Utility.UI.eHotKey.Esc);
+              Drarivan.C.Global.UI.SetKeyText(this.btnSave, Drarivan.C.Utility.UI.eHotKey.F10);
+              Drarivan.C.Global.UI.SetKeyText(this.btnCancel, Drarivan.C.Utility.UI.eHotKey.Esc);
             }
 
             uGrid.AutoGenerateColumns = false;

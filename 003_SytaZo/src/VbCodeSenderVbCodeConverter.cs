@@ -765,5 +765,20 @@ namespace SytaZo
         {
         }
         private const string csValidChars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+
+        // Converts a number written in base fromBase into base toBase (2 to 36), using csValidChars.
+        public string BCon(string strNumber, int fromBase, int toBase)
+        {
+            long lngValue = 0;
+            foreach (char c in strNumber.ToUpper())
+                lngValue = lngValue * fromBase + csValidChars.IndexOf(c);
+            string result = "";
+            do
+            {
+                result = csValidChars[(int)(lngValue % toBase)] + result;
+                lngValue /= toBase;
+            } while (lngValue > 0);
+            return result;
+        }
     }
 }

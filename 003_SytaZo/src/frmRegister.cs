@@ -7,9 +7,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using AsRegistUtil22DNLib;
-using AsRegistUtil22DN.My;
-using AsRegistUtil22DN.My.Resources;
+using static SytaZo.SytaZoLib;
 
 namespace SytaZo
 {

@@ -61,7 +61,7 @@ namespace SytaZo
 		}
 
 		public static bool blnIsRegister;
-		public static AsRegistUtil22DNLib.LicenseData udtRegisterData;
+		public static SytaZoLib.LicenseData udtRegisterData;
 		
 		/// <summary>
 		/// The activation code depends on both this machine's hardware hash and the hash of ID,
@@ -248,7 +248,7 @@ namespace SytaZo
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
-		public static bool UpdateIniFile(AsRegistUtil22DNLib.LicenseCheckData UpdateData, string iniFile)
+		public static bool UpdateIniFile(SytaZoLib.LicenseCheckData UpdateData, string iniFile)
 		{
 			bool functionReturnValue;
 			string tmpFName;
@@ -294,16 +294,16 @@ namespace SytaZo
 			return functionReturnValue;
 		}
 
-		public static AsRegistUtil22DNLib.LicenseCheckData ReadLicenseData(string iniFile)
+		public static SytaZoLib.LicenseCheckData ReadLicenseData(string iniFile)
 		{
-			AsRegistUtil22DNLib.LicenseCheckData functionReturnValue;
+			SytaZoLib.LicenseCheckData functionReturnValue;
 			string tmpFName = GetTempFilename();
 			// A missing file yields a default record, meaning not registered with a zero date.
 			if (!File.Exists(iniFile)) {
 				return default;
 			}
 
-			AsRegistUtil22DNLib.LicenseCheckData result = default;
+			SytaZoLib.LicenseCheckData result = default;
 			
 			m_objEncrypt.DecryptData(iniFile, tmpFName);
 			// This waits until the decrypted temporary file exists before opening it.

@@ -211,7 +211,7 @@ namespace CarService.C.Biz
                 if (pRemain < POD.MinLevel1)
                 {
                     int minLevel = POD.MinLevel1;
-                    Drarivan.C.langauge l = Drarivan.C.App.Language;
+                    CarService.C.langauge l = CarService.C.App.Language;
                     belowWarning += POD.ProductCode + " " + POD.ProductName + l.GetString("  คงเหลือ") + l.GetString("ต่ำกว่า ") + minLevel + " " + "\n";
 
                 }

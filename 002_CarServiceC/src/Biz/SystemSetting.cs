@@ -114,24 +114,24 @@ namespace CarService.C.Biz
                 // empty.
                 switch (this.SettingID)
                 {
-                    case (int)App.Setting.eDocument.Purchase: // ซื้อ
+                    case (int)App.Setting.eDocument.AP_Invoice: // ซื้อ
                         _fieldname = "BillCode";
                         _tablename = "SupplierInvoiceMasters";
                         break;
-                    case (int)App.Setting.eDocument.Quotaion: // ใบเสนอราคา
+                    case (int)App.Setting.eDocument.Quotation: // ใบเสนอราคา
                         _fieldname = "QuotationCode";
                         _tablename = "Quotations";
                         break;
-                    case (int)App.Setting.eDocument.Bill: //  ขาย
-                    case (int)App.Setting.eDocument.Job: //  ขาย
+                    case (int)App.Setting.eDocument.AR_Invoice: //  ขาย
+                    case (int)App.Setting.eDocument.AR_Service: //  ขาย
                         _fieldname = "BillCode";
                         _tablename = "CustomerInvoiceMasters";
                         break;
-                    case (int)App.Setting.eDocument.Receipt: //  รับเงิน
+                    case (int)App.Setting.eDocument.AR_Receipt: //  รับเงิน
                         _fieldname = "BillCodeReceipt";
                         _tablename = "CustomerInvoiceMasters";
                         break;
-                    case (int)App.Setting.eDocument.PaymentReceipt: // ชำระเงิน
+                    case (int)App.Setting.eDocument.AR_Tax: // ชำระเงิน
                         _fieldname = "ReceiptCode";
                         _tablename = "Receipts";
                         break;
@@ -139,7 +139,7 @@ namespace CarService.C.Biz
                         _fieldname = "BillCode";
                         _tablename = "Adjust_Stocks";
                         break;
-                    case (int)App.Setting.eDocument.Car: // รับรถ
+                    case (int)App.Setting.eDocument.ReceiptCar: // รับรถ
                         _fieldname = "BillCode";
                         _tablename = "ReceiptCar";
                         break;

@@ -155,7 +155,7 @@ namespace CarService.C.Utility
             private void Notify(string msg = "", string stickerId = null, string stickerPackageId = null,
                 string photoURL = null, byte[] image = null)
             {
-                string URL = "https://api.line.me/v2/bot/message/push";
+                string URL = Environment.GetEnvironmentVariable("LINE_PUSH_URL") ?? "https://api.line.me/v2/bot/message/push";
                 System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
                 client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", ActiveToken);
 

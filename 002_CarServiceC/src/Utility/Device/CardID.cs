@@ -1,7 +1,5 @@
 using System;
-using App = Drarivan.C.Global.App;
 using Config = Drarivan.C.Global.Config;
-using DB = Drarivan.C.Global.DB;
 using UI = Drarivan.C.Global.UI;
 using System.Windows.Forms;
 

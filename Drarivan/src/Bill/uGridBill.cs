@@ -1,0 +1,204 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Drarivan.C
+{
+    /// <summary>
+    /// ตารางรายการของบิล: จำนวน ราคา ส่วนลด ("10" ต่อหน่วย หรือ "10%") และยอดรวมแต่ละบรรทัด
+    /// ยอดรวม = จำนวน x (ราคา - ส่วนลดต่อหน่วย); ส่วนลดต่อหน่วยเก็บใน DiscountPrice
+    /// </summary>
+    public class uGridBill : UserControl
+    {
+        public delegate void SumTotal(decimal total);
+        public delegate void SumTotalAndQuantity(decimal total, decimal AdjustQty);
+        public event SumTotal sumTotalEvent;
+        public event SumTotalAndQuantity SumTotalAndQuantityEvent;
+
+        protected Panel pnl;
+        protected DataGridView grid;
+        protected DataGridViewTextBoxColumn cID, cName, cQuantity, cPrice, cDiscount, cDiscountPrice, cTotal;
+        bool _calculating;
+
+        public uGridBill()
+        {
+            pnl = new Panel { Name = "pnl", Dock = DockStyle.Fill };
+            grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, RowHeadersWidth = 24 };
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            cID = Column("cID", "ID", "รหัส", false);
+            cName = Column("cName", "Name", "รายการ", true);
+            cName.FillWeight = 300;
+            cQuantity = Column("cQuantity", "Quantity", "จำนวน", true);
+            cPrice = Column("cPrice", "Price", "ราคา", true);
+            cDiscount = Column("cDiscount", "Discount", "ส่วนลด", true);
+            cDiscountPrice = Column("cDiscountPrice", "DiscountPrice", "ส่วนลดต่อหน่วย", false);
+            cTotal = Column("cTotal", "Total", "รวม", true);
+            cTotal.ReadOnly = true;
+            cQuantity.DefaultCellStyle.Format = cPrice.DefaultCellStyle.Format = cTotal.DefaultCellStyle.Format = "N2";
+            cQuantity.DefaultCellStyle.Alignment = cPrice.DefaultCellStyle.Alignment = cDiscount.DefaultCellStyle.Alignment
+                = cTotal.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            grid.Columns.AddRange(cID, cName, cQuantity, cPrice, cDiscount, cDiscountPrice, cTotal);
+            grid.CellValueChanged += delegate (object s, DataGridViewCellEventArgs e) { grid_CellValueChanged(s, e); };
+            grid.EditingControlShowing += delegate (object s, DataGridViewEditingControlShowingEventArgs e) { grid_EditingControlShowing(s, e); };
+            grid.CellValidating += grid_CellValidating;
+            grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.Cancel = true; grid.Rows[e.RowIndex].ErrorText = e.Exception?.Message; };
+            pnl.Controls.Add(grid);
+            Controls.Add(pnl);
+            Size = new System.Drawing.Size(600, 250);
+        }
+
+        protected DataGridViewTextBoxColumn Column(string name, string field, string header, bool visible)
+        {
+            return new DataGridViewTextBoxColumn { Name = name, DataPropertyName = field, HeaderText = header, Visible = visible };
+        }
+
+        #region Properties
+        public DataTable DataSource
+        {
+            get { return (DataTable)grid.DataSource; }
+            set { grid.DataSource = value; }
+        }
+
+        public bool AutoGenerateColumns
+        {
+            get { return grid.AutoGenerateColumns; }
+            set { grid.AutoGenerateColumns = value; }
+        }
+
+        public bool ReadOnly
+        {
+            get { return grid.ReadOnly; }
+            set
+            {
+                grid.ReadOnly = value;
+                grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = !value;
+            }
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>
+        /// คำนวณส่วนลดต่อหน่วยและยอดรวมของทุกบรรทัด แล้วแจ้งยอดรวมทั้งตารางและจำนวนรวม
+        /// </summary>
+        public void CalculateSumDetail()
+        {
+            DataTable dt = DataSource;
+            if (dt == null || _calculating) return;
+            _calculating = true;
+            decimal sum = 0, qty = 0;
+            try
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    if (dr.RowState == DataRowState.Deleted) continue;
+                    decimal q = ToDecimal(Value(dr, cQuantity)), price = ToDecimal(Value(dr, cPrice));
+                    decimal discount = DiscountPerUnit(price, Convert.ToString(Value(dr, cDiscount)));
+                    decimal total = Math.Round(q * (price - discount), 2);
+                    SetValue(dr, cDiscountPrice, discount);
+                    SetValue(dr, cTotal, total);
+                    sum += total;
+                    qty += q;
+                }
+            }
+            finally { _calculating = false; }
+            sumTotalEvent?.Invoke(sum);
+            SumTotalAndQuantityEvent?.Invoke(sum, qty);
+        }
+
+        /// <summary>
+        /// ส่วนลดต่อหน่วย: "10%" = 10% ของราคา, "10" = 10 บาท, ว่าง = 0
+        /// </summary>
+        public static decimal DiscountPerUnit(decimal price, string discount)
+        {
+            discount = (discount ?? "").Trim();
+            if (discount.EndsWith("%"))
+                return Math.Round(price * ToDecimal(discount.TrimEnd('%')) / 100, 2);
+            return ToDecimal(discount);
+        }
+
+        protected static decimal ToDecimal(object value)
+        {
+            decimal d;
+            if (value == null || value == DBNull.Value) return 0;
+            if (!(value is string)) return Convert.ToDecimal(value);
+            return decimal.TryParse((string)value, out d) ? d : 0;
+        }
+
+        static object Value(DataRow dr, DataGridViewColumn c)
+        {
+            return dr.Table.Columns.Contains(c.DataPropertyName) ? dr[c.DataPropertyName] : null;
+        }
+
+        static void SetValue(DataRow dr, DataGridViewColumn c, decimal value)
+        {
+            if (!dr.Table.Columns.Contains(c.DataPropertyName) || ToDecimal(dr[c.DataPropertyName]) == value && dr[c.DataPropertyName] != DBNull.Value) return;
+            dr[c.DataPropertyName] = value;
+        }
+
+        /// <summary>
+        /// วางเคอร์เซอร์ที่คอลัมน์ที่ให้ ของแถวใหม่ แล้วเริ่มแก้ไข
+        /// </summary>
+        public void DefaultFocus(DataGridViewColumn column)
+        {
+            if (grid.NewRowIndex < 0) return;
+            grid.Focus();
+            grid.CurrentCell = grid[column.Index, grid.NewRowIndex];
+            grid.BeginEdit(true);
+        }
+
+        public virtual void DefaultFocus()
+        {
+            DefaultFocus(cName);
+        }
+
+        /// <summary>
+        /// คอลัมน์นี้ทำงานได้หรือไม่: ต้องเป็นคอลัมน์จริง และตารางไม่ได้อ่านอย่างเดียว
+        /// </summary>
+        public bool IsCellCanProcess(int columnIndex)
+        {
+            return columnIndex >= 0 && columnIndex < grid.Columns.Count && !grid.ReadOnly;
+        }
+        #endregion
+
+        #region Events
+        protected virtual void grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == cQuantity.Index || e.ColumnIndex == cPrice.Index || e.ColumnIndex == cDiscount.Index)
+                CalculateSumDetail();
+        }
+
+        protected virtual void grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (!(e.Control is TextBox)) return;
+            e.Control.KeyPress -= tx_KeyPress;
+            e.Control.KeyPress += tx_KeyPress;
+        }
+
+        /// <summary>
+        /// กรองปุ่มที่กด: จำนวนและราคาเป็นตัวเลขบวก ส่วนลดเป็นตัวเลขตามด้วย % ได้
+        /// </summary>
+        protected void tx_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (grid.CurrentCell == null) return;
+            string name = grid.Columns[grid.CurrentCell.ColumnIndex].Name;
+            if (name == cQuantity.Name || name == cPrice.Name)
+                Global.utFormat.ValidateValue(Utility.Format.eValidate.UFloat, sender, ref e);
+            else if (name == cDiscount.Name && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '%')
+                e.Handled = true;
+        }
+
+        /// <summary>
+        /// จำนวนที่แก้ไขต้องเป็นตัวเลขและไม่เป็นศูนย์ ไม่เช่นนั้นไม่รับค่าและคงการแก้ไขไว้
+        /// </summary>
+        void grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (e.ColumnIndex != cQuantity.Index || !grid.IsCurrentCellDirty) return;
+            string text = Convert.ToString(e.FormattedValue).Trim();
+            decimal q;
+            if (text == "" && e.RowIndex == grid.NewRowIndex) return;
+            e.Cancel = !decimal.TryParse(text, out q) || q == 0;
+            grid.Rows[e.RowIndex].ErrorText = e.Cancel ? (Global.Config.Language == Global.Config.eLanguage.Thai ? "จำนวนไม่ถูกต้อง" : "Invalid quantity") : "";
+        }
+        #endregion
+    }
+}

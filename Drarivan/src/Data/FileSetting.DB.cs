@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Drarivan.C.Global;
+
+namespace Drarivan.C.FileSetting.DB
+{
+    /// <summary>
+    /// ฐานข้อมูลหนึ่งฐาน: ชนิด Access คือไฟล์ตามชื่อ (ชื่อไม่มีโฟลเดอร์อยู่ในโฟลเดอร์ข้อมูลของโปรแกรม),
+    /// ชนิด SQL Server คือไฟล์ชื่อเดียวกับฐานข้อมูลในโฟลเดอร์ข้อมูล
+    /// </summary>
+    public class CurrentDBConnection
+    {
+        public Config.eDBType DatabaseType = Config.eDBType.Access;
+        public string ServerName = "";
+        public string DatabaseName = "";
+
+        public string FilePath
+        {
+            get
+            {
+                string name = DatabaseType == Config.eDBType.SqlDb ? DatabaseName + ".db" : DatabaseName;
+                return Path.IsPathRooted(name) ? name : Path.Combine(Config.DataFolder, name);
+            }
+        }
+    }
+
+    /// <summary>ฐานข้อมูลของบริษัทอื่นที่เปิดอ่านคู่กับฐานปัจจุบัน</summary>
+    public class LinkDB : CurrentDBConnection { }
+
+    /// <summary>ฐานข้อมูลปัจจุบันกับรายการฐานข้อมูลที่เคยใช้ (บันทึกในไฟล์ค่าตั้งของโปรแกรม)</summary>
+    public class DBSetting
+    {
+        public CurrentDBConnection Current = new CurrentDBConnection();
+        public List<string> RecentDB = new List<string>();
+
+        /// <summary>ใช้ฐานข้อมูลนี้ต่อจากนี้ และจำไว้ในรายการล่าสุด</summary>
+        public void Use(string DatabaseName)
+        {
+            Current = new CurrentDBConnection { DatabaseType = Config.DatabaseType, ServerName = Current.ServerName, DatabaseName = DatabaseName };
+            RecentDB.Remove(DatabaseName);
+            RecentDB.Insert(0, DatabaseName);
+            if (RecentDB.Count > 10) RecentDB.RemoveAt(10);
+            Config.SaveSetting();
+        }
+
+        /// <summary>เมนูฐานข้อมูลล่าสุด: เลือกแล้วเปลี่ยนไปใช้ฐานนั้น</summary>
+        public void LoadRecentMenu(ToolStripMenuItem menu)
+        {
+            menu.DropDownItems.Clear();
+            foreach (string name in RecentDB)
+            {
+                string db = name;
+                menu.DropDownItems.Add(db, null, delegate { Use(db); newDB.GetConnection(); });
+            }
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Drarivan.C.Utility
+{
+    /// <summary>
+    /// เปิดหน้าจอในหน้าต่างหลัก (App.UI)
+    /// </summary>
+    public class UI
+    {
+        public enum eComboList
+        {
+            Data = 0, AddNew = 1, All = 2, ALL = 2, eAll = 2, WithAllItem = 2,
+            IDandName = 3, None = 4, AddWhodNull = 5
+        }
+
+        public enum eHotKey
+        {
+            F10 = 0, Save = 0, SAVE = 0,
+            Esc = 1, Escape = 1, ESCAPE = 1, Cancel = 1
+        }
+
+        /// <summary>
+        /// แสดงหน้าจอชนิด controlType เต็ม host แทนหน้าจอเดิม (UserControl ที่ชื่อขึ้นต้นด้วย prefix);
+        /// arg ส่งให้ constructor เมื่อไม่เป็น null
+        /// </summary>
+        public void ShowControl(Type controlType, Panel host, object arg, string prefix)
+        {
+            foreach (Control old in host.Controls.Cast<Control>().Where(c => c is UserControl && c.Name.StartsWith(prefix)).ToList())
+            {
+                host.Controls.Remove(old);
+                old.Dispose();
+            }
+            Control ctl = (Control)(arg == null ? Activator.CreateInstance(controlType) : Activator.CreateInstance(controlType, arg));
+            ctl.Dock = DockStyle.Fill;
+            host.Controls.Add(ctl);
+            ctl.BringToFront();
+            Form f = host.FindForm();
+            if (f != null && f.Visible) f.ActiveControl = ctl;
+        }
+
+        /// <summary>
+        /// เปิดฟอร์มลูกเต็มหน้าต่างภายในฟอร์มหลัก (MDI) แล้วคืนฟอร์มนั้น
+        /// </summary>
+        public Form ShowForm(Form child, Form mdiParent)
+        {
+            child.MdiParent = mdiParent;
+            child.WindowState = FormWindowState.Maximized;
+            child.Show();
+            return child;
+        }
+
+        /// <summary>
+        /// ปุ่มที่คลิกบนแถบเครื่องมือถูกเลือก ปุ่มอื่นไม่ถูกเลือก
+        /// </summary>
+        public void ItemChecked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            foreach (ToolStripItem item in ((ToolStrip)sender).Items)
+                if (item is ToolStripButton) ((ToolStripButton)item).Checked = item == e.ClickedItem;
+        }
+
+        public void SetComboList(ComboBox cbo, DataTable dt, string ValueMember, string DisplayMember)
+        {
+            Drarivan.C.Global.UI.SetComboList(cbo, dt, ValueMember, DisplayMember);
+        }
+    }
+}

@@ -1,0 +1,1 @@
+// Marks the stubs assembly; each component stands in its own subfolder (see README.md).

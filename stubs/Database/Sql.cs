@@ -1,0 +1,201 @@
+// Stands in for the Access (Jet/OLE DB) and SQL Server engines: opens a SQLite file through
+// Mono.Data.Sqlite, rewrites the Access and T-SQL forms the program writes into SQLite's dialect,
+// and reads results into plain DataTables (no keys or constraints, as the program adds rows freely).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace Stubs.Database
+{
+    public static class Sql
+    {
+        static bool registered;
+
+        /// <summary>Opens (and creates when missing) the database file.</summary>
+        public static SqliteConnection Open(string path)
+        {
+            if (!registered)
+            {
+                foreach (Type t in typeof(Sql).Assembly.GetTypes())
+                    if (t.IsSubclassOf(typeof(SqliteFunction))) SqliteFunction.RegisterFunction(t);
+                registered = true;
+            }
+            string dir = Path.GetDirectoryName(Path.GetFullPath(path));
+            if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
+            var conn = new SqliteConnection("Data Source=" + path);
+            conn.Open();
+            return conn;
+        }
+
+        /// <summary>Reads one result set. Duplicate column names get a number, as ADO.NET names them.</summary>
+        public static DataTable Fill(IDataReader r)
+        {
+            var dt = new DataTable();
+            for (int i = 0; i < r.FieldCount; i++)
+            {
+                string name = r.GetName(i), n = name;
+                for (int k = 1; dt.Columns.Contains(n); k++) n = name + k;
+                dt.Columns.Add(n, r.GetFieldType(i));
+            }
+            object[] v = new object[r.FieldCount];
+            dt.BeginLoadData();
+            while (r.Read())
+            {
+                r.GetValues(v);
+                dt.LoadDataRow(v, true);
+            }
+            dt.EndLoadData();
+            return dt;
+        }
+
+        /// <summary>Reads every result set of a batch `a;b;...` into one DataSet (Table, Table1, ...).</summary>
+        public static DataSet FillSet(IDataReader r)
+        {
+            var ds = new DataSet();
+            do
+            {
+                DataTable dt = Fill(r);
+                dt.TableName = ds.Tables.Count == 0 ? "Table" : "Table" + ds.Tables.Count;
+                ds.Tables.Add(dt);
+            } while (r.NextResult());
+            r.Close();
+            return ds;
+        }
+
+        #region Translate
+        enum K { Str, Word, Num, Space, Punct }
+        class Tok { public K k; public string s; public Tok(K k, string s) { this.k = k; this.s = s; } }
+
+        static List<Tok> Tokens(string sql)
+        {
+            var list = new List<Tok>();
+            int i = 0;
+            while (i < sql.Length)
+            {
+                char c = sql[i]; int j = i + 1; K k = K.Punct;
+                if (c == '\'')
+                {
+                    k = K.Str;
+                    while (j < sql.Length && !(sql[j] == '\'' && (j + 1 >= sql.Length || sql[j + 1] != '\''))) j += sql[j] == '\'' ? 2 : 1;
+                    j++;
+                }
+                else if (c == '#')
+                {
+                    int e = sql.IndexOf('#', j);
+                    if (e > 0 && Regex.IsMatch(sql.Substring(j, e - j), @"^\s*\d{1,4}[/-]\d{1,2}[/-]\d{1,4}"))
+                    { list.Add(new Tok(K.Str, "'" + AccessDate(sql.Substring(j, e - j)) + "'")); i = e + 1; continue; }
+                }
+                else if (char.IsWhiteSpace(c)) { k = K.Space; while (j < sql.Length && char.IsWhiteSpace(sql[j])) j++; }
+                else if (char.IsDigit(c)) { k = K.Num; while (j < sql.Length && (char.IsDigit(sql[j]) || sql[j] == '.')) j++; }
+                else if (char.IsLetter(c) || c == '_' || c == '@' || c == '[')
+                {
+                    k = K.Word;
+                    if (c == '[') j = sql.IndexOf(']', i) + 1;
+                    else while (j < sql.Length && (char.IsLetterOrDigit(sql[j]) || sql[j] == '_')) j++;
+                    if (j <= i) j = sql.Length;
+                }
+                list.Add(new Tok(k, sql.Substring(i, Math.Min(j, sql.Length) - i)));
+                i = j;
+            }
+            return list;
+        }
+
+        /// <summary>#M/D/Y [time]# as Access reads it: month first unless that is no date; Buddhist years are moved back.</summary>
+        static string AccessDate(string s)
+        {
+            string[] p = s.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] d = p[0].Split('/', '-');
+            int a = int.Parse(d[0]), b = int.Parse(d[1]), y = int.Parse(d[2]);
+            if (a > 999) { y = a; a = b; b = int.Parse(d[2]); }
+            if (a > 12) { int t = a; a = b; b = t; }
+            if (y > 2400) y -= 543;
+            TimeSpan time = TimeSpan.Zero;
+            if (p.Length > 1)
+            {
+                string ts = p[p.Length - 1];
+                if (p.Length > 2 && (ts == "AM" || ts == "PM")) ts = p[p.Length - 2] + " " + ts;
+                DateTime t;
+                if (DateTime.TryParse(ts, CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) time = t.TimeOfDay;
+            }
+            return new DateTime(y, a, b).Add(time).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
+        static int Next(List<Tok> t, int i) { i++; while (i < t.Count && t[i].k == K.Space) i++; return i; }
+        static int Prev(List<Tok> t, int i) { i--; while (i >= 0 && t[i].k == K.Space) i--; return i; }
+        static bool Is(List<Tok> t, int i, string s) { return i >= 0 && i < t.Count && string.Equals(t[i].s, s, StringComparison.OrdinalIgnoreCase); }
+        /// <summary>Index of the `)` closing the `(` at open, and of the top-level commas between.</summary>
+        static int Close(List<Tok> t, int open, List<int> commas)
+        {
+            int depth = 0;
+            for (int i = open; i < t.Count; i++)
+            {
+                if (t[i].s == "(") depth++;
+                else if (t[i].s == ")" && --depth == 0) return i;
+                else if (t[i].s == "," && depth == 1 && commas != null) commas.Add(i);
+            }
+            return t.Count - 1;
+        }
+
+        /// <summary>
+        /// Rewrites the Access and T-SQL forms the code writes: #date# and 'yyyy-MM-ddThh:mm:ss.000'
+        /// literals, ISNULL with one or two arguments, Left/Right, TOP n, + next to a text literal,
+        /// CONVERT(type, x, style), DATEPART/DATENAME(month, x), COLLATE Thai_..., CAST(x AS DATETIME)
+        /// and `?` markers. The Access functions themselves are registered below.
+        /// </summary>
+        public static string Translate(string sql)
+        {
+            List<Tok> t = Tokens(sql);
+            int marks = 0;
+            for (int i = 0; i < t.Count; i++)
+            {
+                Tok x = t[i];
+                int n = Next(t, i);
+                if (x.k == K.Str) x.s = Regex.Replace(x.s, @"^'(\d{4}-\d\d-\d\d)T(\d\d:\d\d:\d\d)(\.\d+)?'$", "'$1 $2'");
+                else if (x.s == "?") x.s = "@__p" + (++marks);
+                else if (x.s == "+" && (n < t.Count && t[n].k == K.Str || Prev(t, i) >= 0 && t[Prev(t, i)].k == K.Str)) x.s = "||";
+                else if (x.k != K.Word) continue;
+                else if (Is(t, n, "("))
+                {
+                    var commas = new List<int>();
+                    int close = Close(t, n, commas);
+                    string f = x.s.ToUpperInvariant();
+                    if (f == "ISNULL" && commas.Count == 0) { x.s = ""; t[close].s = " IS NULL)"; }
+                    else if (f == "ISNULL") x.s = "ifnull";
+                    else if (f == "LEFT" || f == "RIGHT") x.s = "acc_" + f;
+                    else if (f == "CONVERT" && commas.Count > 0) Quote(t, n + 1, commas[0]);
+                    else if ((f == "DATEPART" || f == "DATENAME") && t[Next(t, n)].k == K.Word) Quote(t, n + 1, commas.Count > 0 ? commas[0] : close);
+                }
+                else if (Is(t, i, "COLLATE") && !Regex.IsMatch(t[n].s, "^(NOCASE|BINARY|RTRIM)$", RegexOptions.IgnoreCase)) { x.s = ""; t[n].s = ""; }
+                else if (Is(t, i, "AS") && Is(t, n, "DATETIME") && Is(t, Next(t, n), ")")) t[n].s = "TEXT";
+                else if (Is(t, i, "TOP") && (Is(t, Prev(t, i), "SELECT") || Is(t, Prev(t, i), "DISTINCT")) && n < t.Count && t[n].k == K.Num)
+                {
+                    string limit = " LIMIT " + t[n].s;
+                    x.s = ""; t[n].s = "";
+                    int depth = 0, j = n + 1;
+                    for (; j < t.Count; j++)
+                    {
+                        if (t[j].s == "(") depth++;
+                        else if (t[j].s == ")" && --depth < 0 || t[j].s == ";" && depth == 0) break;
+                    }
+                    if (j < t.Count) t[j].s = limit + t[j].s; else t.Add(new Tok(K.Space, limit));
+                }
+            }
+            var sb = new StringBuilder();
+            foreach (Tok x in t) sb.Append(x.s);
+            return sb.ToString();
+        }
+        /// <summary>Turns the tokens from..to (exclusive) into one text literal, e.g. VARCHAR(4) or month.</summary>
+        static void Quote(List<Tok> t, int from, int to)
+        {
+            var sb = new StringBuilder();
+            for (int i = from; i < to; i++) { sb.Append(t[i].s); t[i].s = ""; }
+            t[from].s = "'" + sb.ToString().Trim() + "'";
+        }
+        #endregion
+    }
+}
