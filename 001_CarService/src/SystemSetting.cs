@@ -102,8 +102,7 @@ namespace CarService
         /// <param name="SettingID">CarService.C.App.Setting.eDocument.对应单据类型</param>
         public o.System_Document SetDocument(CarService.C.App.Setting.eDocument SettingID)
         {
-            // The cast goes through object and fails at runtime if the returned type differs.
-            Document.o =(CarService.C.Biz.SystemSetting.System_Document)(object) _biz.SetDocument(SettingID);
+            Document.o = _biz.Document(SettingID);
             // Returns _doc, which the Document getter above has already created, so it is never
             // null.
             return _doc;

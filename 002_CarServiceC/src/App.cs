@@ -1421,7 +1421,7 @@ namespace CarService.C
                         DB.UpdateTable("Products");
 
                         CarService.C.Biz.DB oDB = new Biz.DB();
-                        oDB.UpdateMinLevel();
+                        oDB.UpdateMinLevel(0);
                         oDB = null;
                     }
                     //---------------------------------            

@@ -205,16 +205,9 @@ namespace CarService.C
             chkUseDOB = new CheckBox { Location = new Point(12, 223), AutoSize = true, Name = "chkUseDOB", Text = "วันเกิด" };
             dtpDOB = new DateTimePicker { Location = new Point(130, 222), Size = new Size(150, 24), Name = "dtpDOB", Format = DateTimePickerFormat.Short, Enabled = false };
             SuspendLayout();
-            // btnSave, btnCancel
-            btnSave.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSave.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSave.Location = new Point(390, 260);
-            btnSave.Text = "บันทึก";
+            btnSave.Location = new Point(395, 262);
             btnSave.Click += btnSave_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(485, 260);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(490, 262);
             chkUseDOB.CheckedChanged += chkUseDOB_CheckedChanged;
             // uCustomer
             Font = new Font("Tahoma", 10F);

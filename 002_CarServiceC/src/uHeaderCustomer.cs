@@ -96,8 +96,8 @@ namespace CarService.C
 				txtCustomerName.Tag = ServiceReceipt.CustomerID;
 				txtCustomerName.Text = ServiceReceipt.CustomerName;
 				_dr = ServiceReceipt.CurrentDataRow;
-			} else if (m == typeof(ReceiptCar.Master)) {
-				ReceiptCar.Master ReceiptCar = (ReceiptCar.Master)Master;
+			} else if (m == typeof(Biz.Bill.ReceiptCar.Master)) {
+				Biz.Bill.ReceiptCar.Master ReceiptCar = (Biz.Bill.ReceiptCar.Master)Master;
 				txtCarRegistration.Tag = ReceiptCar.CarID;
 				txtCarRegistration.Text = ReceiptCar.CarRegistration;
 				txtBrand.Text = ReceiptCar.Brand;
@@ -120,8 +120,8 @@ namespace CarService.C
 			} else if (m == typeof(AR_Service.Master)) {
 				AR_Service.Master ServiceReceipt = (AR_Service.Master)Master;
 				this.SyncCustomerData(ServiceReceipt.CurrentDataRow);
-			} else if (m == typeof(ReceiptCar.Master)) {
-				ReceiptCar.Master ReceiptCar = (ReceiptCar.Master)Master;
+			} else if (m == typeof(Biz.Bill.ReceiptCar.Master)) {
+				Biz.Bill.ReceiptCar.Master ReceiptCar = (Biz.Bill.ReceiptCar.Master)Master;
 				this.SyncCustomerData(ReceiptCar.CurrentDataRow);
 			}
 		}

@@ -15,7 +15,6 @@ using CarService.C.PrintObject;
 using ReportData = CarService.C.PrintObject;
 using ReportBiz = CarService.C.Biz;
 using ReportDataObject = CarService.C.DataObject;
-using static CarService.C.App.Setting.Report;
 using Drarivan.C.Utility;
 using CarService.C.Component.QRCode;
 

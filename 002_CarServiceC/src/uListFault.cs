@@ -163,11 +163,11 @@ namespace CarService.C
 
         private void InitializeComponent()
         {
-            label1 = new Label { Location = new Point(10, 25), AutoSize = true, Name = "label1", Text = "รหัส" };
-            txtFaultCode = new TextBox { Location = new Point(60, 22), Size = new Size(120, 24), Name = "txtFaultCode", BorderStyle = BorderStyle.FixedSingle };
-            label2 = new Label { Location = new Point(190, 25), AutoSize = true, Name = "label2", Text = "ข้อบกพร่อง" };
-            txtFaultName = new TextBox { Location = new Point(270, 22), Size = new Size(220, 24), Name = "txtFaultName", BorderStyle = BorderStyle.FixedSingle };
-            grid = new DataGridView { Location = new Point(3, 70), Size = new Size(694, 330), Name = "grid", Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            label1 = new Label { Location = new Point(10, 35), AutoSize = true, Name = "label1", Text = "รหัส" };
+            txtFaultCode = new TextBox { Location = new Point(60, 32), Size = new Size(120, 24), Name = "txtFaultCode", BorderStyle = BorderStyle.FixedSingle };
+            label2 = new Label { Location = new Point(190, 35), AutoSize = true, Name = "label2", Text = "ข้อบกพร่อง" };
+            txtFaultName = new TextBox { Location = new Point(270, 32), Size = new Size(220, 24), Name = "txtFaultName", BorderStyle = BorderStyle.FixedSingle };
+            grid = new DataGridView { Name = "grid" };
             cFaultID = new DataGridViewTextBoxColumn { DataPropertyName = "FaultID", Name = "cFaultID", HeaderText = "FaultID", Visible = false };
             cFaultCode = new DataGridViewTextBoxColumn { DataPropertyName = "FaultCode", Name = "cFaultCode", HeaderText = "รหัส", AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells };
             cFaultName = new DataGridViewTextBoxColumn { DataPropertyName = "FaultName", Name = "cFaultName", HeaderText = "ข้อบกพร่อง", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill };
@@ -181,14 +181,7 @@ namespace CarService.C
             bw.RunWorkerCompleted += bw_Completed;
             // gbSearch
             gbSearch.Controls.AddRange(new Control[] { label1, txtFaultCode, label2, txtFaultName });
-            gbSearch.Location = new Point(3, 3);
-            gbSearch.Size = new Size(694, 60);
-            gbSearch.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            gbSearch.Text = "ค้นหา";
-            btnSearch.Location = new Point(600, 20);
-            btnSearch.Text = "ค้นหา";
             btnSearch.Click += btnSearch_Click;
-            btnAdvanceSearch.Location = new Point(500, 20);
             txtFaultCode.KeyDown += Txt_KeyDown;
             txtFaultName.KeyDown += Txt_KeyDown;
             // grid
@@ -199,29 +192,13 @@ namespace CarService.C
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.Columns.AddRange(new DataGridViewColumn[] { cFaultID, cFaultCode, cFaultName, cRemark, cIsRoutine });
             grid.CellMouseDoubleClick += Grid_CellMouseDoubleClick;
-            // buttons below the grid
-            btnAdd.Location = new Point(3, 410);
-            btnAdd.Text = "เพิ่ม";
             btnAdd.Click += BtnAdd_Click;
-            btnEdit.Location = new Point(98, 410);
-            btnEdit.Text = "แก้ไข";
             btnEdit.Click += btnEdit_Click;
-            btnDelete.Location = new Point(193, 410);
-            btnDelete.Text = "ลบ";
             btnDelete.Click += btnDelete_Click;
-            lblRecords.Location = new Point(300, 415);
-            lblRecords.Text = "{0} รายการ";
-            btnOK.Location = new Point(507, 410);
-            btnOK.Text = "ตกลง";
-            btnCancel.Location = new Point(602, 410);
-            btnCancel.Text = "ยกเลิก";
-            foreach (Control c in new Control[] { btnAdd, btnEdit, btnDelete, lblRecords, btnOK, btnCancel })
-                c.Anchor = AnchorStyles.Bottom | (c.Left > 400 ? AnchorStyles.Right : AnchorStyles.Left);
             // uListFault
             Font = new Font("Tahoma", 10F);
             Controls.Add(grid);
             Name = "uListFault";
-            Size = new Size(700, 450);
             Tag = "รายการข้อบกพร่อง";
             Load += uListFault_Load;
             gbSearch.ResumeLayout(false);

@@ -248,8 +248,8 @@ namespace CarService.C
             Drarivan.C.Biz.StockManager.Bill oBill = new Drarivan.C.Biz.StockManager.Bill((DataRow)null);
             oBill.BillID = oMaster.BillID;
             oBill.BillDate = oMaster.BillDate;
-            oBill.Type = (int)Information.eStockAdd.NonConfirm;
-            oBill.Status = (int)Information.eStockAddStatus.Delete;
+            oBill.Type = (int)Drarivan.C.Biz.StockManager.eMovingDocument.AP_Invoice;
+            oBill.Status = (int)Drarivan.C.Biz.StockManager.eDocStatus.Cancel;
             // Passes a copy of the detail table, so any change the stock update makes to the rows
             // it receives does not reach the invoice's own dtDetail.
             oBill.dtDetail = oInvoice.dtDetail.Copy();

@@ -104,16 +104,9 @@ namespace CarService.C
             label8 = new Label { Location = new Point(12, 225), AutoSize = true, Name = "label8", Text = "เลขตัวถัง" };
             txtChassisNo = new TextBox { Location = new Point(130, 222), Size = new Size(250, 24), Name = "txtChassisNo", BorderStyle = BorderStyle.FixedSingle };
             SuspendLayout();
-            // btnSearch, btnCancel
-            btnSearch.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSearch.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSearch.Location = new Point(200, 260);
-            btnSearch.Text = "ค้นหา";
+            btnSearch.Location = new Point(205, 264);
             btnSearch.Click += btnSearch_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(295, 260);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(300, 264);
             btnCancel.Click += btnCancel_Click;
             // uSearchCar
             Font = new Font("Tahoma", 10F);

@@ -92,16 +92,9 @@ namespace CarService.C
             label5 = new Label { Location = new Point(12, 135), AutoSize = true, Name = "label5", Text = "จังหวัด" };
             txtProvince = new TextBox { Location = new Point(130, 132), Size = new Size(250, 24), Name = "txtProvince", BorderStyle = BorderStyle.FixedSingle };
             SuspendLayout();
-            // btnSearch, btnCancel
-            btnSearch.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSearch.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSearch.Location = new Point(200, 170);
-            btnSearch.Text = "ค้นหา";
+            btnSearch.Location = new Point(205, 174);
             btnSearch.Click += btnSearch_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(295, 170);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(300, 174);
             btnCancel.Click += btnCancel_Click;
             // uSearchMechanic
             Font = new Font("Tahoma", 10F);

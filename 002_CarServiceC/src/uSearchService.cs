@@ -96,16 +96,9 @@ namespace CarService.C
             label5 = new Label { Location = new Point(12, 198), AutoSize = true, Name = "label5", Text = "ใบกำกับภาษี" };
             txtReceiptCode = new TextBox { Location = new Point(130, 195), Size = new Size(250, 24), Name = "txtReceiptCode", BorderStyle = BorderStyle.FixedSingle };
             SuspendLayout();
-            // btnSearch, btnCancel
-            btnSearch.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSearch.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSearch.Location = new Point(200, 235);
-            btnSearch.Text = "ค้นหา";
+            btnSearch.Location = new Point(205, 237);
             btnSearch.Click += btnSearch_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(295, 235);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(300, 237);
             btnCancel.Click += btnCancel_Click;
             // uSearchService
             Font = new Font("Tahoma", 10F);

@@ -139,16 +139,9 @@ namespace CarService.C
             label6 = new Label { Location = new Point(12, 135), AutoSize = true, Name = "label6", Text = "หมายเหตุ" };
             txtRemark = new TextBox { Location = new Point(110, 132), Size = new Size(330, 50), Name = "txtRemark", BorderStyle = BorderStyle.FixedSingle, Multiline = true };
             SuspendLayout();
-            // btnSave, btnCancel
-            btnSave.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSave.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSave.Location = new Point(260, 195);
-            btnSave.Text = "บันทึก";
+            btnSave.Location = new Point(265, 197);
             btnSave.Click += btnSave_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(355, 195);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(360, 197);
             txtServicePrice.KeyPress += txtServicePrice_KeyPress;
             // uServiceData
             Font = new Font("Tahoma", 10F);

@@ -143,16 +143,9 @@ namespace CarService.C
             label10 = new Label { Location = new Point(290, 165), AutoSize = true, Name = "label10", Text = "โทรศัพท์" };
             txtPhoneNo = new TextBox { Location = new Point(390, 162), Size = new Size(180, 24), Name = "txtPhoneNo", BorderStyle = BorderStyle.FixedSingle };
             SuspendLayout();
-            // btnSave, btnCancel
-            btnSave.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSave.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSave.Location = new Point(390, 200);
-            btnSave.Text = "บันทึก";
+            btnSave.Location = new Point(395, 202);
             btnSave.Click += btnSave_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(485, 200);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(490, 202);
             // uSupplier
             Font = new Font("Tahoma", 10F);
             Controls.AddRange(new Control[] { label1, txtCompanyName, label2, txtContactName, label3, txtCardID, label4, txtBranchNo, label5, txtBranchName, label6, txtAddress, label7, txtDistrict, label8, txtProvince, label9, txtPostCode, label10, txtPhoneNo });

@@ -108,16 +108,9 @@ namespace CarService.C
             label5 = new Label { Location = new Point(12, 173), AutoSize = true, Name = "label5", Text = "เลขที่ใบกำกับภาษี" };
             txtTaxNo = new TextBox { Location = new Point(140, 170), Size = new Size(200, 24), Name = "txtTaxNo", BorderStyle = BorderStyle.FixedSingle, BackColor = Color.LightCoral };
             SuspendLayout();
-            // btnSave, btnCancel
-            btnSave.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnSave.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnSave.Location = new Point(290, 210);
-            btnSave.Text = "บันทึก";
+            btnSave.Location = new Point(295, 212);
             btnSave.Click += btnSave_Click;
-            btnCancel.FlatAppearance.MouseDownBackColor = SystemColors.Highlight;
-            btnCancel.FlatAppearance.MouseOverBackColor = Color.LightCyan;
-            btnCancel.Location = new Point(385, 210);
-            btnCancel.Text = "ยกเลิก";
+            btnCancel.Location = new Point(390, 212);
             // uTax
             Font = new Font("Tahoma", 10F);
             Controls.AddRange(new Control[] { label1, txtReferenceNo, label2, txtCustomerName, label3, txtAddress, label4, txtTotal, label5, txtTaxNo });

@@ -16,15 +16,15 @@ namespace CarService40
         static void Main()
         {
             Application.EnableVisualStyles();
+            Global.Config.LoadSetting();
             App.Setting.SetCulture();
             frmSplash splash = new frmSplash();
             splash.Show();
             Application.DoEvents();
 
             // An unregistered copy runs for its trial days with the record limit; past them it must be registered.
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Global.Config.ProductName);
-            Directory.CreateDirectory(folder);
-            string ini = Path.Combine(folder, "CarService40.ini");
+            Directory.CreateDirectory(Global.Config.DataFolder);
+            string ini = Path.Combine(Global.Config.DataFolder, "CarService40.ini");
             SytaZoLib licence = new SytaZoLib { ProgramName = Global.Config.ApplicationThaiName, iniFileName = ini, MaximumDaysTrial = 45 };
             SytaZoLib.LicenseCheckData check = licence.CheckLicense(ini, true, 45);
             splash.ProgressText = check.CheckDescription;

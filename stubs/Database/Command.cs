@@ -2,7 +2,7 @@
 // a command on a SQLite connection that rewrites the Access and T-SQL text into SQLite's dialect
 // (see Sql.Translate) and binds the parameters the way the code adds them when it is executed.
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
@@ -54,6 +54,13 @@ namespace Stubs.Database
             object o = Ready().ExecuteScalar();
             return o is long ? (object)Convert.ToInt32(o) : o;
         }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return new Reader(Ready().ExecuteReader(behavior)); }
+        /// <summary>Every result set is read through Sql.Fill, so all readers see the engines' column types and names.</summary>
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            var tables = new List<DataTable>();
+            using (DbDataReader r = Ready().ExecuteReader(behavior))
+                do tables.Add(Sql.Fill(r)); while (r.NextResult());
+            return new DataTableReader(tables.ToArray());
+        }
     }
 }

@@ -7,6 +7,12 @@ using Mono.Data.Sqlite;
 
 namespace Stubs.Database
 {
+    static class Functions
+    {
+        public static readonly Type[] All = { typeof(CCur), typeof(CStr), typeof(DatePart), typeof(DateName), typeof(Year), typeof(Month), typeof(Format),
+            typeof(ConvertTo), typeof(CharIndex), typeof(Len), typeof(Left), typeof(Right), typeof(IsNumeric), typeof(Val), typeof(Last) };
+    }
+
     static class Arg
     {
         public static readonly CultureInfo Inv = CultureInfo.InvariantCulture;

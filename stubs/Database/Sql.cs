@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -21,8 +22,7 @@ namespace Stubs.Database
         {
             if (!registered)
             {
-                foreach (Type t in typeof(Sql).Assembly.GetTypes())
-                    if (t.IsSubclassOf(typeof(SqliteFunction))) SqliteFunction.RegisterFunction(t);
+                foreach (Type t in Functions.All) SqliteFunction.RegisterFunction(t);
                 registered = true;
             }
             string dir = Path.GetDirectoryName(Path.GetFullPath(path));
@@ -32,21 +32,51 @@ namespace Stubs.Database
             return conn;
         }
 
-        /// <summary>Reads one result set. Duplicate column names get a number, as ADO.NET names them.</summary>
+        /// <summary>
+        /// Reads one result set into a plain table. SQLite types each value on its own, so a computed
+        /// column (SUM, IIF, UNION) can mix integers, reals and text: the column takes the widest type
+        /// met, and a computed column of date text (CAST(#date# ...), a UNION of dates) is a date column.
+        /// 64-bit integers become Int32 as Jet and SQL Server give them; "Name:1", SQLite's name for a
+        /// column repeated inside a parenthesised join, becomes "Name"; a repeated name gets a number.
+        /// </summary>
         public static DataTable Fill(IDataReader r)
         {
+            int n = r.FieldCount;
             var dt = new DataTable();
-            for (int i = 0; i < r.FieldCount; i++)
+            var types = new List<Type>[n];
+            for (int i = 0; i < n; i++)
             {
-                string name = r.GetName(i), n = name;
-                for (int k = 1; dt.Columns.Contains(n); k++) n = name + k;
-                dt.Columns.Add(n, r.GetFieldType(i));
+                string name = Regex.Replace(r.GetName(i), @":\d+$", ""), c = name;
+                for (int k = 1; dt.Columns.Contains(c); k++) c = name + k;
+                dt.Columns.Add(c);
+                types[i] = new List<Type> { r.GetFieldType(i) };
             }
-            object[] v = new object[r.FieldCount];
-            dt.BeginLoadData();
+            var rows = new List<object[]>();
             while (r.Read())
             {
+                object[] v = new object[n];
                 r.GetValues(v);
+                for (int i = 0; i < n; i++)
+                {
+                    if (v[i] is long) v[i] = Convert.ToInt32(v[i]);
+                    if (!(v[i] is DBNull) && !types[i].Contains(v[i].GetType())) types[i].Add(v[i].GetType());
+                }
+                rows.Add(v);
+            }
+            for (int i = 0; i < n; i++)
+            {
+                List<Type> t = types[i].Where(x => x != typeof(object) && x != typeof(DBNull)).Select(x => x == typeof(long) ? typeof(int) : x).Distinct().ToList();
+                bool numeric = t.All(x => Type.GetTypeCode(x) >= TypeCode.SByte && Type.GetTypeCode(x) <= TypeCode.Decimal);
+                bool date = t.All(x => x == typeof(DateTime) || x == typeof(string)) && (t.Contains(typeof(DateTime))
+                    || t.Count == 1 && r.GetDataTypeName(i) == "" && rows.All(v => !(v[i] is string) || Regex.IsMatch((string)v[i], @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d$")));
+                dt.Columns[i].DataType = t.Count == 0 ? typeof(object) : date ? typeof(DateTime) : t.Count == 1 ? t[0]
+                    : numeric ? (t.Contains(typeof(decimal)) ? typeof(decimal) : typeof(double)) : typeof(object);
+            }
+            dt.BeginLoadData();
+            foreach (object[] v in rows)
+            {
+                for (int i = 0; i < n; i++)
+                    if (v[i] is string && dt.Columns[i].DataType == typeof(DateTime)) v[i] = DateTime.Parse((string)v[i], CultureInfo.InvariantCulture);
                 dt.LoadDataRow(v, true);
             }
             dt.EndLoadData();
@@ -144,6 +174,7 @@ namespace Stubs.Database
         /// <summary>
         /// Rewrites the Access and T-SQL forms the code writes: #date# and 'yyyy-MM-ddThh:mm:ss.000'
         /// literals, ISNULL with one or two arguments, Left/Right, TOP n, + next to a text literal,
+        /// / (always a division with fractions in Access),
         /// CONVERT(type, x, style), DATEPART/DATENAME(month, x), COLLATE Thai_..., CAST(x AS DATETIME)
         /// and `?` markers. The Access functions themselves are registered below.
         /// </summary>
@@ -157,6 +188,7 @@ namespace Stubs.Database
                 int n = Next(t, i);
                 if (x.k == K.Str) x.s = Regex.Replace(x.s, @"^'(\d{4}-\d\d-\d\d)T(\d\d:\d\d:\d\d)(\.\d+)?'$", "'$1 $2'");
                 else if (x.s == "?") x.s = "@__p" + (++marks);
+                else if (x.s == "/") x.s = "*1.0/";
                 else if (x.s == "+" && (n < t.Count && t[n].k == K.Str || Prev(t, i) >= 0 && t[Prev(t, i)].k == K.Str)) x.s = "||";
                 else if (x.k != K.Word) continue;
                 else if (Is(t, n, "("))

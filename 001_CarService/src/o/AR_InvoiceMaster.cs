@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Data;
-using CarService.BizObject.AR_Invoice;
+using CarService.BizObject.Version30.Bill;
 
 namespace CarService.o
 {
@@ -25,12 +25,12 @@ namespace CarService.o
         /// Every property in this wrapper reads and writes through this one business object, so the
         /// wrapper holds no state of its own.
         /// </summary>
-        private CarService.BizObject.AR_Invoice.Master o;
+        private AR_Invoice.Master o;
         public AR_InvoiceMaster()
         {
             // The business object is built with a null argument. Callers that need a transaction
             // pass one per call to Save instead.
-            o = new CarService.BizObject.AR_Invoice.Master(null);
+            o = new AR_Invoice.Master(null);
         }
         /// <summary>
         /// รหัสใบเสร็จ

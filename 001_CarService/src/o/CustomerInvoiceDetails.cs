@@ -9,10 +9,10 @@ namespace CarService.o
     /// </summary>
     class CustomerInvoiceDetails
     {
-        private CarService.DataObject.CustomerInvoiceDetails o;
+        private CarService.C.DataObject.CustomerInvoiceDetails o;
         public CustomerInvoiceDetails()
         {
-            o = new CarService.DataObject.CustomerInvoiceDetails();
+            o = new CarService.C.DataObject.CustomerInvoiceDetails();
         }
         public int BillDetailID
         {

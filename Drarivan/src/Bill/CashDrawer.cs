@@ -34,30 +34,22 @@ namespace Drarivan.C.Utility.Device
         public void Save(int BillID, int DrawType, decimal GrandTotal, decimal OldGrandTotal, FileSetting.DeviceSetting Device, IDbTransaction Trans)
         {
             decimal cost = GrandTotal - OldGrandTotal;
-            IDbCommand cmd = Trans.Connection.CreateCommand();
-            cmd.Transaction = Trans;
+            IDbCommand cmd = Global.newDB.GetCommand();
+            if (Trans != null) cmd.Transaction = Trans;
             cmd.CommandText = "INSERT INTO CashDrawers (CashDate, Status, Cost, Staff, BillID, GrandTotal, RefDocTypeID, PosName, Comment)"
                             + " VALUES (@CashDate, @Status, @Cost, @Staff, @BillID, @GrandTotal, @RefDocTypeID, @PosName, @Comment)";
-            Add(cmd, "@CashDate", DateTime.Now);
-            Add(cmd, "@Status", Global.AppSetting.GetCashDrawerEditTypeName(Global.AppSetting.eCashDrawerEditType.Opened));
-            Add(cmd, "@Cost", cost);
-            Add(cmd, "@Staff", Global.Config.ActiveUser == null ? "" : Global.Config.ActiveUser.FirstName);
-            Add(cmd, "@BillID", BillID);
-            Add(cmd, "@GrandTotal", GrandTotal);
-            Add(cmd, "@RefDocTypeID", DrawType);
-            Add(cmd, "@PosName", Device.device.PosName);
-            Add(cmd, "@Comment", "");
+            Global.newDB.AddParameter(cmd, "@CashDate", DateTime.Now);
+            Global.newDB.AddParameter(cmd, "@Status", Global.AppSetting.GetCashDrawerEditTypeName(Global.AppSetting.eCashDrawerEditType.Opened));
+            Global.newDB.AddParameter(cmd, "@Cost", cost);
+            Global.newDB.AddParameter(cmd, "@Staff", Global.Config.ActiveUser == null ? "" : Global.Config.ActiveUser.FirstName);
+            Global.newDB.AddParameter(cmd, "@BillID", BillID);
+            Global.newDB.AddParameter(cmd, "@GrandTotal", GrandTotal);
+            Global.newDB.AddParameter(cmd, "@RefDocTypeID", DrawType);
+            Global.newDB.AddParameter(cmd, "@PosName", Device.device.PosName);
+            Global.newDB.AddParameter(cmd, "@Comment", "");
             cmd.ExecuteNonQuery();
             Device.cashDrawer.CashTotal += cost;
             Device.SaveChange();
-        }
-
-        static void Add(IDbCommand cmd, string name, object value)
-        {
-            IDbDataParameter p = cmd.CreateParameter();
-            p.ParameterName = name;
-            p.Value = value;
-            cmd.Parameters.Add(p);
         }
     }
 }

@@ -17,9 +17,9 @@ namespace Drarivan.C
         protected TextBox txtPrefix, txtExample, txtHeaderBill, txtFooterBill;
         protected CheckBox chkAutoCode, chkPrintDefault, chkPrintLogo, chkPrintPreview;
         protected ComboBox cboAutoFormat, cboPaperSize, cboPrinter;
-        protected Label lblPrefix, lblAutoFormat, lblHeaderBill, lblFooterBill, lblPaperSize, lblPrinter, lblCopy, lblMarginTop, lblMarginLeft;
+        protected Label lblPrefix, lblAutoFormat, lblHeaderBill, lblFooterBill, lblPaperSize, lblPrinter, lblCopy, lblMarginTop, lblMarginLeft, lblMarginRight, lblMarginBottom;
         protected Panel pnlCopy, pnlMagin;
-        protected NumericUpDown nudCopyNumber, nudMarginTop, nudMarginLeft;
+        protected NumericUpDown nudCopyNumber, nudMarginTop, nudMarginLeft, nudMarginRight, nudMarginBottom;
         DataRow _Data;
 
         public uDocument()
@@ -50,11 +50,14 @@ namespace Drarivan.C
             pnlCopy.Controls.AddRange(new Control[] { nudCopyNumber, chkPrintLogo, chkPrintPreview });
 
             pnlMagin = new Panel { Name = "pnlMagin", Location = new Point(7, 225), Size = new Size(708, 60) };
-            lblMarginTop = Label("lblMarginTop", "ขอบบน (มม.)", 3, 11, pnlMagin);
-            nudMarginTop = new NumericUpDown { Name = "nudMarginTop", Location = new Point(142, 9), Size = new Size(60, 24), Maximum = 100 };
-            lblMarginLeft = Label("lblMarginLeft", "ขอบซ้าย (มม.)", 240, 11, pnlMagin);
-            nudMarginLeft = new NumericUpDown { Name = "nudMarginLeft", Location = new Point(380, 9), Size = new Size(60, 24), Maximum = 100 };
-            pnlMagin.Controls.AddRange(new Control[] { nudMarginTop, nudMarginLeft });
+            lblMarginTop = Label("lblMarginTop", "ขอบ (มม.) บน", 3, 11, pnlMagin);
+            nudMarginTop = MarginBox("nudMarginTop", 110);
+            lblMarginBottom = Label("lblMarginBottom", "ล่าง", 190, 11, pnlMagin);
+            nudMarginBottom = MarginBox("nudMarginBottom", 235);
+            lblMarginLeft = Label("lblMarginLeft", "ซ้าย", 315, 11, pnlMagin);
+            nudMarginLeft = MarginBox("nudMarginLeft", 360);
+            lblMarginRight = Label("lblMarginRight", "ขวา", 440, 11, pnlMagin);
+            nudMarginRight = MarginBox("nudMarginRight", 485);
 
             Controls.AddRange(new Control[] { txtPrefix, chkAutoCode, cboAutoFormat, chkPrintDefault, txtExample, txtHeaderBill, txtFooterBill,
                 cboPaperSize, cboPrinter, pnlCopy, pnlMagin });
@@ -75,6 +78,13 @@ namespace Drarivan.C
             Label l = new Label { Name = name, Text = text, Location = new Point(x, y), AutoSize = true };
             (parent ?? this).Controls.Add(l);
             return l;
+        }
+
+        NumericUpDown MarginBox(string name, int x)
+        {
+            NumericUpDown n = new NumericUpDown { Name = name, Location = new Point(x, 9), Size = new Size(60, 24), Maximum = 100 };
+            pnlMagin.Controls.Add(n);
+            return n;
         }
 
         static void SetList(ComboBox cbo, DataTable dt)
@@ -146,8 +156,8 @@ namespace Drarivan.C
             cboPrinter.SelectedItem = printerName == "" ? null : printerName;
             nudCopyNumber.Value = Math.Max(nudCopyNumber.Minimum, Math.Min(nudCopyNumber.Maximum, ToInt(Get("CopyNumber"), 1)));
             chkPrintLogo.Checked = ToBool(Get("PrintLogo"));
-            nudMarginTop.Value = Math.Min(nudMarginTop.Maximum, ToInt(Get("MarginTop"), 0));
-            nudMarginLeft.Value = Math.Min(nudMarginLeft.Maximum, ToInt(Get("MarginLeft"), 0));
+            foreach (NumericUpDown n in new[] { nudMarginTop, nudMarginBottom, nudMarginLeft, nudMarginRight })
+                n.Value = Math.Min(n.Maximum, ToInt(Get(n.Name.Substring(3)), 0));
             cboAutoFormat.Enabled = chkAutoCode.Checked;
             ShowExample();
         }
@@ -167,8 +177,8 @@ namespace Drarivan.C
             Set("PrinterName", Convert.ToString(cboPrinter.SelectedItem));
             Set("CopyNumber", (int)nudCopyNumber.Value);
             Set("PrintLogo", chkPrintLogo.Checked);
-            Set("MarginTop", (int)nudMarginTop.Value);
-            Set("MarginLeft", (int)nudMarginLeft.Value);
+            foreach (NumericUpDown n in new[] { nudMarginTop, nudMarginBottom, nudMarginLeft, nudMarginRight })
+                Set(n.Name.Substring(3), (int)n.Value);
         }
 
         object Get(string column)

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Drarivan.C
@@ -23,7 +24,7 @@ namespace Drarivan.C
         public uGridBill()
         {
             pnl = new Panel { Name = "pnl", Dock = DockStyle.Fill };
-            grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, RowHeadersWidth = 24 };
+            grid = new BillGrid { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, RowHeadersWidth = 24 };
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             cID = Column("cID", "ID", "รหัส", false);
             cName = Column("cName", "Name", "รายการ", true);
@@ -41,6 +42,7 @@ namespace Drarivan.C
             grid.CellValueChanged += delegate (object s, DataGridViewCellEventArgs e) { grid_CellValueChanged(s, e); };
             grid.EditingControlShowing += delegate (object s, DataGridViewEditingControlShowingEventArgs e) { grid_EditingControlShowing(s, e); };
             grid.CellValidating += grid_CellValidating;
+            grid.DataSourceChanged += grid_DataSourceChanged;
             grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.Cancel = true; grid.Rows[e.RowIndex].ErrorText = e.Exception?.Message; };
             pnl.Controls.Add(grid);
             Controls.Add(pnl);
@@ -50,6 +52,75 @@ namespace Drarivan.C
         protected DataGridViewTextBoxColumn Column(string name, string field, string header, bool visible)
         {
             return new DataGridViewTextBoxColumn { Name = name, DataPropertyName = field, HeaderText = header, Visible = visible };
+        }
+
+        /// <summary>
+        /// Mono's DataGridView (Mono 6 WinForms) calls CurrencyManager.AddNew twice when the cursor enters the new-row
+        /// placeholder of a DataTable-bound grid: OnUserAddedRow is entered again from OnListPositionChanged. The first
+        /// new row is committed blank, and after a commit a duplicate grid row shifts the rows against the DataRowViews,
+        /// so the next line typed overwrites the previous one. Here the nested call is skipped and the cursor is put on
+        /// the one pending row; after each commit the rows are rebuilt and blank committed rows dropped (ResyncRows).
+        /// On .NET this class changes nothing.
+        /// </summary>
+        internal class BillGrid : DataGridView
+        {
+            internal static readonly FieldInfo CurrentCellField = Type.GetType("Mono.Runtime") == null ? null
+                : typeof(DataGridView).GetField("currentCell", BindingFlags.NonPublic | BindingFlags.Instance);
+            bool _adding;
+
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                return _adding || base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+
+            protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+            {
+                if (CurrentCellField == null) { base.OnUserAddedRow(e); return; }
+                if (_adding) return;
+                int column = CurrentCell == null ? 0 : CurrentCell.ColumnIndex;
+                _adding = true;
+                try { base.OnUserAddedRow(e); }
+                finally { _adding = false; }
+                CurrentCellField.SetValue(this, null);
+                base.SetCurrentCellAddressCore(column, NewRowIndex, true, false, false);
+            }
+        }
+
+        DataTable _boundTable;
+        bool _resyncQueued;
+
+        void grid_DataSourceChanged(object sender, EventArgs e)
+        {
+            if (_boundTable != null) _boundTable.RowChanged -= Table_RowChanged;
+            _boundTable = grid.DataSource as DataTable;
+            if (_boundTable != null && BillGrid.CurrentCellField != null) _boundTable.RowChanged += Table_RowChanged;
+        }
+
+        void Table_RowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            if (e.Action != DataRowAction.Add || _resyncQueued || !IsHandleCreated) return;
+            _resyncQueued = true;
+            BeginInvoke((MethodInvoker)ResyncRows);
+        }
+
+        /// <summary>(Mono) ลบแถวว่างที่ถูกบันทึกเข้าตาราง แล้วสร้างแถวของตารางใหม่ให้ตรงกับข้อมูล</summary>
+        void ResyncRows()
+        {
+            _resyncQueued = false;
+            DataTable dt = DataSource;
+            if (dt == null || grid.IsCurrentCellInEditMode) return;
+            for (int i = dt.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow dr = dt.Rows[i];
+                if (dr.RowState == DataRowState.Added && dt.Columns.Contains(cID.DataPropertyName) && IsBlank(dr[cID.DataPropertyName]))
+                    dt.Rows.Remove(dr);
+            }
+            ((CurrencyManager)grid.BindingContext[dt]).Refresh();
+        }
+
+        static bool IsBlank(object key)
+        {
+            return key == DBNull.Value || Convert.ToString(key) == "" || Convert.ToString(key) == "0";
         }
 
         #region Properties

@@ -19,6 +19,9 @@ namespace Drarivan.C.Biz
         /// </summary>
         public DataSet ReportSource { get; private set; }
 
+        /// <summary>
+        /// ตารางที่ได้ไม่มีคีย์ (ผู้เรียกทุกที่ส่ง schemaWithKey = false)
+        /// </summary>
         protected DataSet Load(DbCommand cmd, IDbTransaction Trans, bool schemaWithKey = false)
         {
             cmd.CommandText = qryMaster + ";" + qryDetail;

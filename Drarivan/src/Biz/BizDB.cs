@@ -18,17 +18,19 @@ namespace Drarivan.C.Biz
 
         private static IDbTransaction Prepare(DbCommand cmd, IDbTransaction trans)
         {
-            // ไม่ระบุ Transaction ก็ใช้ Transaction ที่เปิดอยู่ เมื่ออยู่บนการเชื่อมต่อเดียวกัน (คำสั่งที่สร้างไว้ก่อนเริ่ม Transaction)
+            // ไม่ระบุ Transaction ก็ใช้ Transaction ที่เปิดอยู่เมื่ออยู่บนการเชื่อมต่อเดียวกัน: คำสั่งอาจสร้างไว้ก่อนเริ่ม
+            // หรือก่อนจบ Transaction
             if (trans == null)
             {
                 IDbTransaction active = Global.newDB.GetActiveTransaction();
                 if (active != null && (cmd.Connection == null || cmd.Connection == active.Connection)) trans = active;
             }
-            if (trans != null)
+            if (trans != null && trans.Connection != null)
             {
                 cmd.Connection = (DbConnection)trans.Connection;
                 cmd.Transaction = (DbTransaction)trans;
             }
+            else cmd.Transaction = null;
             return trans;
         }
 

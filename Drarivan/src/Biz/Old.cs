@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Data.OleDb;
 
 // ชื่อรุ่นเก่าที่ไลบรารี 001 ใช้ ส่งงานต่อให้คลาสรุ่นใหม่ (Drarivan.C.*). Transaction ส่งแบบ object
@@ -18,6 +19,17 @@ namespace Drarivan
         public static void WriteError(Exception ex)
         {
             Console.Error.WriteLine(DateTime.Now.ToString("s") + " " + ex);
+        }
+
+        /// <summary>
+        /// คำสั่ง OleDb ของไลบรารีรุ่นเก่าเป็นคำสั่งของชั้นข้อมูล: ข้อความและพารามิเตอร์เดิม (ชื่อและค่า ตามลำดับที่เพิ่ม)
+        /// </summary>
+        public static DbCommand ToDBCommand(IDbCommand cmd)
+        {
+            DbCommand c = C.Global.newDB.GetCommand();
+            c.CommandText = cmd.CommandText;
+            foreach (IDataParameter p in cmd.Parameters) C.Global.newDB.AddParameter(c, p.ParameterName, p.Value);
+            return c;
         }
     }
 }
@@ -39,7 +51,7 @@ namespace Drarivan.BizObject
     {
         protected object Load(OleDbCommand cmd, ref object Trans, bool schemaWithKey)
         {
-            return Load(cmd, (IDbTransaction)Trans, schemaWithKey);
+            return Load(mdUtility.ToDBCommand(cmd), (IDbTransaction)Trans, schemaWithKey);
         }
     }
 

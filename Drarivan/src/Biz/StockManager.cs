@@ -33,7 +33,7 @@ namespace Drarivan.C.Biz
         public class Bill
         {
             public DataRow drMaster;
-            public DataTable dtDetail;
+            private DataTable _dtDetail;
 
             public Bill(DataRow drMaster)
             {
@@ -47,13 +47,22 @@ namespace Drarivan.C.Biz
                     drMaster = t.NewRow();
                 }
                 this.drMaster = drMaster;
-                dtDetail = new DataTable("Detail");
-                dtDetail.Columns.Add(Item.ID, typeof(int));
-                dtDetail.Columns.Add("ProductUnitType");
-                dtDetail.Columns.Add("ProductCode", typeof(string));
-                dtDetail.Columns.Add("ProductName", typeof(string));
-                dtDetail.Columns.Add(Item.Quantity, typeof(float));
-                dtDetail.Columns.Add(Item.Price, typeof(decimal));
+                _dtDetail = new DataTable("Detail");
+                _dtDetail.Columns.Add(Item.ID, typeof(int));
+                _dtDetail.Columns.Add("ProductUnitType");
+                _dtDetail.Columns.Add("ProductCode", typeof(string));
+                _dtDetail.Columns.Add("ProductName", typeof(string));
+                _dtDetail.Columns.Add(Item.Quantity, typeof(float));
+                _dtDetail.Columns.Add(Item.Price, typeof(decimal));
+            }
+
+            /// <summary>
+            /// รายการของบิล. ตั้งเป็น null (GetChanges ที่ไม่มีแถวเปลี่ยน) ได้ตารางว่างแบบเดิม
+            /// </summary>
+            public DataTable dtDetail
+            {
+                get { return _dtDetail; }
+                set { _dtDetail = value ?? _dtDetail.Clone(); }
             }
 
             public int BillID { get { return (int)drMaster["BillID"]; } set { drMaster["BillID"] = value; } }

@@ -21,12 +21,12 @@ namespace Drarivan.C
         public Utility.DB.Dialog Dialog = new Utility.DB.Dialog();
 
         public DbCommand GetCommand(Config.eDBType DBType = Config.eDBType.Unknow) { return newDB.GetCommand(DBType); }
-        public void AddParameter(DbCommand cmd, string Name, object Value) { newDB.AddParameter(cmd, Name, Value); }
+        public void AddParameter(IDbCommand cmd, string Name, object Value, Config.eDBType DBType = Config.eDBType.Unknow) { newDB.AddParameter(cmd, Name, Value); }
         public DbConnection GetConnection() { return newDB.GetConnection(); }
         /// <summary>ฐานข้อมูลของบริษัทอื่น: การเชื่อมต่อแยกต่างหาก (null = ฐานปัจจุบัน)</summary>
         public DbConnection GetConnection(LinkDB linkDB) { return linkDB == null ? newDB.GetConnection() : newDB.Open(linkDB.FilePath); }
-        public DataTable Execute(DbCommand cmd, IDbTransaction Trans = null, Config.eDBType DBType = Config.eDBType.Unknow) { return newDB.Execute(cmd, Trans); }
-        public void ConfigConnection(DbCommand cmd, IDbTransaction Trans, Config.eDBType DBType = Config.eDBType.Unknow)
+        public DataTable Execute(IDbCommand cmd, IDbTransaction Trans = null, Config.eDBType DBType = Config.eDBType.Unknow) { return newDB.Execute(cmd, Trans); }
+        public void ConfigConnection(IDbCommand cmd, IDbTransaction Trans, Config.eDBType DBType = Config.eDBType.Unknow)
         {
             cmd.Connection = newDB.GetConnection();
             cmd.Transaction = newDB.GetActiveTransaction();

@@ -72,9 +72,9 @@ namespace Drarivan.C.Global
             return new Command { Connection = GetConnection(), Transaction = trans };
         }
 
-        public static void AddParameter(DbCommand cmd, string Name, object Value)
+        public static void AddParameter(IDbCommand cmd, string Name, object Value)
         {
-            DbParameter p = cmd.CreateParameter();
+            IDbDataParameter p = cmd.CreateParameter();
             p.ParameterName = Name;
             p.Value = Value ?? DBNull.Value;
             cmd.Parameters.Add(p);
@@ -100,24 +100,24 @@ namespace Drarivan.C.Global
             if (t != null) t.Rollback();
         }
 
-        private static void Prepare(DbCommand cmd)
+        private static void Prepare(IDbCommand cmd)
         {
             if (cmd.Connection == null) cmd.Connection = GetConnection();
             if (cmd.Connection.State == ConnectionState.Closed) cmd.Connection.Open();
         }
 
         /// <summary>ผลลัพธ์ของคำสั่งเป็นตาราง</summary>
-        public static DataTable Execute(DbCommand cmd, IDbTransaction Trans = null)
+        public static DataTable Execute(IDbCommand cmd, IDbTransaction Trans = null)
         {
             Prepare(cmd);
-            using (DbDataReader r = cmd.ExecuteReader()) return Sql.Fill(r);
+            using (IDataReader r = cmd.ExecuteReader()) return Sql.Fill(r);
         }
 
         /// <summary>ชุดคำสั่ง a;b;... ได้ตารางละคำสั่ง (Table, Table1, ...)</summary>
-        public static DataSet Load(DbCommand cmd, IDbTransaction Trans = null)
+        public static DataSet Load(IDbCommand cmd, IDbTransaction Trans = null)
         {
             Prepare(cmd);
-            using (DbDataReader r = cmd.ExecuteReader()) return Sql.FillSet(r);
+            using (IDataReader r = cmd.ExecuteReader()) return Sql.FillSet(r);
         }
     }
 }

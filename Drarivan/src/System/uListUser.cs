@@ -80,13 +80,13 @@ namespace Drarivan.C
             btnNew.Click += delegate { gridUser.ClearSelection(); ShowUser(); txtUserName.Focus(); };
             btnSave.Click += delegate { Run(Save); };
             btnDelete.Click += delegate { Run(Delete); };
-            tabUser.SelectedIndexChanged += delegate { if (tabUser.SelectedIndex == 0) Run(delegate { LoadUser(userID); }); };
+            tabUser.SelectedIndexChanged += delegate { if (tabUser.SelectedIndex == 0) Run(delegate { LoadUser(userID, true); }); };
         }
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            Run(delegate { LoadUser(0); });
+            Run(delegate { LoadUser(0, true); });
         }
 
         private void Run(Action action)
@@ -101,14 +101,14 @@ namespace Drarivan.C
         public void Keydown(KeyEventArgs e)
         {
             if (e.KeyCode != Keys.F10) return;
-            if (tabUser.SelectedIndex == 0) Run(Save);
-            else userGroup.Save();
+            Run(tabUser.SelectedIndex == 0 ? (Action)Save : userGroup.Save);
             e.Handled = true;
         }
 
-        private void LoadUser(int selectID)
+        /// <param name="withGroup">โหลดรายชื่อกลุ่มใหม่ด้วย (กลุ่มแก้ได้ในหน้ากลุ่มผู้ใช้)</param>
+        private void LoadUser(int selectID, bool withGroup = false)
         {
-            cboGroup.DataSource = Biz.BizDB.Table("SELECT GroupID, GroupName FROM UserGroups ORDER BY GroupID", null);
+            if (withGroup) cboGroup.DataSource = Biz.BizDB.Table("SELECT GroupID, GroupName FROM UserGroups ORDER BY GroupID", null);
             DataTable dt = Biz.BizDB.Table("SELECT u.UserID, u.UserName, u.Password, u.FirstName, u.LastName, u.GroupID, g.GroupName"
                 + " FROM Users u LEFT JOIN UserGroups g ON u.GroupID = g.GroupID ORDER BY u.UserID", null);
             dt.Columns.Add("FullName", typeof(string), "ISNULL(FirstName, '') + ' ' + ISNULL(LastName, '')");

@@ -64,7 +64,7 @@ namespace Drarivan.C
         {
             cboLanguage.SelectedValue = (int)Global.Config.Language;
             // ผู้ใช้ที่จำไว้ในเครื่องนี้ (DeviceSetting) ขึ้นเป็นชื่อผู้ใช้ เหลือเพียงกรอกรหัสผ่าน
-            int id = Convert.ToInt32(new FileSetting.DeviceSetting().device.RememberUserID);
+            int id = new FileSetting.DeviceSetting().device.RememberUserID;
             if (id > 0)
             {
                 DataObject.Users u = new DataObject.Users();

@@ -132,7 +132,7 @@ namespace Drarivan.C
         /// <summary>
         /// บันทึกชื่อกลุ่มและสิทธิ์ที่เลือกของกลุ่มนี้
         /// </summary>
-        public void Save()
+        internal void Save()
         {
             if (GroupID == 0) return;
             gridPermission.EndEdit();

@@ -101,7 +101,7 @@ namespace Drarivan.C.Global
             o.Load(0);
             o.CurrentDataRow[Name] = text;
             o.CurrentDataTable.Rows.Add(o.CurrentDataRow);
-            o.Save(Trans);
+            if (!o.Save(Trans)) throw new Exception(Resources.Common.SaveError);
             return o.GetLastID(Trans);
         }
 

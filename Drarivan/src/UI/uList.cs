@@ -34,7 +34,7 @@ namespace Drarivan.C
             this.FormType = FormType;
             Size = new Size(800, 500);
             Padding = new Padding(0, 0, 0, 42);
-            gbSearch = new GroupBox { Text = Global.Language.GetString("ค้นหา"), Dock = DockStyle.Top, Height = 80 };
+            gbSearch = new GroupBox { Text = Global.Language.GetString("ค้นหา"), Dock = DockStyle.Top, Size = new Size(800, 80) };
             btnSearch = NewButton("ค้นหา", gbSearch, 800 - 200, 28, AnchorStyles.Top | AnchorStyles.Right);
             btnAdvanceSearch = NewButton("ค้นหาขั้นสูง", gbSearch, 800 - 105, 28, AnchorStyles.Top | AnchorStyles.Right);
             Controls.Add(gbSearch);

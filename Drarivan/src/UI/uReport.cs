@@ -23,7 +23,7 @@ namespace Drarivan.C
         {
             Size = new Size(800, 500);
             Padding = new Padding(0, 0, 0, 42);
-            gb = new GroupBox { Text = Global.Language.GetString("ค้นหา"), Dock = DockStyle.Top, Height = 80 };
+            gb = new GroupBox { Text = Global.Language.GetString("ค้นหา"), Dock = DockStyle.Top, Size = new Size(800, 80) };
             btnSearch = uList.NewButton("ค้นหา", gb, 800 - 105, 28, AnchorStyles.Top | AnchorStyles.Right);
             Controls.Add(gb);
             btnPrint = uList.NewButton("พิมพ์", this, 5, 500 - 38, AnchorStyles.Bottom | AnchorStyles.Left);

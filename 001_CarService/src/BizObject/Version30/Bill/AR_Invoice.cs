@@ -6,7 +6,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Drarivan.BizObject;
 using Drarivan.Utility;
-using CarService.DataObject;
+using CarService.C.DataObject;
 
 namespace CarService.BizObject.Version30.Bill
 {
