@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.OleDb;
+using Stubs.OleDb;
 
 namespace CarService
 {
@@ -14,7 +14,7 @@ namespace CarService
         internal class DBManager
         {
             public OleDbCommand GetCommand() { return new OleDbCommand(); }
-            public OleDbParameter AddParameter(string Name, DbType Type) { return new OleDbParameter { ParameterName = Name, DbType = Type }; }
+            public OleDbParameter AddParameter(string Name, DbType Type) { return new OleDbParameter { ParameterName = Name }; }
             public DataTable Execute(OleDbCommand cmd) { return C.App.DB.Execute(Drarivan.mdUtility.ToDBCommand(cmd)); }
             public void UpdateForeignKeyColumn(DataColumn Column, object Value, DataTable dt) { C.App.DB.UpdateForeignKeyColumn(Column, Value, dt); }
         }

@@ -16,7 +16,8 @@ namespace CarService.C.Component.QRCode
             lblPromptPayNo.Text = "พร้อมเพย์ " + PromptPayNo;
             lblAmount.Text = string.Format("ยอดชำระ {0:#,0.00} บาท", amount);
             PromptPayQrCode.PromptPayQrCode pp = new PromptPayQrCode.PromptPayQrCode(PromptPayNo, amount);
-            picQRCode.Image = pp.GenerateQRCode(pp.PromptPayPayload, picQRCode.Width, picQRCode.Height, 0);
+            // Shown through a copy: Mono's PictureBox draws nothing from the generator's own bitmap.
+            picQRCode.Image = new Bitmap(pp.GenerateQRCode(pp.PromptPayPayload, picQRCode.Width, picQRCode.Height, 0));
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -32,8 +33,8 @@ namespace CarService.C.Component.QRCode
         private void InitializeComponent()
         {
             lblPromptPayNo = new Label { Location = new Point(10, 10), Size = new Size(260, 24), Name = "lblPromptPayNo", TextAlign = ContentAlignment.MiddleCenter };
-            picQRCode = new PictureBox { Location = new Point(15, 40), Size = new Size(250, 250), Name = "picQRCode", SizeMode = PictureBoxSizeMode.Zoom };
-            lblAmount = new Label { Location = new Point(10, 296), Size = new Size(260, 24), Name = "lblAmount", TextAlign = ContentAlignment.MiddleCenter, Font = new Font("Tahoma", 12F, FontStyle.Bold) };
+            picQRCode = new PictureBox { Location = new Point(15, 40), Size = new Size(250, 250), Name = "picQRCode" };
+            lblAmount = new Label { Location = new Point(10, 296), Size = new Size(260, 24), Name = "lblAmount", TextAlign = ContentAlignment.MiddleCenter };
             btnOK = new Button { Location = new Point(50, 330), Size = new Size(85, 32), Name = "btnOK", Text = "ตกลง" };
             btnCancel = new Button { Location = new Point(145, 330), Size = new Size(85, 32), Name = "btnCancel", Text = "ยกเลิก" };
             SuspendLayout();

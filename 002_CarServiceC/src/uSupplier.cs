@@ -126,7 +126,7 @@ namespace CarService.C
             txtCompanyName = new TextBox { Location = new Point(130, 12), Size = new Size(440, 24), Name = "txtCompanyName", BorderStyle = BorderStyle.FixedSingle, BackColor = Color.LightCoral };
             label2 = new Label { Location = new Point(12, 45), AutoSize = true, Name = "label2", Text = "ชื่อผู้ติดต่อ" };
             txtContactName = new TextBox { Location = new Point(130, 42), Size = new Size(440, 24), Name = "txtContactName", BorderStyle = BorderStyle.FixedSingle };
-            label3 = new Label { Location = new Point(12, 75), AutoSize = true, Name = "label3", Text = "เลขประจำตัวผู้เสียภาษี" };
+            label3 = new Label { Location = new Point(12, 75), AutoSize = true, Name = "label3", Text = "เลขผู้เสียภาษี" };
             txtCardID = new TextBox { Location = new Point(130, 72), Size = new Size(150, 24), Name = "txtCardID", BorderStyle = BorderStyle.FixedSingle };
             label4 = new Label { Location = new Point(290, 75), AutoSize = true, Name = "label4", Text = "สาขาที่" };
             txtBranchNo = new TextBox { Location = new Point(345, 72), Size = new Size(60, 24), Name = "txtBranchNo", BorderStyle = BorderStyle.FixedSingle };

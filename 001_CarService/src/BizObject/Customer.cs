@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.OleDb;
+using Stubs.OleDb;
 using Drarivan.BizObject;
 using CarService.o;
 

@@ -44,7 +44,7 @@ namespace Drarivan.C
 
         TextBox Row(string name, string caption, int y, bool readOnly)
         {
-            Controls.Add(new Label { Text = caption, Location = new Point(12, y + 4), Size = new Size(120, 30) });
+            Controls.Add(new Label { Text = caption, Location = new Point(12, y + 4), AutoSize = true });
             TextBox t = new TextBox { Name = name, Location = new Point(140, y), Size = new Size(220, 32), ReadOnly = readOnly, TextAlign = HorizontalAlignment.Right };
             Controls.Add(t);
             return t;

@@ -68,7 +68,7 @@ namespace Drarivan.C
 
         Label Caption(string name, string text, int y)
         {
-            Label l = new Label { Name = name, Text = text, Location = new Point(4, y + 3), Size = new Size(92, 20) };
+            Label l = new Label { Name = name, Text = text, Location = new Point(4, y + 3), AutoSize = true };
             Controls.Add(l);
             return l;
         }

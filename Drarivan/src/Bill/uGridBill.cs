@@ -56,17 +56,31 @@ namespace Drarivan.C
 
         /// <summary>
         /// Mono's DataGridView (Mono 6 WinForms) calls CurrencyManager.AddNew twice when the cursor enters the new-row
-        /// placeholder of a DataTable-bound grid: OnUserAddedRow is entered again from OnListPositionChanged. The first
-        /// new row is committed blank, and after a commit a duplicate grid row shifts the rows against the DataRowViews,
-        /// so the next line typed overwrites the previous one. Here the nested call is skipped and the cursor is put on
-        /// the one pending row; after each commit the rows are rebuilt and blank committed rows dropped (ResyncRows).
-        /// On .NET this class changes nothing.
+        /// placeholder of a DataTable-bound grid (OnUserAddedRow is entered again from OnListPositionChanged), and it
+        /// makes the pending row the placeholder itself, whose cells then read as empty. The first new row is committed
+        /// blank, and a commit adds a second grid row for the same item, so the next line typed lands on the wrong row.
+        /// Here, as on .NET, the pending row sits above the placeholder: the nested call is skipped, the rows are rebuilt
+        /// before the new row is added, and the cursor is put on the pending row. After a commit the rows are rebuilt
+        /// and blank committed rows dropped (ResyncRows). On .NET this class changes nothing.
         /// </summary>
         internal class BillGrid : DataGridView
         {
-            internal static readonly FieldInfo CurrentCellField = Type.GetType("Mono.Runtime") == null ? null
-                : typeof(DataGridView).GetField("currentCell", BindingFlags.NonPublic | BindingFlags.Instance);
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            internal static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+            static readonly FieldInfo CurrentCellField = typeof(DataGridView).GetField("currentCell", Private);
+            static readonly FieldInfo NewRowEditing = typeof(DataGridView).GetField("new_row_editing", Private);
+            static readonly MethodInfo PrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", Private);
             bool _adding;
+
+            internal bool HasPendingRow
+            {
+                get
+                {
+                    foreach (DataGridViewRow r in Rows)
+                        if (r.DataBoundItem is DataRowView v && v.IsNew) return true;
+                    return false;
+                }
+            }
 
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
@@ -75,14 +89,26 @@ namespace Drarivan.C
 
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
             {
-                if (CurrentCellField == null) { base.OnUserAddedRow(e); return; }
+                if (!IsMono || DataSource == null) { base.OnUserAddedRow(e); return; }
                 if (_adding) return;
                 int column = CurrentCell == null ? 0 : CurrentCell.ColumnIndex;
                 _adding = true;
-                try { base.OnUserAddedRow(e); }
+                try
+                {
+                    CurrencyManager cm = (CurrencyManager)BindingContext[DataSource, DataMember];
+                    cm.EndCurrentEdit();
+                    cm.Refresh();
+                    base.OnUserAddedRow(e);
+                }
                 finally { _adding = false; }
+                int pending = -1;
+                for (int i = 0; i < Rows.Count; i++)
+                    if (Rows[i].DataBoundItem is DataRowView v && v.IsNew) pending = i;
+                if (pending < 0) return;
+                NewRowEditing.SetValue(this, false);
+                if (NewRowIndex == pending) PrepareEditingRow.Invoke(this, new object[] { false, false });
                 CurrentCellField.SetValue(this, null);
-                base.SetCurrentCellAddressCore(column, NewRowIndex, true, false, false);
+                base.SetCurrentCellAddressCore(column, pending, true, false, false);
             }
         }
 
@@ -93,7 +119,7 @@ namespace Drarivan.C
         {
             if (_boundTable != null) _boundTable.RowChanged -= Table_RowChanged;
             _boundTable = grid.DataSource as DataTable;
-            if (_boundTable != null && BillGrid.CurrentCellField != null) _boundTable.RowChanged += Table_RowChanged;
+            if (_boundTable != null && BillGrid.IsMono) _boundTable.RowChanged += Table_RowChanged;
         }
 
         void Table_RowChanged(object sender, DataRowChangeEventArgs e)
@@ -107,8 +133,8 @@ namespace Drarivan.C
         void ResyncRows()
         {
             _resyncQueued = false;
-            DataTable dt = DataSource;
-            if (dt == null || grid.IsCurrentCellInEditMode) return;
+            DataTable dt = grid.DataSource as DataTable;
+            if (dt == null || grid.IsCurrentCellInEditMode || ((BillGrid)grid).HasPendingRow) return;
             for (int i = dt.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow dr = dt.Rows[i];
@@ -259,14 +285,15 @@ namespace Drarivan.C
         }
 
         /// <summary>
-        /// จำนวนที่แก้ไขต้องเป็นตัวเลขและไม่เป็นศูนย์ ไม่เช่นนั้นไม่รับค่าและคงการแก้ไขไว้
+        /// จำนวนต้องเป็นตัวเลขและไม่เป็นศูนย์ ไม่เช่นนั้นไม่รับค่าและคงการแก้ไขไว้ (แถวที่ยังไม่มีรายการเว้นว่างได้)
         /// </summary>
         void grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (e.ColumnIndex != cQuantity.Index || !grid.IsCurrentCellDirty) return;
+            if (e.ColumnIndex != cQuantity.Index || e.RowIndex < 0) return;
             string text = Convert.ToString(e.FormattedValue).Trim();
+            DataRowView v = grid.Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (text == "" && (v == null || !v.Row.Table.Columns.Contains(cID.DataPropertyName) || v[cID.DataPropertyName] == DBNull.Value)) return;
             decimal q;
-            if (text == "" && e.RowIndex == grid.NewRowIndex) return;
             e.Cancel = !decimal.TryParse(text, out q) || q == 0;
             grid.Rows[e.RowIndex].ErrorText = e.Cancel ? (Global.Config.Language == Global.Config.eLanguage.Thai ? "จำนวนไม่ถูกต้อง" : "Invalid quantity") : "";
         }

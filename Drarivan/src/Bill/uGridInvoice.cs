@@ -93,8 +93,9 @@ namespace Drarivan.C
             if (_loading) return;
             if (e.RowIndex >= 0 && e.ColumnIndex == cProductCode.Index)
             {
-                string code = Convert.ToString(grid[e.ColumnIndex, e.RowIndex].Value).Trim();
-                DataRow drCurrent = grid.Rows[e.RowIndex].DataBoundItem is DataRowView v ? v.Row : null;
+                DataRowView v = grid.Rows[e.RowIndex].DataBoundItem as DataRowView;
+                string code = Convert.ToString(v != null ? v[cProductCode.DataPropertyName] : grid[e.ColumnIndex, e.RowIndex].Value).Trim();
+                DataRow drCurrent = v?.Row;
                 dtSeletedProduct = null;
                 if (code != "") seletedProduct?.Invoke(code);
                 if (dtSeletedProduct != null && dtSeletedProduct.Rows.Count > 0)

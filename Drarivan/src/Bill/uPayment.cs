@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Drarivan.C
 {
     /// <summary>
-    /// การชำระเงินของบิล: รายการชำระแบบอื่น (โอน บัตรเครดิต ...) จากตาราง PaymentDetail ของบิล
+    /// การชำระเงินของบิล: แสดงรายการชำระแบบอื่น (โอน บัตรเครดิต ...) จากตาราง PaymentDetail ของบิล
     /// ส่วนที่เหลือของยอดสุทธิเป็นเงินสด (txtCash) ซึ่งหน้าบิลใช้คิดเงินเข้าออกลิ้นชัก
     /// </summary>
     public class uPayment : UserControl
@@ -15,23 +15,18 @@ namespace Drarivan.C
         protected TextBox txtGrandTotal;
         protected DataGridView grid;
         protected Label lblGrandTotal, lblCash;
-        DataGridViewComboBoxColumn cPaymentType;
         decimal _GrandTotal;
         int _BillID;
 
         public uPayment()
         {
             Font = new Font("Tahoma", 10F);
-            grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            cPaymentType = new DataGridViewComboBoxColumn { Name = "cPaymentType", DataPropertyName = "PaymentType", HeaderText = "ประเภทการชำระ" };
-            cPaymentType.Items.AddRange(Enum.GetNames(typeof(Payment.ePaymentType)));
-            grid.Columns.Add(cPaymentType);
+            grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+                ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "cPaymentType", DataPropertyName = "PaymentType", HeaderText = "ประเภทการชำระ" });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "cAmount", DataPropertyName = "Amount", HeaderText = "จำนวนเงิน", DefaultCellStyle = { Format = "N2", Alignment = DataGridViewContentAlignment.MiddleRight } });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "cCardID", DataPropertyName = "CardID", HeaderText = "เลขที่บัตร/บัญชี" });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "cBankName", DataPropertyName = "BankName", HeaderText = "ธนาคาร" });
-            grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
-            grid.CellValueChanged += delegate { CalculateCash(); };
-            grid.UserDeletedRow += delegate { CalculateCash(); };
 
             Panel pnl = new Panel { Dock = DockStyle.Bottom, Height = 34 };
             lblGrandTotal = new Label { Text = "ยอดสุทธิ", Location = new Point(6, 8), AutoSize = true };
@@ -64,9 +59,6 @@ namespace Drarivan.C
                 Payment.Payment p = new Payment.Payment();
                 p.drSearch["BillID"] = value;
                 dtPaymentDetail = p.Load(p.drSearch, Global.newDB.GetActiveTransaction());
-                dtPaymentDetail.Columns["BillID"].DefaultValue = value;
-                foreach (DataRow r in dtPaymentDetail.Rows)
-                    if (!cPaymentType.Items.Contains(Convert.ToString(r["PaymentType"]))) cPaymentType.Items.Add(Convert.ToString(r["PaymentType"]));
                 grid.DataSource = dtPaymentDetail;
                 CalculateCash();
             }

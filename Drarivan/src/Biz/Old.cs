@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Data.OleDb;
+using Stubs.OleDb;
 
 // ชื่อรุ่นเก่าที่ไลบรารี 001 ใช้ ส่งงานต่อให้คลาสรุ่นใหม่ (Drarivan.C.*). Transaction ส่งแบบ object
 namespace Drarivan
@@ -24,11 +24,11 @@ namespace Drarivan
         /// <summary>
         /// คำสั่ง OleDb ของไลบรารีรุ่นเก่าเป็นคำสั่งของชั้นข้อมูล: ข้อความและพารามิเตอร์เดิม (ชื่อและค่า ตามลำดับที่เพิ่ม)
         /// </summary>
-        public static DbCommand ToDBCommand(IDbCommand cmd)
+        public static DbCommand ToDBCommand(OleDbCommand cmd)
         {
             DbCommand c = C.Global.newDB.GetCommand();
             c.CommandText = cmd.CommandText;
-            foreach (IDataParameter p in cmd.Parameters) C.Global.newDB.AddParameter(c, p.ParameterName, p.Value);
+            foreach (OleDbParameter p in cmd.Parameters) C.Global.newDB.AddParameter(c, p.ParameterName, p.Value);
             return c;
         }
     }

@@ -183,7 +183,10 @@ namespace Drarivan.C.Utility.DB
         public bool NewDB()
         {
             string path = Ask(new SaveFileDialog());
-            if (path == null) return false;
+            return path != null && NewDB(path);
+        }
+        public bool NewDB(string path)
+        {
             if (path == Global.newDB.CurrentDB.FilePath) Global.newDB.Close();
             if (File.Exists(path)) File.Delete(path);
             Global.newDB.DBSetting.Use(path);
@@ -195,7 +198,10 @@ namespace Drarivan.C.Utility.DB
         public bool SaveAs()
         {
             string path = Ask(new SaveFileDialog());
-            if (path == null) return false;
+            return path != null && SaveAs(path);
+        }
+        public bool SaveAs(string path)
+        {
             string source = Global.newDB.CurrentDB.FilePath;
             Global.newDB.Close();
             if (path != source) File.Copy(source, path, true);

@@ -35,9 +35,10 @@ namespace Drarivan.C.FileSetting.DB
         public CurrentDBConnection Current = new CurrentDBConnection();
         public List<string> RecentDB = new List<string>();
 
-        /// <summary>ใช้ฐานข้อมูลนี้ต่อจากนี้ และจำไว้ในรายการล่าสุด</summary>
+        /// <summary>ใช้ฐานข้อมูลนี้ต่อจากนี้ และจำไว้ในรายการล่าสุด (ชนิด SQL Server: ชื่อไฟล์ .db ที่เลือกเป็นชื่อฐานข้อมูล)</summary>
         public void Use(string DatabaseName)
         {
+            if (Config.DatabaseType == Config.eDBType.SqlDb && DatabaseName.EndsWith(".db")) DatabaseName = DatabaseName.Substring(0, DatabaseName.Length - 3);
             Current = new CurrentDBConnection { DatabaseType = Config.DatabaseType, ServerName = Current.ServerName, DatabaseName = DatabaseName };
             RecentDB.Remove(DatabaseName);
             RecentDB.Insert(0, DatabaseName);

@@ -77,3 +77,18 @@ INSERT INTO PermissionCode (CodeID, CodeName) VALUES (1, 'บิล'), (2, 'บ�
  (19, 'ตั้งค่าระบบ'), (21, 'ข้อมูลบริษัท'), (22, 'รูปแบบเอกสาร'), (23, 'ผู้ใช้และสิทธิ์'), (24, 'ตั้งค่าบิล'), (20, 'ฐานข้อมูล'), (201, 'สร้างฐานข้อมูล'), (202, 'สำรองฐานข้อมูล'), (203, 'ล้างฐานข้อมูล'), (204, 'เชื่อมต่อฐานข้อมูล'),
  (34, 'พิมพ์ใบเบิก'), (140, 'แจ้งเตือน LINE'), (1401, 'แจ้งเตือนสินค้า'), (1402, 'แจ้งเตือนบิล'), (1403, 'แจ้งเตือนลิ้นชักเก็บเงิน'), (821, 'พร้อมเพย์');
 INSERT INTO GroupPermission (GroupID, CodeID, Allow) SELECT 1, CodeID, 1 FROM PermissionCode;
+-- Transfer from the older version (CarService.C.DB.Transfer.Manager): tables in copy order (master before detail),
+-- the titles the user picks (RelatedTableID = the title's main table) and every table each title copies.
+INSERT INTO TransferDB_Table (TableID, TableName) VALUES (1, 'Categories'), (2, 'Units'), (3, 'Floors'), (4, 'Products'), (5, 'Stock_MoveIns'), (6, 'Stock_MoveOuts'),
+ (7, 'CustomerTypes'), (8, 'Customers'), (9, 'DiscountPromotion'), (10, 'Cars'), (11, 'Suppliers'), (12, 'EmployeePosition'), (13, 'Mechanics'), (14, 'ServiceCategories'),
+ (15, 'Services'), (16, 'Fault'), (17, 'CustomerInvoiceMasters'), (18, 'CustomerInvoiceDetails'), (19, 'Receipts'), (20, 'PaymentDetail'), (21, 'ServiceMasters'),
+ (22, 'ServiceDetails'), (23, 'SupplierInvoiceMasters'), (24, 'SupplierInvoiceDetails'), (25, 'Quotations'), (26, 'QuotationDetails'), (27, 'Adjust_Stocks'),
+ (28, 'Adjust_StockDetails'), (29, 'ReceiptCar'), (30, 'ReceiptCarDetail');
+INSERT INTO TransferDB_Title (TitleID, TitleName, Description, ParentTitleID, RelatedTableID) VALUES
+ (1, 'สินค้า', 'สินค้า หมวดสินค้า หน่วย ชั้นวาง และสต๊อก', 0, 4), (2, 'ลูกค้า', 'ลูกค้า ประเภทลูกค้า ส่วนลดตามประเภท และรถของลูกค้า', 0, 8),
+ (3, 'ผู้จำหน่าย', 'ผู้จำหน่าย', 0, 11), (4, 'ช่าง', 'ช่างและตำแหน่ง', 0, 13), (5, 'บริการ', 'บริการและหมวดบริการ', 0, 15), (6, 'อาการเสีย', 'อาการเสียของรถ', 0, 16),
+ (7, 'บิลขาย', 'บิลขาย ใบกำกับภาษี และการชำระเงิน', 0, 17), (8, 'บิลบริการ', 'บิลบริการ พร้อมรายการบริการ', 0, 21), (9, 'บิลซื้อ', 'บิลซื้อสินค้า', 0, 23),
+ (10, 'ใบเสนอราคา', 'ใบเสนอราคา', 0, 25), (11, 'ปรับสต๊อก', 'ใบปรับสต๊อก', 0, 27), (12, 'ใบรับรถ', 'ใบรับรถและอาการเสีย', 0, 29);
+INSERT INTO TransferDB_Details (TitleID, TableID) VALUES (1, 1), (1, 2), (1, 3), (1, 4), (1, 5), (1, 6), (2, 7), (2, 8), (2, 9), (2, 10), (3, 11), (4, 12), (4, 13),
+ (5, 14), (5, 15), (6, 16), (7, 17), (7, 18), (7, 19), (7, 20), (7, 4), (7, 8), (8, 17), (8, 18), (8, 19), (8, 20), (8, 21), (8, 22), (8, 4), (8, 8), (8, 10), (8, 13), (8, 15),
+ (9, 23), (9, 24), (9, 4), (9, 11), (10, 25), (10, 26), (10, 8), (10, 10), (11, 27), (11, 28), (11, 4), (12, 29), (12, 30), (12, 10), (12, 13), (12, 16);

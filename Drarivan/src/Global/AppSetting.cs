@@ -93,6 +93,7 @@ namespace Drarivan.C.Global
             public static void Load(ComboBox cbo, Drarivan.C.DataObject.Base o, Drarivan.C.Utility.UI.eComboList eList)
             {
                 DataTable dt = o.Load().Copy();
+                dt.TableName = o.GetType().Name;
                 DataColumn name = dt.Columns.Cast<DataColumn>().FirstOrDefault(c => c.ColumnName.EndsWith("Name"));
                 if (name == null) throw new NotSupportedException(o.GetType().Name);
                 UI.SetComboSource(cbo, dt, dt.Columns[0].ColumnName, name.ColumnName, eList);

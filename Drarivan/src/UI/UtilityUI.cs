@@ -33,7 +33,14 @@ namespace Drarivan.C.Utility
                 host.Controls.Remove(old);
                 old.Dispose();
             }
-            Control ctl = (Control)(arg == null ? Activator.CreateInstance(controlType) : Activator.CreateInstance(controlType, arg));
+            // ไม่มีค่าส่ง: ใช้ constructor ที่พารามิเตอร์ทุกตัวมีค่าเริ่มต้น (เช่น int BillID = 0) หรือไม่มีพารามิเตอร์
+            Control ctl;
+            if (arg != null) ctl = (Control)Activator.CreateInstance(controlType, arg);
+            else
+            {
+                System.Reflection.ConstructorInfo ci = controlType.GetConstructors().OrderBy(c => c.GetParameters().Length).First(c => c.GetParameters().All(p => p.IsOptional));
+                ctl = (Control)ci.Invoke(ci.GetParameters().Select(p => p.DefaultValue).ToArray());
+            }
             ctl.Dock = DockStyle.Fill;
             host.Controls.Add(ctl);
             ctl.BringToFront();

@@ -1,0 +1,2 @@
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CarService")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("tests")]
