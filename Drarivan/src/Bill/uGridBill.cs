@@ -43,7 +43,7 @@ namespace Drarivan.C
             grid.EditingControlShowing += delegate (object s, DataGridViewEditingControlShowingEventArgs e) { grid_EditingControlShowing(s, e); };
             grid.CellValidating += grid_CellValidating;
             grid.DataSourceChanged += grid_DataSourceChanged;
-            grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.Cancel = true; grid.Rows[e.RowIndex].ErrorText = e.Exception?.Message; };
+            grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.Cancel = true; if (e.RowIndex >= 0) grid.Rows[e.RowIndex].ErrorText = e.Exception?.Message; };
             pnl.Controls.Add(grid);
             Controls.Add(pnl);
             Size = new System.Drawing.Size(600, 250);
@@ -144,7 +144,7 @@ namespace Drarivan.C
             ((CurrencyManager)grid.BindingContext[dt]).Refresh();
         }
 
-        static bool IsBlank(object key)
+        protected static bool IsBlank(object key)
         {
             return key == DBNull.Value || Convert.ToString(key) == "" || Convert.ToString(key) == "0";
         }
@@ -205,7 +205,7 @@ namespace Drarivan.C
         /// <summary>
         /// ส่วนลดต่อหน่วย: "10%" = 10% ของราคา, "10" = 10 บาท, ว่าง = 0
         /// </summary>
-        public static decimal DiscountPerUnit(decimal price, string discount)
+        static decimal DiscountPerUnit(decimal price, string discount)
         {
             discount = (discount ?? "").Trim();
             if (discount.EndsWith("%"))

@@ -100,7 +100,7 @@ namespace Drarivan.C
                 if (code != "") seletedProduct?.Invoke(code);
                 if (dtSeletedProduct != null && dtSeletedProduct.Rows.Count > 0)
                     LoadItem(dtSeletedProduct.Rows[0]);
-                else if (drCurrent != null && drCurrent[cID.DataPropertyName] != DBNull.Value)
+                else if (drCurrent != null && !IsBlank(drCurrent[cID.DataPropertyName]))
                 {
                     _loading = true;
                     drCurrent[cProductCode.DataPropertyName] = _oldCode ?? DBNull.Value;
@@ -143,7 +143,7 @@ namespace Drarivan.C
                 if (dr.RowState == DataRowState.Deleted || dr == current || Convert.ToString(id) != Convert.ToString(dr[cID.DataPropertyName])) continue;
                 dr[cQuantity.DataPropertyName] = ToDecimal(dr[cQuantity.DataPropertyName]) + 1;
                 setPrice?.Invoke(dr);
-                if (current != null && current[cID.DataPropertyName] == DBNull.Value) BeginInvokeRemove(current);
+                if (current != null && IsBlank(current[cID.DataPropertyName])) BeginInvokeRemove(current);
                 return;
             }
             DataRow row = current ?? dt.NewRow();
