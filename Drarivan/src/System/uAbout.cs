@@ -19,7 +19,7 @@ namespace Drarivan.C
         {
             Name = "uAbout";
             Tag = "เกี่ยวกับโปรแกรม";
-            Size = new Size(img == null ? 500 : img.Width, (img == null ? 300 : img.Height) + 70);
+            Size = new Size(Math.Max(img == null ? 0 : img.Width, 400), Math.Max(img == null ? 0 : img.Height, 250) + 70);
             picAbout.Image = img;
             picAbout.SizeMode = PictureBoxSizeMode.Zoom;
             picAbout.Dock = DockStyle.Fill;
