@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using CarService.C;
 using Drarivan.C.Global;
 using Xunit;
@@ -12,20 +14,52 @@ namespace Tests
 {
     // Issue 15: database upkeep (new, save as, backup, clean, transfer, upgrade) on files of the database stand-in.
     // The program's data folder (~/.config/<product>) is moved to a temp folder for these tests.
-    public class DbUpkeepTests
+    public class DbUpkeepTests : IDisposable
     {
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "upkeep-tests-" + Guid.NewGuid().ToString("N"));
+        readonly string Dir = Path.Combine(Path.GetTempPath(), "upkeep-tests-" + Guid.NewGuid().ToString("N"));
 
         static DbUpkeepTests()
         {
-            Directory.CreateDirectory(Dir);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Dir);
+            // .ci/run sets it for the whole run; a run of its own gets a temp folder too.
+            if (Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") == null)
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "upkeep-config-" + Guid.NewGuid().ToString("N")));
         }
 
-        static string NewDB(string name)
+        public DbUpkeepTests() { Directory.CreateDirectory(Dir); }
+
+        public void Dispose()
+        {
+            newDB.Close();
+            Directory.Delete(Dir, true);
+        }
+
+        /// <summary>While alive, answers the file dialog (Mono's own) with the path and its Save/Open button, and closes message boxes.</summary>
+        static Timer Answer(string path)
+        {
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm") { form.Close(); continue; }
+                    List<Control> all = new List<Control>();
+                    Action<Control> walk = null;
+                    walk = c => { all.Add(c); foreach (Control x in c.Controls) walk(x); };
+                    walk(form);
+                    ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null || name.Text == path) continue;
+                    name.Text = path;
+                    all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        string NewDB(string name)
         {
             string path = Path.Combine(Dir, name);
-            Assert.True(App.DB.Dialog.NewDB(path));
+            using (Answer(path)) Assert.True(App.DB.Dialog.NewDB());
             Assert.Equal(path, App.DB.CurrentDB.FilePath);
             return path;
         }
@@ -49,7 +83,6 @@ namespace Tests
         public void NewDatabaseHasEveryTableAndSeedRow()
         {
             NewDB("new.mdb");
-            Assert.StartsWith(Dir, Config.DataFolder);
             foreach (Match m in Regex.Matches(newDB.Schema, @"CREATE TABLE (\w+)"))
                 Assert.Equal(1, Scalar("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = '" + m.Groups[1].Value + "'"));
             foreach (string table in Regex.Matches(newDB.Schema, @"INSERT INTO (\w+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct())
@@ -58,6 +91,17 @@ namespace Tests
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM System_Setting WHERE IsSelected = 1"));
             Assert.True(App.DB.UpToDate());
             Assert.Equal(App.DB.CurrentDB.FilePath, App.DB.DBSetting.RecentDB[0]);
+
+            // Connect to another database, then back to this one through the recent-database menu.
+            string other = NewDB("other.mdb");
+            string first = Path.Combine(Dir, "new.mdb");
+            using (Answer(first)) Assert.Equal(DialogResult.OK, App.DB.Dialog.DBConnect.ShowDialog());
+            Assert.Equal(first, App.DB.CurrentDB.FilePath);
+            ToolStripMenuItem recent = new ToolStripMenuItem();
+            App.DB.DBSetting.LoadRecentMenu(recent);
+            Assert.Equal(new[] { first, other }, recent.DropDownItems.Cast<ToolStripItem>().Take(2).Select(i => i.Text));
+            recent.DropDownItems[1].PerformClick();
+            Assert.Equal(other, App.DB.CurrentDB.FilePath);
         }
 
         [Fact]
@@ -66,9 +110,9 @@ namespace Tests
             string first = NewDB("saveas.mdb");
             Exec("INSERT INTO Customers (CustomerName) VALUES ('ลูกค้าสำรอง')");
             string backup = Path.Combine(Dir, "saveas.bak");
-            Assert.True(App.DB.BackupDB(backup, false));
+            using (Answer(backup)) Assert.Equal(DialogResult.OK, App.DB.Dialog.BackupDB.ShowDialog());
             string copy = Path.Combine(Dir, "saveas-copy.mdb");
-            Assert.True(App.DB.Dialog.SaveAs(copy));
+            using (Answer(copy)) Assert.True(App.DB.Dialog.SaveAs());
             Assert.Equal(copy, App.DB.CurrentDB.FilePath);
             foreach (string file in new[] { first, backup, copy })
                 using (DbConnection c = newDB.Open(file))

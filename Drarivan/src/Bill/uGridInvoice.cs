@@ -110,7 +110,7 @@ namespace Drarivan.C
                     BeginInvokeRemove(drCurrent);
                 return;
             }
-            if (e.RowIndex >= 0 && e.ColumnIndex == cQuantity.Index && grid.Rows[e.RowIndex].DataBoundItem is DataRowView q)
+            if (e.RowIndex >= 0 && e.ColumnIndex == cQuantity.Index && grid.Rows[e.RowIndex].DataBoundItem is DataRowView q && !IsBlank(q[cID.DataPropertyName]))
                 setPrice?.Invoke(q.Row);
             base.grid_CellValueChanged(sender, e);
         }
@@ -143,7 +143,11 @@ namespace Drarivan.C
                 if (dr.RowState == DataRowState.Deleted || dr == current || Convert.ToString(id) != Convert.ToString(dr[cID.DataPropertyName])) continue;
                 dr[cQuantity.DataPropertyName] = ToDecimal(dr[cQuantity.DataPropertyName]) + 1;
                 setPrice?.Invoke(dr);
-                if (current != null && IsBlank(current[cID.DataPropertyName])) BeginInvokeRemove(current);
+                if (current != null && IsBlank(current[cID.DataPropertyName]))
+                {
+                    current[cProductCode.DataPropertyName] = DBNull.Value;
+                    BeginInvokeRemove(current);
+                }
                 return;
             }
             DataRow row = current ?? dt.NewRow();

@@ -183,10 +183,7 @@ namespace Drarivan.C.Utility.DB
         public bool NewDB()
         {
             string path = Ask(new SaveFileDialog());
-            return path != null && NewDB(path);
-        }
-        public bool NewDB(string path)
-        {
+            if (path == null) return false;
             if (path == Global.newDB.CurrentDB.FilePath) Global.newDB.Close();
             if (File.Exists(path)) File.Delete(path);
             Global.newDB.DBSetting.Use(path);
@@ -198,10 +195,7 @@ namespace Drarivan.C.Utility.DB
         public bool SaveAs()
         {
             string path = Ask(new SaveFileDialog());
-            return path != null && SaveAs(path);
-        }
-        public bool SaveAs(string path)
-        {
+            if (path == null) return false;
             string source = Global.newDB.CurrentDB.FilePath;
             Global.newDB.Close();
             if (path != source) File.Copy(source, path, true);

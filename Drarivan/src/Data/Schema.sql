@@ -64,6 +64,7 @@ INSERT INTO System_Document (SettingID, Prefix) VALUES (0, 'PO'), (1, 'IV'), (2,
 INSERT INTO System_Bill (SystemID) VALUES (0), (1), (2), (3), (4), (5), (6), (7), (8);
 INSERT INTO LineNotify (NotifyID, NotifyName, NotifyEngName, ParentID, IsUse) VALUES (1, 'แจ้งเตือนผ่าน LINE', 'LINE Notify', 0, 0), (2, 'เปลี่ยนแปลงสินค้า', 'Change Product', 1, 0), (3, 'เปลี่ยนแปลงบิล', 'Change Bill', 1, 0), (4, 'เปลี่ยนแปลงลิ้นชักเก็บเงิน', 'Change Cash Drawer', 1, 0), (201, 'สินค้า', 'Product', 2, 0), (202, 'สินค้าต่ำกว่าจุดสั่งซื้อ', 'Low Product', 2, 0), (301, 'บิลขาย', 'Sale', 3, 0), (302, 'บิลบริการ', 'Service', 3, 0), (303, 'ปรับสต๊อก', 'Adjust Stock', 3, 0);
 INSERT INTO CustomerTypes (CustomerTypeID, CustomerTypeName, Remark) VALUES (1, 'S_SYSTEM_CODE', 'ใช้โดยระบบ'), (2, 'ลูกค้าทั่วไป', '');
+INSERT INTO Customers (CustomerName, BranchNo, CustomerTypeID) VALUES ('เงินสด', '0', 2);
 INSERT INTO Floors (FloorsID, FloorsName) VALUES (1, 'ทั่วไป');
 INSERT INTO EmployeePosition (PositionID, PositionName) VALUES (1, 'ช่าง'), (2, 'ช่างรับรถ');
 INSERT INTO Banks (BankName) VALUES ('ธนาคารกรุงเทพ'), ('ธนาคารกสิกรไทย'), ('ธนาคารกรุงไทย'), ('ธนาคารไทยพาณิชย์'), ('ธนาคารกรุงศรีอยุธยา'), ('ธนาคารทหารไทยธนชาต'), ('ธนาคารออมสิน');

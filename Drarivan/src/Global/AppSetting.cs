@@ -32,7 +32,10 @@ namespace Drarivan.C.Global
         /// รหัสสิทธิ์ตามตารางสิทธิ์ของโปรแกรม: แก้ไขบิลขาย และลบบิลขาย
         /// </summary>
         public enum ePermission { Invoice = 7, InvoiceDelete = 1202 }
-        public enum eStockMovesOutRefDocType { BuyService = 1 }
+        /// <summary>
+        /// จ่ายออกที่ไม่ตัดล็อตรับเข้า รายงานสต๊อกจึงหักเอง: ใบปรับปรุงสต๊อก (StockManager.eMovingDocument.AdjustStock)
+        /// </summary>
+        public enum eStockMovesOutRefDocType { BuyService = 6 }
 
         public static int A5_LandsPaperIndex { get { return (int)ePaperSize.A5L; } }
 

@@ -102,6 +102,7 @@ namespace Drarivan.C
 
         protected override void OnLoad(EventArgs e)
         {
+            btnExport.Top = btnAdd.Top;
             FillGrid(this);
             base.OnLoad(e);
         }
