@@ -49,7 +49,8 @@ namespace Tests
                     ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
                     if (name == null || name.Text == path) continue;
                     name.Text = path;
-                    all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    Button ok = all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
+                    form.BeginInvoke((Action)ok.PerformClick);   // after this tick, so the timer still ticks in a message box it opens
                 }
             };
             timer.Start();

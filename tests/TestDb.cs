@@ -10,7 +10,7 @@ namespace Tests
 {
     /// <summary>
     /// A fresh database of the program's own schema and seed rows in the temp folder, made the current one
-    /// and the administrator logged in; closed and deleted on Dispose.
+    /// the administrator logged in and the program's settings read from it; closed and deleted on Dispose.
     /// </summary>
     public sealed class TestDb : IDisposable
     {
@@ -22,6 +22,7 @@ namespace Tests
             newDB.DBSetting = new DBSetting { Current = new CurrentDBConnection { DatabaseName = FilePath } };
             newDB.GetConnection();
             Config.ActiveUser = Drarivan.C.Biz.Users.Login("admin", "admin");
+            CarService.C.App.RefreshSystem();
         }
 
         /// <summary>Adds a row through the program's data object of the table and returns its new key.</summary>

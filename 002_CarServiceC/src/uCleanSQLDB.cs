@@ -45,7 +45,7 @@ namespace CarService.C
             dtpDate = new DateTimePicker { Format = DateTimePickerFormat.Short, Location = new Point(150, 14), Width = 150, Value = DateTime.Today.AddYears(-1) };
             lblDocument = new Label { Text = "เอกสาร", Location = new Point(12, 52), AutoSize = true };
             cboDocument = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(150, 48), Width = 220 };
-            chkIncludePayment = new CheckBox { Text = "รวมบิลที่ชำระเงินและออกใบเสร็จแล้ว", Location = new Point(150, 82), AutoSize = true };
+            chkIncludePayment = new CheckBox { Text = "รวมบิลที่วางบิลและออกใบเสร็จแล้ว", Location = new Point(150, 82), AutoSize = true };
             lblResult = new Label { Location = new Point(12, 116), Size = new Size(400, 20) };
             btnClean = new Button { Text = "ล้างข้อมูล", Location = new Point(216, 146), Size = new Size(95, 30) };
             btnClose = new Button { Text = "ปิด", Location = new Point(317, 146), Size = new Size(95, 30), DialogResult = DialogResult.Cancel };

@@ -380,7 +380,7 @@ namespace CarService.C
 
             dtpInvoiceDate.Value = DateTime.Now.Date;
             dtpDueDate.Value = DateTime.Now.Date;
-            cboStatus.SelectedValue = Global.AppSetting.eBillStatus.Request;
+            cboStatus.SelectedValue = (int)Global.AppSetting.eBillStatus.Request;
             cboStatus_SelectedIndexChanged(null, null);
             try
             {

@@ -404,7 +404,7 @@ namespace CarService.C
 
             dtpInvoiceDate.Value = DateTime.Now.Date;
             dtpDueDate.Value = DateTime.Now.Date;
-            cboStatus.SelectedValue = Setting.eBillStatus.Complete;
+            cboStatus.SelectedValue = (int)Setting.eBillStatus.Complete;
             // Called directly so that the receipt field and button captions follow the default
             // status even if the selection event does not fire.
             CboStatus_SelectedIndexChanged(null, null);

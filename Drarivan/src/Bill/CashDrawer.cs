@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 
 namespace Drarivan.C.Utility.Device
@@ -57,7 +56,7 @@ namespace Drarivan.C.Utility.Device
 namespace Drarivan.C.FileSetting
 {
     /// <summary>
-    /// การตั้งค่าอุปกรณ์ของเครื่องนี้ (ไม่ได้อยู่ในฐานข้อมูล): เก็บในไฟล์ DeviceSetting.xml ในโฟลเดอร์ข้อมูลของผู้ใช้
+    /// การตั้งค่าอุปกรณ์ของเครื่องนี้ (ไม่ได้อยู่ในฐานข้อมูล): เก็บในไฟล์ DeviceSetting.xml ในโฟลเดอร์ข้อมูลของโปรแกรม
     /// ค่าที่แก้จะอยู่ในหน่วยความจำจนกว่าจะเรียก SaveChange
     /// </summary>
     public class DeviceSetting
@@ -82,7 +81,7 @@ namespace Drarivan.C.FileSetting
         public tbDevice device = new tbDevice();
         public tbCashDrawer cashDrawer = new tbCashDrawer();
 
-        static string FileName { get { return Path.Combine(Application.LocalUserAppDataPath, "DeviceSetting.xml"); } }
+        static string FileName { get { return Path.Combine(Global.Config.DataFolder, "DeviceSetting.xml"); } }
         static readonly XmlSerializer Serializer = new XmlSerializer(typeof(object[]), new[] { typeof(tbDevice), typeof(tbCashDrawer) });
 
         public DeviceSetting()
@@ -98,6 +97,7 @@ namespace Drarivan.C.FileSetting
 
         public void SaveChange()
         {
+            Directory.CreateDirectory(Global.Config.DataFolder);
             using (FileStream s = File.Create(FileName))
                 Serializer.Serialize(s, new object[] { device, cashDrawer });
         }

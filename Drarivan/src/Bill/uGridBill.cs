@@ -70,7 +70,21 @@ namespace Drarivan.C
             static readonly FieldInfo CurrentCellField = typeof(DataGridView).GetField("currentCell", Private);
             static readonly FieldInfo NewRowEditing = typeof(DataGridView).GetField("new_row_editing", Private);
             static readonly MethodInfo PrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", Private);
-            bool _adding;
+            bool _adding, _valueChanged;
+
+            /// <summary>
+            /// On Mono a handler that moves the current cell while the edited cell is being committed makes Mono commit
+            /// the same cell again and raise CellValueChanged again, without end; .NET refuses such a reentrant move.
+            /// The nested event is not raised again.
+            /// </summary>
+            protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+            {
+                if (!IsMono) { base.OnCellValueChanged(e); return; }
+                if (_valueChanged) return;
+                _valueChanged = true;
+                try { base.OnCellValueChanged(e); }
+                finally { _valueChanged = false; }
+            }
 
             internal bool HasPendingRow
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.Common;
 
@@ -28,6 +29,11 @@ namespace Drarivan.C.Biz
             DataSet ds = BizDB.Fill(cmd, Trans);
             DataTable master = ds.Tables[0];
             drMaster = master.Rows.Count > 0 ? master.Rows[0] : master.NewRow();
+            // หัวบิลใหม่ได้ค่าเริ่มต้นตามชนิดคอลัมน์ ('' / 0 / false / วันนี้) แทนค่าว่าง เหมือนแถวใหม่ของตาราง
+            if (master.Rows.Count == 0)
+                foreach (DataColumn c in master.Columns)
+                    drMaster[c] = c.DataType == typeof(string) ? "" : c.DataType == typeof(bool) ? false : c.DataType == typeof(DateTime) ? DateTime.Today
+                        : c.DataType.IsPrimitive || c.DataType == typeof(decimal) ? Convert.ChangeType(0, c.DataType) : DBNull.Value;
             dtDetail = ds.Tables[1];
             ReportSource = ds;
             return ds;

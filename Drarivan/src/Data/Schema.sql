@@ -60,7 +60,7 @@ CREATE TRIGGER ReceiptCar_Delete AFTER DELETE ON ReceiptCar BEGIN DELETE FROM Re
 INSERT INTO Versions (Version, UpdateDate) VALUES ('4.0', '2025-08-21 00:00:00');
 INSERT INTO System_Setting (ID, CompanyName, IsSelected) VALUES (1, 'บริษัท ตัวอย่าง จำกัด', 1);
 -- SettingID = App.Setting.eDocument: ซื้อ, ขาย, ใบเสร็จ, ใบกำกับภาษี, ใบเสนอราคา, บริการ, ปรับสต๊อก, ใบเบิก, ใบรับรถ
-INSERT INTO System_Document (SettingID, Prefix) VALUES (0, 'PO'), (1, 'IV'), (2, 'RE'), (3, 'TX'), (4, 'QT'), (5, 'SV'), (6, 'AJ'), (7, 'RQ'), (8, 'RC');
+INSERT INTO System_Document (SettingID, Prefix, PaperSize) VALUES (0, 'PO', 2), (1, 'IV', 2), (2, 'RE', 1), (3, 'TX', 2), (4, 'QT', 2), (5, 'SV', 2), (6, 'AJ', 2), (7, 'RQ', 2), (8, 'RC', 2);
 INSERT INTO System_Bill (SystemID) VALUES (0), (1), (2), (3), (4), (5), (6), (7), (8);
 INSERT INTO LineNotify (NotifyID, NotifyName, NotifyEngName, ParentID, IsUse) VALUES (1, 'แจ้งเตือนผ่าน LINE', 'LINE Notify', 0, 0), (2, 'เปลี่ยนแปลงสินค้า', 'Change Product', 1, 0), (3, 'เปลี่ยนแปลงบิล', 'Change Bill', 1, 0), (4, 'เปลี่ยนแปลงลิ้นชักเก็บเงิน', 'Change Cash Drawer', 1, 0), (201, 'สินค้า', 'Product', 2, 0), (202, 'สินค้าต่ำกว่าจุดสั่งซื้อ', 'Low Product', 2, 0), (301, 'บิลขาย', 'Sale', 3, 0), (302, 'บิลบริการ', 'Service', 3, 0), (303, 'ปรับสต๊อก', 'Adjust Stock', 3, 0);
 INSERT INTO CustomerTypes (CustomerTypeID, CustomerTypeName, Remark) VALUES (1, 'S_SYSTEM_CODE', 'ใช้โดยระบบ'), (2, 'ลูกค้าทั่วไป', '');
