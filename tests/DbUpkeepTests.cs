@@ -25,7 +25,11 @@ namespace Tests
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "upkeep-config-" + Guid.NewGuid().ToString("N")));
         }
 
-        public DbUpkeepTests() { Directory.CreateDirectory(Dir); }
+        public DbUpkeepTests()
+        {
+            Directory.CreateDirectory(Dir);
+            Directory.CreateDirectory(Config.DataFolder);   // as the program's start does; the file dialogs open there
+        }
 
         public void Dispose()
         {
@@ -39,15 +43,17 @@ namespace Tests
             Timer timer = new Timer { Interval = 500 };
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null) { box.Close(); return; }
+                foreach (Form form in forms)
                 {
-                    if (form.GetType().Name == "MessageBoxForm") { form.Close(); continue; }
                     List<Control> all = new List<Control>();
                     Action<Control> walk = null;
                     walk = c => { all.Add(c); foreach (Control x in c.Controls) walk(x); };
                     walk(form);
                     ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name == null || name.Text == path) continue;
+                    if (name == null) continue;
                     name.Text = path;
                     Button ok = all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
                     form.BeginInvoke((Action)ok.PerformClick);   // after this tick, so the timer still ticks in a message box it opens
@@ -155,12 +161,14 @@ namespace Tests
         public void TransferCopiesACustomerAndAProductFromTheOlderDatabase()
         {
             string source = Path.Combine(Dir, "older.mdb");
+            int customers;
             using (DbConnection c = newDB.Open(source))
             {
                 DbCommand cmd = c.CreateCommand();
                 cmd.CommandText = "INSERT INTO Customers (CustomerID, CustomerCode, CustomerName) VALUES (7, 'C007', 'ลูกค้าเก่า');"
                                 + "INSERT INTO Products (ProductID, ProductCode, ProductName, UnitPrice) VALUES (9, 'P009', 'ผ้าเบรก', 450)";
                 cmd.ExecuteNonQuery();
+                customers = (int)Scalar("SELECT COUNT(*) FROM Customers", c);
             }
             NewDB("transfer.mdb");
 
@@ -176,10 +184,10 @@ namespace Tests
             DataTable list = t.List(CarService.C.DB.Transfer.eVersion.v3);
             int[] titles = list.AsEnumerable().Where(r => r.Field<string>("TableName") == "Customers" || r.Field<string>("TableName") == "Products").Select(r => r.Field<int>("TitleID")).ToArray();
             Assert.Equal(2, titles.Length);
-            Assert.Equal(1, t.GetRecords("Customers"));
+            Assert.Equal(customers, t.GetRecords("Customers"));
             int moved = 0;
             foreach (DataRow table in t.GetRelatedTables(titles).Rows) moved += t.TransferData((string)table["TableName"]);
-            Assert.True(moved >= 2);
+            Assert.True(moved >= customers + 1);
 
             Assert.Equal("ลูกค้าเก่า", Scalar("SELECT CustomerName FROM Customers WHERE CustomerID = 7 AND CustomerCode = 'C007'"));
             Assert.Equal(450m, Convert.ToDecimal(Scalar("SELECT UnitPrice FROM Products WHERE ProductID = 9 AND ProductName = 'ผ้าเบรก'")));

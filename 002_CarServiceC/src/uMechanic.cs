@@ -29,7 +29,7 @@ namespace CarService.C
 
     void SetCaption()
     {
-      if (Config.Language != Config.eLanguage.English)
+      if (Config.Language != Config.eLanguage.TH)
       {
         Tag = "Mechanics";
 

@@ -841,7 +841,7 @@ namespace CarService.C
         {
             if (tc.Width == 0)
                 return;
-            tc.ItemSize = new Size(tc.Width / tc.TabCount - 5, 0);
+            tc.ItemSize = new Size(tc.Width / tc.TabCount - 5, tc.Font.Height + 8);
         }
 
         private void txtDiscountPercent_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)

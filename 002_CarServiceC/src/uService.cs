@@ -1086,7 +1086,7 @@ namespace CarService.C
 
             // Tab width is shared across the display width. For example, 400 px over 2 tabs gives
             // 195 px each.
-            tc.ItemSize = new System.Drawing.Size((txtDisplay.Width / tc.TabCount) - 5, 0);
+            tc.ItemSize = new System.Drawing.Size((txtDisplay.Width / tc.TabCount) - 5, tc.Font.Height + 8);
         }
 
         private void Service_Total(decimal total)

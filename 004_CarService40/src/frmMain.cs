@@ -545,7 +545,9 @@ namespace CarService40
         {
             // Clearing the controls and re-running InitializeComponent creates new menu and
             // side-bar objects whose captions come from the resources again. The side bar is built
-            // again because it starts out empty after this.
+            // again because it starts out empty after this. The MDI area is dropped first, so that
+            // InitializeComponent makes a new one (Mono keeps the old one after Controls.Clear).
+            IsMdiContainer = false;
             Controls.Clear();
             InitializeComponent();
             AddSideMenu();

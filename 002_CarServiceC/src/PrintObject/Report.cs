@@ -32,7 +32,7 @@ namespace CarService.C.PrintObject
             // In Thai the title is the word for "report" followed by the control's Tag; in other
             // languages the translated word follows the Tag. Tag must be non-null.
             if (Drarivan.C.Global.Config.Language != Drarivan.C.Global.Config.eLanguage.TH)
-                _title = u.Tag.ToString() + App.Language.GetString("รายงาน");
+                _title = u.Tag.ToString() + " " + App.Language.GetString("รายงาน");
             SetFormular("Title", _title);            
             SetLangaugeTextObject();
         }

@@ -24,7 +24,7 @@ namespace Drarivan.C
         public uGridBill()
         {
             pnl = new Panel { Name = "pnl", Dock = DockStyle.Fill };
-            grid = new BillGrid { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, RowHeadersWidth = 24 };
+            grid = new BillGrid { Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, RowHeadersWidth = 24, ColumnHeadersHeight = 34 };
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             cID = Column("cID", "ID", "รหัส", false);
             cName = Column("cName", "Name", "รายการ", true);
@@ -84,6 +84,17 @@ namespace Drarivan.C
                 _valueChanged = true;
                 try { base.OnCellValueChanged(e); }
                 finally { _valueChanged = false; }
+            }
+
+            /// <summary>
+            /// Mono starts an edit on the double click that opens a lookup; when that edit ends, its unchanged text
+            /// overwrites the item the lookup put in the row (.NET does not edit here). An edit with nothing typed is
+            /// dropped first.
+            /// </summary>
+            protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+            {
+                if (IsMono && IsCurrentCellInEditMode && !IsCurrentCellDirty) CancelEdit();
+                base.OnCellMouseDoubleClick(e);
             }
 
             internal bool HasPendingRow

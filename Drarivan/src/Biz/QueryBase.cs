@@ -6,13 +6,13 @@ namespace Drarivan.C.Biz
 {
     /// <summary>
     /// ตัวช่วยสร้างคำค้นที่บิล บุคคล และรายงานใช้ร่วมกัน: cmd, Where และ Concat เป็นของวัตถุหนึ่งตัว
-    /// แต่ละครั้งที่เรียกจึงต่อเงื่อนไขจากครั้งก่อน. Concat เริ่มที่ " Where"
+    /// แต่ละครั้งที่เรียกจึงต่อเงื่อนไขจากครั้งก่อน. Concat เริ่มที่ " Where "
     /// </summary>
     public class QueryBase
     {
         protected DbCommand cmd = Global.newDB.GetCommand();
         protected StringBuilder Where = new StringBuilder();
-        protected string Concat = " Where";
+        protected string Concat = " Where ";
 
         protected DataTable Execute(DbCommand cmd, IDbTransaction Trans = null)
         {

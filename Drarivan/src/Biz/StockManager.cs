@@ -113,8 +113,8 @@ namespace Drarivan.C.Biz
                 if (lot.Rows.Count == 0)
                 {
                     if (qty != 0)
-                        BizDB.Execute("INSERT INTO Stock_MoveIns (ProductUnitID, ProductCode, MoveInQuantity, MoveInRemain, MoveInProductUnitCost, MoveInReferenceDocID, MoveInReferenceDocType, MoveInUpdateDate) VALUES (@p0, @p1, @p2, @p2, @p3, @p4, @p5, @p6)",
-                            Trans, p.Key, ProductCode(p.Value), qty, cost, bill.BillID, type, bill.BillDate);
+                        BizDB.Execute("INSERT INTO Stock_MoveIns (ProductUnitID, MoveInQuantity, MoveInRemain, MoveInProductUnitCost, MoveInReferenceDocID, MoveInReferenceDocType, MoveInUpdateDate) VALUES (@p0, @p1, @p1, @p2, @p3, @p4, @p5)",
+                            Trans, p.Key, qty, cost, bill.BillID, type, bill.BillDate);
                     continue;
                 }
                 DataRow l = lot.Rows[0];

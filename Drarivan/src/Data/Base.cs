@@ -65,6 +65,7 @@ namespace Drarivan.C.DataObject
                 c.DefaultValue = c.DataType == typeof(bool) ? d != "0" : Convert.ChangeType(d, c.DataType, System.Globalization.CultureInfo.InvariantCulture);
             }
             if (autoKey) dt.Columns[keys[0]].DefaultValue = 0;
+            dt.TableName = TableName;
             return dt;
         }
 

@@ -18,7 +18,8 @@ namespace Drarivan.C
         {
             Size = new Size(30, 24);
             Button btn = new Button { Text = "...", Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
-            btn.Click += (s, e) => { if (ButtonClick != null) ButtonClick(this, e); };
+            // Mono raises a mouse click with EventArgs.Empty, which callers take for a call from code
+            btn.Click += (s, e) => { if (ButtonClick != null) ButtonClick(this, new EventArgs()); };
             Controls.Add(btn);
         }
     }

@@ -36,12 +36,13 @@ namespace Drarivan.C
 
         /// <summary>
         /// ระหว่างค้นหา (false) ปิดกรอบเงื่อนไขและปุ่มพิมพ์; หลังค้นหา (true) เปิดกรอบคืน
-        /// (ปุ่มพิมพ์หน้าจอลูกเปิดเองเมื่อมีแถว)
+        /// และเปิดปุ่มพิมพ์เมื่อตารางมีแถว
         /// </summary>
         protected void EnableControl(bool IsEnabled)
         {
+            DataGridView grid = Global.UI.FindGrid(this);
             gb.Enabled = IsEnabled;
-            if (!IsEnabled) btnPrint.Enabled = false;
+            btnPrint.Enabled = IsEnabled && grid != null && grid.Rows.Count > 0;
             UseWaitCursor = !IsEnabled;
         }
 

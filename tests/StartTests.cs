@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CarService.C;
+using CarService40;
+using Drarivan.C;
+using Drarivan.C.Global;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Tests
+{
+    // Issue 7: the login (uLogin) and the permissions that gate frmMain's menus; issue 9: the start up to a logged-in frmMain.
+    public class StartTests
+    {
+        /// <summary>
+        /// While alive, answers the login dialog as admin with each password in turn, then cancels it;
+        /// closes every other modal form (message boxes, counted in Boxes).
+        /// </summary>
+        sealed class LoginAnswer : IDisposable
+        {
+            public int Boxes;
+            readonly Timer timer = new Timer { Interval = 300 };
+
+            public LoginAnswer(params string[] passwords)
+            {
+                int next = 0;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is frmLookup)).ToList())
+                    {
+                        Boxes++;
+                        f.Close();
+                        return;
+                    }
+                    frmLookup dlg = Application.OpenForms.OfType<frmLookup>().FirstOrDefault(f => f.ActiveControl is uLogin);
+                    if (dlg == null) return;
+                    Func<string, Control> c = n => (Control)typeof(uLoginWithLangauge).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg.ActiveControl);
+                    if (next == passwords.Length) { ((Button)c("btnCancel")).PerformClick(); return; }
+                    c("txtUserName").Text = "admin";
+                    c("txtPassword").Text = passwords[next++];
+                    dlg.BeginInvoke((Action)((Button)c("btnSave")).PerformClick);   // the refusal's message box must not block the tick
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordAndLogsTheAdministratorIn()
+        {
+            using (new TestDb())
+            {
+                Config.ActiveUser = null;
+                using (LoginAnswer answer = new LoginAnswer("wrong"))
+                {
+                    Assert.False(App.Dialog.Login);
+                    Assert.Equal(1, answer.Boxes);   // "ชื่อผู้ใช้ หรือ รหัสผ่าน ไม่ถูกต้อง", the dialog stays for another try
+                }
+                Assert.Null(Config.ActiveUser);
+                using (new LoginAnswer("admin")) Assert.True(App.Dialog.Login);
+                Assert.Equal("admin", Config.ActiveUser.UserName);
+            }
+        }
+
+        [Fact]
+        public void UserOfAGroupWithoutSalePermissionSeesTheSaleMenuDisabled()
+        {
+            using (new TestDb())
+            {
+                TestDb.Add("UserGroups", "GroupID", 2, "GroupName", "ช่างซ่อม");
+                TestDb.Add("GroupPermission", "GroupID", 2, "CodeID", (int)App.Setting.ePermission.Service, "Allow", true);
+                TestDb.Add("GroupPermission", "GroupID", 2, "CodeID", (int)App.Setting.ePermission.Sale, "Allow", false);
+                TestDb.Add("Users", "UserName", "mechanic", "Password", "1234", "GroupID", 2);
+                Config.ActiveUser = Drarivan.C.Biz.Users.Login("mechanic", "1234");
+                frmMain main = new frmMain();
+                main.Show();
+                Application.DoEvents();
+
+                Assert.False(main.mnuSale.Enabled);
+                Assert.False(main.sideMenu.Groups[main.mnuWork.Name].Items[main.mnuSale.Name].Enabled);
+                Assert.True(main.mnuService.Enabled);
+                frmSale2 page = main.MdiChildren.OfType<frmSale2>().Single();
+                Assert.False(page.tbInvoice.Enabled);
+                Assert.IsType<uService>(page.pnl.Controls.OfType<UserControl>().Single());   // the first page it may use
+                main.Dispose();
+            }
+        }
+
+        /// <summary>Program.Main in a data folder of its own (a first run), the login answered as the user would.</summary>
+        [Fact]
+        public void StartRunsToTheLoggedInMainWindowOnAFreshDatabase()
+        {
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), fresh = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", fresh);
+            string user = null, page = null, db = null;
+            Exception error = null;
+            ThreadExceptionEventHandler fail = (s, e) => { error = e.Exception; Application.ExitThread(); };
+            Timer seen = new Timer { Interval = 300 };
+            seen.Tick += delegate
+            {
+                frmMain main = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.Visible);
+                if (main == null) return;
+                seen.Stop();
+                user = Config.ActiveUser.UserName;
+                page = main.MdiChildren.OfType<frmSale2>().Select(f => f.pnl.Controls.OfType<UserControl>().First().GetType().Name).FirstOrDefault();
+                db = App.DB.CurrentDB.FilePath;
+                main.Dispose();
+            };
+            Application.ThreadException += fail;
+            try
+            {
+                seen.Start();
+                using (LoginAnswer answer = new LoginAnswer("admin"))
+                {
+                    typeof(frmMain).Assembly.EntryPoint.Invoke(null, null);
+                    Assert.Equal(0, answer.Boxes);   // a first run is on trial: no licence message
+                }
+                Assert.Null(error);
+                Assert.Equal("admin", user);
+                Assert.Equal("uService", page);   // frmSale2 with the administrator's first work page
+                Assert.StartsWith("Demo of ", Path.GetFileName(db));
+                Assert.True(File.Exists(db));
+            }
+            finally
+            {
+                seen.Dispose();
+                Application.ThreadException -= fail;
+                newDB.Close();
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                if (Directory.Exists(fresh)) Directory.Delete(fresh, true);
+            }
+        }
+    }
+}
