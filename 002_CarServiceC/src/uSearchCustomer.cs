@@ -1,45 +1,19 @@
-using Global = Drarivan.C.Global;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Drarivan.C;
-
 namespace CarService.C
 {
     /// <summary>
     /// Advanced search for the customer list. Code, name and card number only mirror the list's own
     /// filters; phone and address are the extra criteria that Biz.Customer.AdvanceSearchCustomer reads.
     /// </summary>
-    public class uSearchCustomer : uSearch
+    public class uSearchCustomer : uSearchPanel
     {
-        /// <summary>
-        /// Keys are the control names; a box left empty is left out.
-        /// </summary>
-        internal Dictionary<string, object> dicAdvSearch
-        {
-            get
-            {
-                Dictionary<string, object> dic = new Dictionary<string, object>();
-                if (txtPhoneNo.Text != "") dic.Add(txtPhoneNo.Name, txtPhoneNo.Text);
-                if (txtAddress.Text != "") dic.Add(txtAddress.Name, txtAddress.Text);
-                return dic;
-            }
-        }
-
         public uSearchCustomer()
+            : base("ค้นหาลูกค้า", "Search customer")
         {
-            InitializeComponent();
-            SetCaption();
-        }
-
-        void SetCaption()
-        {
-            if (Global.Config.Language != Global.Config.eLanguage.Thai) Tag = "Search customer";
-        }
-
-        public void Keydown(KeyEventArgs e)
-        {
-            OnKeyDown(e);
+            txtCustomerCode = Mirror("รหัสลูกค้า", "txtCustomerCode");
+            txtCustomerName = Mirror("ชื่อลูกค้า", "txtCustomerName");
+            txtCardID = Mirror("เลขบัตรประชาชน", "txtCardID");
+            txtPhoneNo = Criterion("โทรศัพท์", "txtPhoneNo");
+            txtAddress = Criterion("ที่อยู่", "txtAddress");
         }
 
         /// <summary>
@@ -52,61 +26,6 @@ namespace CarService.C
             txtCardID.Text = CardID;
         }
 
-        private void btnSearch_Click(object sender, System.EventArgs e)
-        {
-            ParentForm.DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// Cancel clears the extra criteria and still closes with OK, so the list searches again
-        /// without them.
-        /// </summary>
-        private void btnCancel_Click(object sender, System.EventArgs e)
-        {
-            txtPhoneNo.Text = "";
-            txtAddress.Text = "";
-            ParentForm.DialogResult = DialogResult.OK;
-        }
-
-        private void uSearchCustomer_Load(object sender, System.EventArgs e)
-        {
-            DisableControl();
-        }
-
-        void DisableControl()
-        {
-            base.DisableControl();
-        }
-
-        private void InitializeComponent()
-        {
-            label1 = new Label { Location = new Point(12, 15), AutoSize = true, Name = "label1", Text = "รหัสลูกค้า" };
-            txtCustomerCode = new TextBox { Location = new Point(130, 12), Size = new Size(250, 24), Name = "txtCustomerCode", BorderStyle = BorderStyle.FixedSingle, BackColor = Color.LightCoral, ReadOnly = true };
-            label2 = new Label { Location = new Point(12, 45), AutoSize = true, Name = "label2", Text = "ชื่อลูกค้า" };
-            txtCustomerName = new TextBox { Location = new Point(130, 42), Size = new Size(250, 24), Name = "txtCustomerName", BorderStyle = BorderStyle.FixedSingle, BackColor = Color.LightCoral, ReadOnly = true };
-            label3 = new Label { Location = new Point(12, 75), AutoSize = true, Name = "label3", Text = "เลขบัตรประชาชน" };
-            txtCardID = new TextBox { Location = new Point(130, 72), Size = new Size(250, 24), Name = "txtCardID", BorderStyle = BorderStyle.FixedSingle, BackColor = Color.LightCoral, ReadOnly = true };
-            label4 = new Label { Location = new Point(12, 105), AutoSize = true, Name = "label4", Text = "โทรศัพท์" };
-            txtPhoneNo = new TextBox { Location = new Point(130, 102), Size = new Size(250, 24), Name = "txtPhoneNo", BorderStyle = BorderStyle.FixedSingle };
-            label5 = new Label { Location = new Point(12, 135), AutoSize = true, Name = "label5", Text = "ที่อยู่" };
-            txtAddress = new TextBox { Location = new Point(130, 132), Size = new Size(250, 24), Name = "txtAddress", BorderStyle = BorderStyle.FixedSingle };
-            SuspendLayout();
-            btnSearch.Location = new Point(205, 174);
-            btnSearch.Click += btnSearch_Click;
-            btnCancel.Location = new Point(300, 174);
-            btnCancel.Click += btnCancel_Click;
-            // uSearchCustomer
-            Font = new Font("Tahoma", 10F);
-            Controls.AddRange(new Control[] { label1, txtCustomerCode, label2, txtCustomerName, label3, txtCardID, label4, txtPhoneNo, label5, txtAddress });
-            Name = "uSearchCustomer";
-            Size = new Size(395, 212);
-            Tag = "ค้นหาลูกค้า";
-            Load += uSearchCustomer_Load;
-            ResumeLayout(false);
-            PerformLayout();
-        }
-
-        private Label label1, label2, label3, label4, label5;
-        internal TextBox txtCustomerCode, txtCustomerName, txtCardID, txtPhoneNo, txtAddress;
+        internal System.Windows.Forms.TextBox txtCustomerCode, txtCustomerName, txtCardID, txtPhoneNo, txtAddress;
     }
 }

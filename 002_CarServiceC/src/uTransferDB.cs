@@ -301,6 +301,7 @@ namespace CarService.C
                 _isAfterVauleChanged = false;
                 return;
             }
+            if (e.ColumnIndex != cSelected.Index || e.RowIndex != grid.CurrentCell?.RowIndex) return;
 
             // Without a bound table there is nothing to transfer, so Save stays disabled.
             if (sourceData == null)

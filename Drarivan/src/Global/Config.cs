@@ -14,10 +14,12 @@ namespace Drarivan.C.Global
         public enum eDBType
         {
             Unknow = 0, Default = 0,
-            Access = 1, AccessDB = 1, MsAccess = 1, MSAcccess = 1,
+            // SQL2008 is the file database (its recent-database list and Save As); Access97 the server one
+            // (clean and transfer are written for SQL Server), as frmMain's menus use them.
+            Access = 1, AccessDB = 1, MsAccess = 1, MSAcccess = 1, SQL2008 = 1,
             OleDb = 2, OLEDB = 2,
-            SqlDb = 3, SQL = 3, SQLServer = 3, MSSQL = 3, MsSql = 3, MSSql = 3, mssql = 3,
-            SQL2008 = 4, Access97 = 5, odbc = 6, PgSQL = 7,
+            SqlDb = 3, SQL = 3, SQLServer = 3, MSSQL = 3, MsSql = 3, MSSql = 3, mssql = 3, Access97 = 3,
+            odbc = 6, PgSQL = 7,
             Main = 10, MainDB = 10, Local = 11, Service = 12, POSC = 13, Online = 14, Drarivan = 15, AutoCar = 16, AutoReceipt = 17
         }
 
