@@ -61,9 +61,10 @@ namespace CarService.C
             ctl.Size = new Size(250, 24);
             Controls.Add(ctl);
             _top += 30;
+            // The size first: the buttons are anchored and would move with it.
+            Size = new Size(395, _top + 50);
             btnSearch.Location = new Point(205, _top + 12);
             btnCancel.Location = new Point(300, _top + 12);
-            Size = new Size(395, _top + 50);
             return ctl;
         }
 

@@ -97,6 +97,20 @@ namespace Drarivan.C
                 base.OnCellMouseDoubleClick(e);
             }
 
+            static readonly MethodInfo ParentKeyPreview = typeof(Control).GetMethod("ProcessKeyPreview", Private);
+
+            /// <summary>
+            /// Mono's grid does not pass a key pressed in the cell being edited on to its parents, so the form's
+            /// KeyPreview never sees F1, F2 or F10 of the bill screens there; function keys are passed on here.
+            /// </summary>
+            protected override bool ProcessKeyPreview(ref System.Windows.Forms.Message m)
+            {
+                Keys key = (Keys)(int)(long)m.WParam & Keys.KeyCode;
+                if (IsMono && IsCurrentCellInEditMode && Parent != null && key >= Keys.F1 && key <= Keys.F24
+                    && (bool)ParentKeyPreview.Invoke(Parent, new object[] { m })) return true;
+                return base.ProcessKeyPreview(ref m);
+            }
+
             internal bool HasPendingRow
             {
                 get

@@ -12,8 +12,8 @@ namespace Drarivan.C
     {
         protected TabControl tabUser = new TabControl();
         protected DataGridView gridUser = new DataGridView();
-        protected Label lblUserName = new Label(), lblPassword = new Label(), lblFirstName = new Label(), lblLastName = new Label(), lblGroup = new Label();
-        protected TextBox txtUserName = new TextBox(), txtPassword = new TextBox(), txtFirstName = new TextBox(), txtLastName = new TextBox();
+        protected Label lblUserName = new Label(), lblPassword = new Label(), lblFirstName = new Label(), lblLastName = new Label(), lblGroup = new Label(), lblLineToken = new Label(), lblLineUserID = new Label();
+        protected TextBox txtUserName = new TextBox(), txtPassword = new TextBox(), txtFirstName = new TextBox(), txtLastName = new TextBox(), txtLineToken = new TextBox(), txtLineUserID = new TextBox();
         protected ComboBox cboGroup = new ComboBox();
         protected Button btnNew = new Button(), btnSave = new Button(), btnDelete = new Button();
         protected uUserGroup userGroup = new uUserGroup();
@@ -44,7 +44,8 @@ namespace Drarivan.C
             Panel detail = new Panel { Dock = DockStyle.Right, Width = 300 };
             int y = 10;
             foreach (var p in new[] { Tuple.Create((Control)lblUserName, (Control)txtUserName, "ชื่อผู้ใช้"), Tuple.Create((Control)lblPassword, (Control)txtPassword, "รหัสผ่าน"),
-                Tuple.Create((Control)lblFirstName, (Control)txtFirstName, "ชื่อ"), Tuple.Create((Control)lblLastName, (Control)txtLastName, "นามสกุล"), Tuple.Create((Control)lblGroup, (Control)cboGroup, "กลุ่มผู้ใช้") })
+                Tuple.Create((Control)lblFirstName, (Control)txtFirstName, "ชื่อ"), Tuple.Create((Control)lblLastName, (Control)txtLastName, "นามสกุล"), Tuple.Create((Control)lblGroup, (Control)cboGroup, "กลุ่มผู้ใช้"),
+                Tuple.Create((Control)lblLineToken, (Control)txtLineToken, "LINE Token"), Tuple.Create((Control)lblLineUserID, (Control)txtLineUserID, "LINE User ID") })
             {
                 p.Item1.Text = p.Item3;
                 p.Item1.SetBounds(10, y + 3, 80, 24);
@@ -109,7 +110,7 @@ namespace Drarivan.C
         private void LoadUser(int selectID, bool withGroup = false)
         {
             if (withGroup) cboGroup.DataSource = Biz.BizDB.Table("SELECT GroupID, GroupName FROM UserGroups ORDER BY GroupID", null);
-            DataTable dt = Biz.BizDB.Table("SELECT u.UserID, u.UserName, u.Password, u.FirstName, u.LastName, u.GroupID, g.GroupName"
+            DataTable dt = Biz.BizDB.Table("SELECT u.UserID, u.UserName, u.Password, u.FirstName, u.LastName, u.GroupID, u.LineToken, u.LineUserID, g.GroupName"
                 + " FROM Users u LEFT JOIN UserGroups g ON u.GroupID = g.GroupID ORDER BY u.UserID", null);
             dt.Columns.Add("FullName", typeof(string), "ISNULL(FirstName, '') + ' ' + ISNULL(LastName, '')");
             gridUser.DataSource = dt;
@@ -127,6 +128,8 @@ namespace Drarivan.C
             txtPassword.Text = r == null ? "" : r["Password"].ToString();
             txtFirstName.Text = r == null ? "" : r["FirstName"].ToString();
             txtLastName.Text = r == null ? "" : r["LastName"].ToString();
+            txtLineToken.Text = r == null ? "" : r["LineToken"].ToString();
+            txtLineUserID.Text = r == null ? "" : r["LineUserID"].ToString();
             if (r != null && r["GroupID"] != DBNull.Value) uUserGroup.SelectID(cboGroup, r["GroupID"]);
             btnDelete.Enabled = userID > 0;
         }
@@ -137,11 +140,11 @@ namespace Drarivan.C
             if (name == "" || cboGroup.SelectedValue == null) throw new Exception("กรุณาระบุชื่อผู้ใช้และกลุ่มผู้ใช้ ก่อนบันทึกข้อมูล");
             if (Convert.ToInt32(Biz.BizDB.Table("SELECT COUNT(*) FROM Users WHERE UserName = @p0 AND UserID <> @p1", null, name, userID).Rows[0][0]) > 0)
                 throw new Exception("ชื่อผู้ใช้ " + name + " มีอยู่แล้ว");
-            object[] v = { name, txtPassword.Text, txtFirstName.Text.Trim(), txtLastName.Text.Trim(), Convert.ToInt32(cboGroup.SelectedValue) };
-            if (userID > 0) Biz.BizDB.Execute("UPDATE Users SET UserName = @p0, Password = @p1, FirstName = @p2, LastName = @p3, GroupID = @p4 WHERE UserID = @p5", null, v[0], v[1], v[2], v[3], v[4], userID);
+            object[] v = { name, txtPassword.Text, txtFirstName.Text.Trim(), txtLastName.Text.Trim(), Convert.ToInt32(cboGroup.SelectedValue), txtLineToken.Text.Trim(), txtLineUserID.Text.Trim() };
+            if (userID > 0) Biz.BizDB.Execute("UPDATE Users SET UserName = @p0, Password = @p1, FirstName = @p2, LastName = @p3, GroupID = @p4, LineToken = @p5, LineUserID = @p6 WHERE UserID = @p7", null, v[0], v[1], v[2], v[3], v[4], v[5], v[6], userID);
             else
             {
-                Biz.BizDB.Execute("INSERT INTO Users (UserName, Password, FirstName, LastName, GroupID) VALUES (@p0, @p1, @p2, @p3, @p4)", null, v);
+                Biz.BizDB.Execute("INSERT INTO Users (UserName, Password, FirstName, LastName, GroupID, LineToken, LineUserID) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", null, v);
                 userID = Convert.ToInt32(Biz.BizDB.Table("SELECT MAX(UserID) FROM Users", null).Rows[0][0]);
             }
             LoadUser(userID);
