@@ -18,7 +18,7 @@ namespace Tests
         {
             int id = TestDb.Add("Products", "ProductCode", code, "ProductName", "สินค้า " + code, "UnitPrice", price,
                 "CategoryID", TestDb.Add("Categories", "CategoryName", "อะไหล่"), "UnitID", TestDb.Add("Units", "UnitName", "ชิ้น"));
-            TestDb.Add("Stock_MoveIns", "ProductUnitID", id, "ProductCode", code, "MoveInQuantity", 10.0, "MoveInRemain", 10.0,
+            TestDb.Add("Stock_MoveIns", "ProductUnitID", id, "MoveInQuantity", 10.0, "MoveInRemain", 10.0,
                 "MoveInProductUnitCost", price / 2, "MoveInUpdateDate", DateTime.Today);
         }
 
@@ -41,8 +41,8 @@ namespace Tests
         /// <summary>The item grid of a new sale, once the sale has loaded.</summary>
         static DataGridView Grid(uInvoice bill)
         {
-            Ui.Until(() => !bill.bw.IsBusy);
-            return Ui.Get<DataGridView>(Ui.Get<uGridInvoice>(bill, "uGrid"), "grid");
+            Drive.Until(() => !bill.bw.IsBusy);
+            return Drive.Get<DataGridView>(Drive.Get<uGridInvoice>(bill, "uGrid"), "grid");
         }
 
         // Two lines (the second with 10% off each unit), 10% off the bill, 7% VAT included; saved unpaid, which opens
@@ -57,14 +57,14 @@ namespace Tests
                 Product("P1", 100m);
                 Product("P2", 50m);
                 uInvoice bill = new uInvoice();
-                using (Form main = Ui.Show(bill))
+                using (Form main = Drive.Show(bill))
                 {
                     DataGridView grid = Grid(bill);
                     Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
                     Type(grid, Row(grid, "P1").Cells["cQuantity"], "2");
                     Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P2");
                     Type(grid, Row(grid, "P2").Cells["cDiscount"], "10%");
-                    uFooterBill footer = Ui.Get<uFooterBill>(bill, "uFooter");
+                    uFooterBill footer = Drive.Get<uFooterBill>(bill, "uFooter");
                     footer.txtDiscountPercent.Text = "10";
                     footer.cboDiscountType.Text = "%";
                     Assert.Equal(new[] { "245.00", "24.50", "206.07", "14.43", "220.50" },
@@ -73,9 +73,9 @@ namespace Tests
                     bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
                     bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = false;
                     List<string> messages = new List<string>();
-                    using (Ui.Answer(messages, top => { }, main))
-                        Ui.Get<Button>(bill, "btnSave").PerformClick();
-                    Ui.Until(() => !bill.bw.IsBusy);
+                    using (Drive.Answer(messages, top => { }, main))
+                        Drive.Get<Button>(bill, "btnSave").PerformClick();
+                    Drive.Until(() => !bill.bw.IsBusy);
                     Assert.Equal(new[] { CarService.C.Message.Save.Complete }, messages);
                 }
                 Assert.Null(App.DB.GetActiveTransaction());
@@ -97,7 +97,7 @@ namespace Tests
                 App.RefreshSystem();
                 Product("P1", 100m);
                 uInvoice bill = new uInvoice();
-                using (Ui.Show(bill))
+                using (Drive.Show(bill))
                 {
                     DataGridView grid = Grid(bill);
                     Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
@@ -110,7 +110,7 @@ namespace Tests
                         Assert.NotEqual("", quantity.OwningRow.ErrorText);
                         grid.CancelEdit();
                     }
-                    Assert.Equal("100.00", Ui.Get<uFooterBill>(bill, "uFooter").txtTotal.Text);   // still one unit
+                    Assert.Equal("100.00", Drive.Get<uFooterBill>(bill, "uFooter").txtTotal.Text);   // still one unit
                 }
             }
         }
@@ -123,16 +123,16 @@ namespace Tests
             List<string> seen = new List<string>(), messages = new List<string>();
             Func<string, Action<Form>> pay = button => top =>
             {
-                Control ok = Ui.Find(top, "btnOK");
+                Control ok = Drive.Find(top, "btnOK");
                 foreach (string cash in new[] { "200", "500" })
                 {
-                    Ui.Find(top, "txtReceive").Text = cash;
-                    seen.Add(Ui.Find(top, "txtChange").Text + (ok.Enabled ? " OK" : ""));
+                    Drive.Find(top, "txtReceive").Text = cash;
+                    seen.Add(Drive.Find(top, "txtChange").Text + (ok.Enabled ? " OK" : ""));
                 }
-                ((Button)Ui.Find(top, button)).PerformClick();
+                ((Button)Drive.Find(top, button)).PerformClick();
             };
-            using (Ui.Answer(messages, pay("btnOK"))) Assert.True(App.Dialog.ChangeMoney(220.50m));
-            using (Ui.Answer(messages, pay("btnCancel"))) Assert.False(App.Dialog.ChangeMoney(220.50m));
+            using (Drive.Answer(messages, pay("btnOK"))) Assert.True(App.Dialog.ChangeMoney(220.50m));
+            using (Drive.Answer(messages, pay("btnCancel"))) Assert.False(App.Dialog.ChangeMoney(220.50m));
             Assert.Equal(new[] { "", "279.50 OK", "", "279.50 OK" }, seen);
             Assert.Empty(messages);
         }

@@ -15,7 +15,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Tests
 {
     /// <summary>Drives the project's screens under Xvfb the way the user would.</summary>
-    static class Ui
+    static class Drive
     {
         /// <summary>Shows the screen in a window of its own (as the main window's panel holds it) and lets it load.</summary>
         public static Form Show(Control screen)
@@ -119,15 +119,15 @@ namespace Tests
                 Car("กข 5678", "Honda", owner);
                 Car("ขค 9999", "Toyota", owner);
                 uListCar list = new uListCar();
-                using (Ui.Show(list))
+                using (Drive.Show(list))
                 {
-                    DataGridView grid = Ui.Search(list);
+                    DataGridView grid = Drive.Search(list);
                     Assert.Equal(3, grid.Rows.Count);
-                    Ui.Find(list, "txtBrand").Text = "Toyota";
-                    Ui.Search(list);
+                    Drive.Find(list, "txtBrand").Text = "Toyota";
+                    Drive.Search(list);
                     Assert.Equal(new[] { "กข 1234", "ขค 9999" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cCarRegistration"].Value).OrderBy(s => s));
-                    Ui.Find(list, "txtCarRegistration").Text = "99";
-                    Ui.Search(list);
+                    Drive.Find(list, "txtCarRegistration").Text = "99";
+                    Drive.Search(list);
                     Assert.Equal("ขค 9999", grid.Rows.Cast<DataGridViewRow>().Single().Cells["cCarRegistration"].Value);
                 }
             }
@@ -145,37 +145,37 @@ namespace Tests
                 uListCar list = new uListCar();
                 List<string> messages = new List<string>();
                 bool saved = false;
-                using (Form main = Ui.Show(list))
-                using (Ui.Answer(messages, top =>
+                using (Form main = Drive.Show(list))
+                using (Drive.Answer(messages, top =>
                 {
                     Control screen = (top as frmLookup)?.ActiveControl;
                     if (screen is uCar car)
                     {
-                        if (Ui.Find(car, "txtCarRegistration").Text == "")
+                        if (Drive.Find(car, "txtCarRegistration").Text == "")
                         {
-                            Ui.Find(car, "txtCarRegistration").Text = "กข 1234";
-                            Ui.Find(car, "txtProvince").Text = "เชียงใหม่";
-                            Ui.Find(car, "txtBrand").Text = "Toyota";
+                            Drive.Find(car, "txtCarRegistration").Text = "กข 1234";
+                            Drive.Find(car, "txtProvince").Text = "เชียงใหม่";
+                            Drive.Find(car, "txtBrand").Text = "Toyota";
                             top.BeginInvoke((Action)((Button)car.BrowseCustomer.Controls[0]).PerformClick);
                         }
-                        else if (Ui.Find(car, "txtCustomerName").Text != "" && !saved)
+                        else if (Drive.Find(car, "txtCustomerName").Text != "" && !saved)
                         {
                             saved = true;
-                            top.BeginInvoke((Action)Ui.Get<Button>(car, "btnSave").PerformClick);
+                            top.BeginInvoke((Action)Drive.Get<Button>(car, "btnSave").PerformClick);
                         }
                     }
-                    else if (screen is uListCustomer customers && !Ui.Get<BackgroundWorker>(customers, "bw").IsBusy)
+                    else if (screen is uListCustomer customers && !Drive.Get<BackgroundWorker>(customers, "bw").IsBusy)
                     {
-                        DataGridView grid = Ui.Get<DataGridView>(customers, "grid");
+                        DataGridView grid = Drive.Get<DataGridView>(customers, "grid");
                         DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["cCustomerName"].Value == "สมชาย");
-                        if (row == null) { Ui.Get<Button>(customers, "btnSearch").PerformClick(); return; }
+                        if (row == null) { Drive.Get<Button>(customers, "btnSearch").PerformClick(); return; }
                         grid.CurrentCell = row.Cells["cCustomerName"];
-                        Ui.Get<Button>(customers, "btnOK").PerformClick();
+                        Drive.Get<Button>(customers, "btnOK").PerformClick();
                     }
                 }, main))
                 {
-                    Ui.Get<Button>(list, "btnAdd").PerformClick();
-                    Ui.Until(() => !Ui.Get<BackgroundWorker>(list, "bw").IsBusy);
+                    Drive.Get<Button>(list, "btnAdd").PerformClick();
+                    Drive.Until(() => !Drive.Get<BackgroundWorker>(list, "bw").IsBusy);
                 }
                 Assert.Equal(new[] { CarService.C.Message.Save.Complete }, messages);
                 Assert.Null(App.DB.GetActiveTransaction());
@@ -202,14 +202,14 @@ namespace Tests
                     TestDb.Add("SupplierInvoiceDetails", "BillID", id, "ProductCode", "P1", "ProductName", "น้ำมันเครื่อง", "Quantity", 2f, "Price", 100m);
                 }
                 uReportHistoryBuy report = new uReportHistoryBuy();
-                using (Ui.Show(report))
+                using (Drive.Show(report))
                 {
-                    uDateBetween dates = Ui.All(report).OfType<uDateBetween>().Single();
+                    uDateBetween dates = Drive.All(report).OfType<uDateBetween>().Single();
                     dates.DateStart = DateTime.Today.AddDays(-30);
                     dates.DateEnd = DateTime.Today;
-                    Func<string[]> codes = () => Ui.Search(report).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cBillCode"].Value).OrderBy(s => s).ToArray();
+                    Func<string[]> codes = () => Drive.Search(report).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cBillCode"].Value).OrderBy(s => s).ToArray();
                     Assert.Equal(new[] { "PO1", "PO2" }, codes());
-                    Assert.True(Ui.Get<Button>(report, "btnPrint").Enabled);
+                    Assert.True(Drive.Get<Button>(report, "btnPrint").Enabled);
                     dates.Checked = false;
                     Assert.Equal(new[] { "PO1", "PO2", "PO3" }, codes());
                 }

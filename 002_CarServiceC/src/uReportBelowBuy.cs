@@ -15,8 +15,8 @@ namespace CarService.C
         public uReportBelowBuy()
             : base("สินค้าต่ำกว่าจุดสั่งซื้อ", "Below Reorder Level")
         {
-            txtProductName = Field("ชื่อสินค้า", "txtProductName", 10, 80, 30, 180);
-            cboCategory = Field("ประเภทสินค้า", new ComboBox { Name = "cboCategory", DropDownStyle = ComboBoxStyle.DropDownList }, 280, 375, 30, 180);
+            txtProductName = Fields.Add(gb, "ชื่อสินค้า", "txtProductName", 10, 80, 30, 180);
+            cboCategory = Fields.Add(gb, "ประเภทสินค้า", new ComboBox { Name = "cboCategory", DropDownStyle = ComboBoxStyle.DropDownList }, 280, 375, 30, 180);
             grid.Columns.AddRange(new DataGridViewColumn[] {
                 Column("ProductCode", "รหัสสินค้า"),
                 Column("ProductName", "ชื่อสินค้า", 0),

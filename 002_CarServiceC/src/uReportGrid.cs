@@ -129,23 +129,6 @@ namespace CarService.C
         }
 
         /// <summary>
-        /// Adds a label and a control to the filter box at y: the label at LabelX, the control at X.
-        /// </summary>
-        protected T Field<T>(string Caption, T ctl, int LabelX, int X, int Y, int Width) where T : Control
-        {
-            gb.Controls.Add(new Label { AutoSize = true, Location = new Point(LabelX, Y + 3), Text = Caption });
-            ctl.Location = new Point(X, Y);
-            ctl.Size = new Size(Width, 24);
-            gb.Controls.Add(ctl);
-            return ctl;
-        }
-
-        protected TextBox Field(string Caption, string Name, int LabelX, int X, int Y, int Width)
-        {
-            return Field(Caption, new TextBox { Name = Name, BorderStyle = BorderStyle.FixedSingle }, LabelX, X, Y, Width);
-        }
-
-        /// <summary>
         /// A grid column named "c" and its data column; Width 0 fills the rest, an "N" format aligns right.
         /// </summary>
         protected static DataGridViewColumn Column(string DataPropertyName, string HeaderText, int Width = 100, string Format = null)

@@ -24,14 +24,14 @@ namespace CarService.C
         {
             gb.Height = 100;
             // txtCustomerName: filled by the lookup only
-            txtCustomerName = Field("ลูกค้า", "txtCustomerName", 10, 80, 26, 200);
+            txtCustomerName = Fields.Add(gb, "ลูกค้า", "txtCustomerName", 10, 80, 26, 200);
             txtCustomerName.ReadOnly = true;
             BrowseCustomer = new uBrowse { Location = new Point(282, 26) };
             BrowseCustomer.ButtonClick += BrowseCustomer_ButtonClick;
-            txtProductCode = Field("รหัสสินค้า", "txtProductCode", 330, 410, 26, 120);
+            txtProductCode = Fields.Add(gb, "รหัสสินค้า", "txtProductCode", 330, 410, 26, 120);
             BrowseProduct = new uBrowse { Location = new Point(532, 26) };
             BrowseProduct.ButtonClick += BrowseProduct_ButtonClick;
-            txtProductName = Field("ชื่อสินค้า", "txtProductName", 330, 410, 60, 150);
+            txtProductName = Fields.Add(gb, "ชื่อสินค้า", "txtProductName", 330, 410, 60, 150);
             uDate = new uDateBetween { Location = new Point(10, 60), Name = "uDate" };
             gb.Controls.AddRange(new Control[] { BrowseCustomer, BrowseProduct, uDate });
             grid.Columns.AddRange(new DataGridViewColumn[] {

@@ -18,7 +18,7 @@ namespace CarService.C
         {
             uDate = new Drarivan.C.uDateBetween { Location = new System.Drawing.Point(10, 30), Name = "uDate" };
             gb.Controls.Add(uDate);
-            cboStatus = Field("สถานะ", new ComboBox { Name = "cboStatus", DropDownStyle = ComboBoxStyle.DropDownList }, 330, 385, 30, 150);
+            cboStatus = Fields.Add(gb, "สถานะ", new ComboBox { Name = "cboStatus", DropDownStyle = ComboBoxStyle.DropDownList }, 330, 385, 30, 150);
             grid.Columns.AddRange(new DataGridViewColumn[] {
                 Column("BillDate", "วันที่", 90, "d"),
                 Column("ReceiptCode", "เลขที่ใบกำกับภาษี", 130),

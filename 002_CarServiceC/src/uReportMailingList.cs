@@ -15,9 +15,9 @@ namespace CarService.C
         public uReportMailingList()
             : base("ที่อยู่สำหรับส่งจดหมาย", "Mailing List")
         {
-            txtCustomerName = Field("ชื่อลูกค้า", "txtCustomerName", 10, 80, 30, 160);
-            txtProvince = Field("จังหวัด", "txtProvince", 255, 310, 30, 120);
-            txtBrand = Field("ยี่ห้อรถ", "txtBrand", 445, 505, 30, 120);
+            txtCustomerName = Fields.Add(gb, "ชื่อลูกค้า", "txtCustomerName", 10, 80, 30, 160);
+            txtProvince = Fields.Add(gb, "จังหวัด", "txtProvince", 255, 310, 30, 120);
+            txtBrand = Fields.Add(gb, "ยี่ห้อรถ", "txtBrand", 445, 505, 30, 120);
             grid.Columns.AddRange(new DataGridViewColumn[] {
                 Column("CustomerName", "ชื่อลูกค้า", 0),
                 Column("Address", "ที่อยู่", 220),

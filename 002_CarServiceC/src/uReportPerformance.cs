@@ -20,8 +20,8 @@ namespace CarService.C
             gb.Height = 100;
             uDate = new uDateBetween { Location = new System.Drawing.Point(10, 26), Name = "uDate" };
             gb.Controls.Add(uDate);
-            txtBrand = Field("ยี่ห้อรถ", "txtBrand", 10, 70, 60, 150);
-            txtMechanicName = Field("ชื่อช่าง", "txtMechanicName", 240, 300, 60, 180);
+            txtBrand = Fields.Add(gb, "ยี่ห้อรถ", "txtBrand", 10, 70, 60, 150);
+            txtMechanicName = Fields.Add(gb, "ชื่อช่าง", "txtMechanicName", 240, 300, 60, 180);
             // The grid shows the mechanics; the brand table stays in the set and goes to the print.
             grid.DataSourceChanged += delegate { grid.DataMember = "Mechanic"; };
             grid.Columns.AddRange(new DataGridViewColumn[] {

@@ -56,10 +56,7 @@ namespace CarService.C
         /// </summary>
         protected T Row<T>(string Caption, T ctl) where T : Control
         {
-            Controls.Add(new Label { Location = new Point(12, _top + 3), AutoSize = true, Text = Caption });
-            ctl.Location = new Point(130, _top);
-            ctl.Size = new Size(250, 24);
-            Controls.Add(ctl);
+            Fields.Add(this, Caption, ctl, 12, 130, _top, 250);
             _top += 30;
             // The size first: the buttons are anchored and would move with it.
             Size = new Size(395, _top + 50);

@@ -28,9 +28,11 @@ namespace Drarivan.C.Global
         /// </summary>
         public enum eEdition
         {
-            Enterprising = 0, Enterprise = 0, ENTERPRISE = 0, DrarivanEnterprise = 0,
+            // The full edition: the screens give the service code, PromptPay and quotations to Professional / Pro,
+            // and frmMain its whole menu and the overdue alert to Enterprising.
+            Enterprising = 0, Enterprise = 0, ENTERPRISE = 0, DrarivanEnterprise = 0, Professional = 0, Pro = 0,
             Expert = 1, Standard = 2, Express = 3, EXPRESS2 = 3,
-            Professional = 4, Pro = 4, Education = 5, EDUCATE = 5, SMP = 6, SmpPlus = 6,
+            Education = 5, EDUCATE = 5, SMP = 6, SmpPlus = 6,
             Trial = 7, Demo = 7, Evaluation = 7, DrarivanSmall = 8, DrarivanMedium = 9,
             AccCar, Garage, CarCare, CarZ, CarBodyShop, CarWorkshop, FClient, PClient, NewGeneration, SuperMarket,
             watsadu_pos, WarehouseManagement, MinimarketStandard, Shop, Premium, Gold, Silver, Single, Spirit,
