@@ -38,11 +38,10 @@ namespace Tests
             return grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["cProductCode"].Value == code);
         }
 
-        /// <summary>The item grid of a new sale, once the sale has loaded.</summary>
+        /// <summary>The item grid of the sale.</summary>
         static DataGridView Grid(uInvoice bill)
         {
-            Drive.Until(() => !bill.bw.IsBusy);
-            return Drive.Get<DataGridView>(Drive.Get<uGridInvoice>(bill, "uGrid"), "grid");
+            return Ui.Field<DataGridView>(Ui.Field<uGridInvoice>(bill, "uGrid"), "grid");
         }
 
         // Two lines (the second with 10% off each unit), 10% off the bill, 7% VAT included; saved unpaid, which opens
@@ -52,19 +51,18 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 App.oSystem.Company.IsIncludeVat = true;
                 Product("P1", 100m);
                 Product("P2", 50m);
-                uInvoice bill = new uInvoice();
-                using (Form main = Drive.Show(bill))
+                uInvoice bill = Ui.Show(new uInvoice(), false);
+                using (bill.FindForm())
                 {
                     DataGridView grid = Grid(bill);
                     Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
                     Type(grid, Row(grid, "P1").Cells["cQuantity"], "2");
                     Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P2");
                     Type(grid, Row(grid, "P2").Cells["cDiscount"], "10%");
-                    uFooterBill footer = Drive.Get<uFooterBill>(bill, "uFooter");
+                    uFooterBill footer = Ui.Field<uFooterBill>(bill, "uFooter");
                     footer.txtDiscountPercent.Text = "10";
                     footer.cboDiscountType.Text = "%";
                     Assert.Equal(new[] { "245.00", "24.50", "206.07", "14.43", "220.50" },
@@ -72,11 +70,7 @@ namespace Tests
 
                     bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
                     bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = false;
-                    List<string> messages = new List<string>();
-                    using (Drive.Answer(messages, top => { }, main))
-                        Drive.Get<Button>(bill, "btnSave").PerformClick();
-                    Drive.Until(() => !bill.bw.IsBusy);
-                    Assert.Equal(new[] { CarService.C.Message.Save.Complete }, messages);
+                    Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
                 }
                 Assert.Null(App.DB.GetActiveTransaction());
                 CarService.C.Biz.Bill.AR_Invoice saved = new CarService.C.Biz.Bill.AR_Invoice();
@@ -94,10 +88,9 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 Product("P1", 100m);
-                uInvoice bill = new uInvoice();
-                using (Drive.Show(bill))
+                uInvoice bill = Ui.Show(new uInvoice(), false);
+                using (bill.FindForm())
                 {
                     DataGridView grid = Grid(bill);
                     Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
@@ -110,7 +103,7 @@ namespace Tests
                         Assert.NotEqual("", quantity.OwningRow.ErrorText);
                         grid.CancelEdit();
                     }
-                    Assert.Equal("100.00", Drive.Get<uFooterBill>(bill, "uFooter").txtTotal.Text);   // still one unit
+                    Assert.Equal("100.00", Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text);   // still one unit
                 }
             }
         }
@@ -120,21 +113,20 @@ namespace Tests
         [Fact]
         public void CashPaymentGivesChange()
         {
-            List<string> seen = new List<string>(), messages = new List<string>();
+            List<string> seen = new List<string>();
             Func<string, Action<Form>> pay = button => top =>
             {
-                Control ok = Drive.Find(top, "btnOK");
+                Control ok = Ui.Get<Control>(top, "btnOK");
                 foreach (string cash in new[] { "200", "500" })
                 {
-                    Drive.Find(top, "txtReceive").Text = cash;
-                    seen.Add(Drive.Find(top, "txtChange").Text + (ok.Enabled ? " OK" : ""));
+                    Ui.Get<Control>(top, "txtReceive").Text = cash;
+                    seen.Add(Ui.Get<Control>(top, "txtChange").Text + (ok.Enabled ? " OK" : ""));
                 }
-                ((Button)Drive.Find(top, button)).PerformClick();
+                Ui.Get<Button>(top, button).PerformClick();
             };
-            using (Drive.Answer(messages, pay("btnOK"))) Assert.True(App.Dialog.ChangeMoney(220.50m));
-            using (Drive.Answer(messages, pay("btnCancel"))) Assert.False(App.Dialog.ChangeMoney(220.50m));
+            Assert.Empty(Ui.Click(() => Assert.True(App.Dialog.ChangeMoney(220.50m)), null, pay("btnOK")));
+            Assert.Empty(Ui.Click(() => Assert.False(App.Dialog.ChangeMoney(220.50m)), null, pay("btnCancel")));
             Assert.Equal(new[] { "", "279.50 OK", "", "279.50 OK" }, seen);
-            Assert.Empty(messages);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using CarService.C;
 using CarService.C.Biz.Bill;
 using Drarivan.C.Global;
@@ -76,7 +75,6 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 int oil = Product("P1");
                 Buy(oil, 10);
                 Assert.Equal(10f, Remain(oil));
@@ -123,29 +121,19 @@ namespace Tests
                 int limit = Config.LimitRecord;
                 Config.LimitRecord = 2;
                 Register.IsRegisted = false;
-                int boxes = 0;
-                Timer closer = new Timer { Interval = 200 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        boxes++;
-                        box.Close();
-                    }
-                };
-                closer.Start();
                 try
                 {
-                    int customer = TestDb.Add("Customers", "CustomerName", "ลูกค้า");
-                    TestDb.Add("CustomerInvoiceMasters", "BillCode", "IV1", "CustomerID", customer);
-                    Assert.True(App.LimitRecord(App.Setting.eDocument.AR_Invoice));
-                    TestDb.Add("CustomerInvoiceMasters", "BillCode", "IV2", "CustomerID", customer);
-                    Assert.False(App.LimitRecord(App.Setting.eDocument.AR_Invoice));
-                    Assert.Equal(1, boxes);   // the WarningLimitRecord message
+                    Assert.Single(Ui.Click(() =>   // the WarningLimitRecord message
+                    {
+                        int customer = TestDb.Add("Customers", "CustomerName", "ลูกค้า");
+                        TestDb.Add("CustomerInvoiceMasters", "BillCode", "IV1", "CustomerID", customer);
+                        Assert.True(App.LimitRecord(App.Setting.eDocument.AR_Invoice));
+                        TestDb.Add("CustomerInvoiceMasters", "BillCode", "IV2", "CustomerID", customer);
+                        Assert.False(App.LimitRecord(App.Setting.eDocument.AR_Invoice));
+                    }));
                 }
                 finally
                 {
-                    closer.Dispose();
                     Config.LimitRecord = limit;
                 }
             }
@@ -156,7 +144,6 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 CarService.C.Biz.SystemSetting.System_Document doc = App.oSystem.Document(App.Setting.eDocument.AdjustStock);
                 string y = DateTime.Now.ToString("yy"), m = DateTime.Now.ToString("MM"), d = DateTime.Now.ToString("dd");
                 Dictionary<int, string> formats = new Dictionary<int, string> { { 1, y + "-" }, { 2, y }, { 3, y + m + "-" }, { 4, y + m }, { 6, y + m + d + "-" }, { 5, "" } };
@@ -189,7 +176,6 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 int oil = Product("P1"), filter = Product("P2");
                 AP_Invoice buy = Buy(oil, 10);
                 Buy(filter, 4);
@@ -231,7 +217,6 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 int oil = Product("P1");
                 Buy(oil, 10);
                 foreach (App.Setting.eBillStatus status in Enum.GetValues(typeof(App.Setting.eBillStatus)))

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -37,36 +36,22 @@ namespace Tests
             Directory.Delete(Dir, true);
         }
 
-        /// <summary>While alive, answers the file dialog (Mono's own) with the path and its Save/Open button, and closes message boxes.</summary>
-        static Timer Answer(string path)
+        /// <summary>Runs the call, answering its file dialog (Mono's own) with the path and its Save/Open button; closes message boxes.</summary>
+        static void Answer(string path, Action call)
         {
-            Timer timer = new Timer { Interval = 500 };
-            timer.Tick += delegate
+            Ui.Click(call, null, top =>
             {
-                List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
-                Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box != null) { box.Close(); return; }
-                foreach (Form form in forms)
-                {
-                    List<Control> all = new List<Control>();
-                    Action<Control> walk = null;
-                    walk = c => { all.Add(c); foreach (Control x in c.Controls) walk(x); };
-                    walk(form);
-                    ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name == null) continue;
-                    name.Text = path;
-                    Button ok = all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
-                    form.BeginInvoke((Action)ok.PerformClick);   // after this tick, so the timer still ticks in a message box it opens
-                }
-            };
-            timer.Start();
-            return timer;
+                ComboBox name = Ui.All(top).OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null) return;
+                name.Text = path;
+                top.BeginInvoke((Action)Ui.All(top).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick);   // after this tick, so the timer still ticks in a message box it opens
+            });
         }
 
         string NewDB(string name)
         {
             string path = Path.Combine(Dir, name);
-            using (Answer(path)) Assert.True(App.DB.Dialog.NewDB());
+            Answer(path, () => Assert.True(App.DB.Dialog.NewDB()));
             Assert.Equal(path, App.DB.CurrentDB.FilePath);
             return path;
         }
@@ -102,7 +87,7 @@ namespace Tests
             // Connect to another database, then back to this one through the recent-database menu.
             string other = NewDB("other.mdb");
             string first = Path.Combine(Dir, "new.mdb");
-            using (Answer(first)) Assert.Equal(DialogResult.OK, App.DB.Dialog.DBConnect.ShowDialog());
+            Answer(first, () => Assert.Equal(DialogResult.OK, App.DB.Dialog.DBConnect.ShowDialog()));
             Assert.Equal(first, App.DB.CurrentDB.FilePath);
             ToolStripMenuItem recent = new ToolStripMenuItem();
             App.DB.DBSetting.LoadRecentMenu(recent);
@@ -117,9 +102,9 @@ namespace Tests
             string first = NewDB("saveas.mdb");
             Exec("INSERT INTO Customers (CustomerName) VALUES ('ลูกค้าสำรอง')");
             string backup = Path.Combine(Dir, "saveas.bak");
-            using (Answer(backup)) Assert.Equal(DialogResult.OK, App.DB.Dialog.BackupDB.ShowDialog());
+            Answer(backup, () => Assert.Equal(DialogResult.OK, App.DB.Dialog.BackupDB.ShowDialog()));
             string copy = Path.Combine(Dir, "saveas-copy.mdb");
-            using (Answer(copy)) Assert.True(App.DB.Dialog.SaveAs());
+            Answer(copy, () => Assert.True(App.DB.Dialog.SaveAs()));
             Assert.Equal(copy, App.DB.CurrentDB.FilePath);
             foreach (string file in new[] { first, backup, copy })
                 using (DbConnection c = newDB.Open(file))

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using SytaZo;
 using Xunit;
@@ -37,21 +36,7 @@ namespace Tests
             frm.txtLicense1.Text = "000";
             frm.txtLicense2.Text = "000";
             frm.txtLicense3.Text = "0000";
-            int boxes = 0;
-            Timer closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != frm).ToList())
-                {
-                    boxes++;
-                    box.Close();
-                }
-            };
-            closer.Start();
-            frm.btnOk.PerformClick();
-            closer.Dispose();
-
-            Assert.Equal(1, boxes);                 // the "รหัสลิขสิทธิ์ไม่ถูกต้อง" message
+            Assert.Single(Ui.Click(frm.btnOk));    // the "รหัสลิขสิทธิ์ไม่ถูกต้อง" message
             Assert.False(frm.IsDisposed);           // the dialog stays open for another try
             Assert.False(licence.IsRegister);
             Assert.False(mdMain.ReadLicenseData(ini).IsRegisted);

@@ -34,7 +34,7 @@ namespace Tests
                         int unit = TestDb.Add("Units", "UnitName", "ขวด"), category = TestDb.Add("Categories", "CategoryName", "น้ำมัน");
                         TestDb.Add("Products", "ProductCode", "P1", "ProductName", "น้ำมันเครื่อง", "UnitID", unit, "CategoryID", category, "UnitPrice", 250m);
                         TestDb.Add("Products", "ProductCode", "P2", "ProductName", "น้ำมันเบรก", "UnitID", unit, "CategoryID", category, "UnitPrice", 90m);
-                        uReportProduct report = Ui.Show(new uReportProduct(), new Form());
+                        uReportProduct report = Ui.Show(new uReportProduct(), false);
                         Ui.Search(report);
 
                         // As the print button does, up to showing the document.

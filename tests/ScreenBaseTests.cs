@@ -3,103 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CarService.C;
 using Drarivan.C;
 using Drarivan.C.Global;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Tests
 {
-    /// <summary>Drives the project's screens under Xvfb the way the user would.</summary>
-    static class Drive
-    {
-        /// <summary>Shows the screen in a window of its own (as the main window's panel holds it) and lets it load.</summary>
-        public static Form Show(Control screen)
-        {
-            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Form form = new Form { Width = 1000, Height = 700 };
-            screen.Dock = DockStyle.Fill;
-            form.Controls.Add(screen);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
-        /// <summary>Pumps the message loop until done (a background search, a dialog answered ...).</summary>
-        public static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "the screen did not finish");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        /// <summary>A protected or private member of a screen or of its framework base (button, worker, box ...).</summary>
-        public static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        /// <summary>Clicks the search button of a list or report screen and waits for its rows.</summary>
-        public static DataGridView Search(Control screen)
-        {
-            BackgroundWorker bw = Get<BackgroundWorker>(screen, "bw");
-            Until(() => !bw.IsBusy);
-            Get<Button>(screen, "btnSearch").PerformClick();
-            Until(() => !bw.IsBusy);
-            return Get<DataGridView>(screen, "grid");
-        }
-
-        /// <summary>
-        /// While alive, answers each modal window on top (the newest open form but the given ones) with step, and closes
-        /// message boxes (Mono's MessageBoxForm), keeping their texts. A step that opens another modal window must
-        /// BeginInvoke it: the timer does not tick again while its handler runs. After 30 seconds it closes whatever is
-        /// on top, so no test hangs.
-        /// </summary>
-        public static Timer Answer(List<string> messages, Action<Form> step, params Form[] skip)
-        {
-            Timer timer = new Timer { Interval = 300 };
-            DateTime end = DateTime.Now.AddSeconds(30);
-            timer.Tick += delegate
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !skip.Contains(f));
-                if (top == null) return;
-                if (DateTime.Now > end) top.Close();
-                else if (top.GetType().Name == "MessageBoxForm")
-                {
-                    messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top));
-                    top.Close();
-                }
-                else step(top);
-            };
-            timer.Start();
-            return timer;
-        }
-
-        public static IEnumerable<Control> All(Control c)
-        {
-            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
-        }
-
-        public static Control Find(Control c, string name)
-        {
-            return All(c).First(x => x.Name == name);
-        }
-    }
-
     // Issue 5: list, edit and report screens on the framework bases; the amount-in-words and key-filter rules.
     public class ScreenBaseTests
     {
@@ -113,21 +24,20 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 int owner = TestDb.Add("Customers", "CustomerName", "สมชาย");
                 Car("กข 1234", "Toyota", owner);
                 Car("กข 5678", "Honda", owner);
                 Car("ขค 9999", "Toyota", owner);
-                uListCar list = new uListCar();
-                using (Drive.Show(list))
+                uListCar list = Ui.Show(new uListCar(), false);
+                using (list.FindForm())
                 {
-                    DataGridView grid = Drive.Search(list);
+                    DataGridView grid = Ui.Search(list);
                     Assert.Equal(3, grid.Rows.Count);
-                    Drive.Find(list, "txtBrand").Text = "Toyota";
-                    Drive.Search(list);
+                    Ui.Get<Control>(list, "txtBrand").Text = "Toyota";
+                    Ui.Search(list);
                     Assert.Equal(new[] { "กข 1234", "ขค 9999" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cCarRegistration"].Value).OrderBy(s => s));
-                    Drive.Find(list, "txtCarRegistration").Text = "99";
-                    Drive.Search(list);
+                    Ui.Get<Control>(list, "txtCarRegistration").Text = "99";
+                    Ui.Search(list);
                     Assert.Equal("ขค 9999", grid.Rows.Cast<DataGridViewRow>().Single().Cells["cCarRegistration"].Value);
                 }
             }
@@ -140,43 +50,38 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 int owner = TestDb.Add("Customers", "CustomerName", "สมชาย");
-                uListCar list = new uListCar();
-                List<string> messages = new List<string>();
+                uListCar list = Ui.Show(new uListCar(), false);
                 bool saved = false;
-                using (Form main = Drive.Show(list))
-                using (Drive.Answer(messages, top =>
-                {
-                    Control screen = (top as frmLookup)?.ActiveControl;
-                    if (screen is uCar car)
+                List<string> messages;
+                using (list.FindForm())
+                    messages = Ui.Click(Ui.Field<Button>(list, "btnAdd"), top =>
                     {
-                        if (Drive.Find(car, "txtCarRegistration").Text == "")
+                        Control screen = top.ActiveControl;
+                        if (screen is uCar car)
                         {
-                            Drive.Find(car, "txtCarRegistration").Text = "กข 1234";
-                            Drive.Find(car, "txtProvince").Text = "เชียงใหม่";
-                            Drive.Find(car, "txtBrand").Text = "Toyota";
-                            top.BeginInvoke((Action)((Button)car.BrowseCustomer.Controls[0]).PerformClick);
+                            if (Ui.Get<Control>(car, "txtCarRegistration").Text == "")
+                            {
+                                Ui.Get<Control>(car, "txtCarRegistration").Text = "กข 1234";
+                                Ui.Get<Control>(car, "txtProvince").Text = "เชียงใหม่";
+                                Ui.Get<Control>(car, "txtBrand").Text = "Toyota";
+                                top.BeginInvoke((Action)((Button)car.BrowseCustomer.Controls[0]).PerformClick);
+                            }
+                            else if (Ui.Get<Control>(car, "txtCustomerName").Text != "" && !saved)
+                            {
+                                saved = true;
+                                top.BeginInvoke((Action)Ui.Field<Button>(car, "btnSave").PerformClick);
+                            }
                         }
-                        else if (Drive.Find(car, "txtCustomerName").Text != "" && !saved)
+                        else if (screen is uListCustomer customers && !Ui.Field<BackgroundWorker>(customers, "bw").IsBusy)
                         {
-                            saved = true;
-                            top.BeginInvoke((Action)Drive.Get<Button>(car, "btnSave").PerformClick);
+                            DataGridView grid = Ui.Field<DataGridView>(customers, "grid");
+                            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["cCustomerName"].Value == "สมชาย");
+                            if (row == null) { Ui.Field<Button>(customers, "btnSearch").PerformClick(); return; }
+                            grid.CurrentCell = row.Cells["cCustomerName"];
+                            Ui.Field<Button>(customers, "btnOK").PerformClick();
                         }
-                    }
-                    else if (screen is uListCustomer customers && !Drive.Get<BackgroundWorker>(customers, "bw").IsBusy)
-                    {
-                        DataGridView grid = Drive.Get<DataGridView>(customers, "grid");
-                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["cCustomerName"].Value == "สมชาย");
-                        if (row == null) { Drive.Get<Button>(customers, "btnSearch").PerformClick(); return; }
-                        grid.CurrentCell = row.Cells["cCustomerName"];
-                        Drive.Get<Button>(customers, "btnOK").PerformClick();
-                    }
-                }, main))
-                {
-                    Drive.Get<Button>(list, "btnAdd").PerformClick();
-                    Drive.Until(() => !Drive.Get<BackgroundWorker>(list, "bw").IsBusy);
-                }
+                    });
                 Assert.Equal(new[] { CarService.C.Message.Save.Complete }, messages);
                 Assert.Null(App.DB.GetActiveTransaction());
                 DataRow shown = ((DataTable)list.grid.DataSource).Rows.Cast<DataRow>().Single();
@@ -194,22 +99,21 @@ namespace Tests
         {
             using (new TestDb())
             {
-                App.RefreshSystem();
                 int supplier = TestDb.Add("Suppliers", "CompanyName", "ร้านอะไหล่");
                 foreach (var bill in new[] { Tuple.Create("PO1", DateTime.Today.AddHours(15)), Tuple.Create("PO2", DateTime.Today.AddDays(-10)), Tuple.Create("PO3", DateTime.Today.AddDays(-40)) })
                 {
                     int id = TestDb.Add("SupplierInvoiceMasters", "BillCode", bill.Item1, "BillDate", bill.Item2, "SupplierID", supplier);
                     TestDb.Add("SupplierInvoiceDetails", "BillID", id, "ProductCode", "P1", "ProductName", "น้ำมันเครื่อง", "Quantity", 2f, "Price", 100m);
                 }
-                uReportHistoryBuy report = new uReportHistoryBuy();
-                using (Drive.Show(report))
+                uReportHistoryBuy report = Ui.Show(new uReportHistoryBuy(), false);
+                using (report.FindForm())
                 {
-                    uDateBetween dates = Drive.All(report).OfType<uDateBetween>().Single();
+                    uDateBetween dates = Ui.All(report).OfType<uDateBetween>().Single();
                     dates.DateStart = DateTime.Today.AddDays(-30);
                     dates.DateEnd = DateTime.Today;
-                    Func<string[]> codes = () => Drive.Search(report).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cBillCode"].Value).OrderBy(s => s).ToArray();
+                    Func<string[]> codes = () => Ui.Search(report).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cBillCode"].Value).OrderBy(s => s).ToArray();
                     Assert.Equal(new[] { "PO1", "PO2" }, codes());
-                    Assert.True(Drive.Get<Button>(report, "btnPrint").Enabled);
+                    Assert.True(Ui.Field<Button>(report, "btnPrint").Enabled);
                     dates.Checked = false;
                     Assert.Equal(new[] { "PO1", "PO2", "PO3" }, codes());
                 }

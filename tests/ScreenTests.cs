@@ -1,9 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CarService.C;
 using CarService40;
@@ -12,93 +9,6 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Drives screens as the user does: shown in a window, searches waited for, message boxes closed.</summary>
-    internal static class Ui
-    {
-        /// <summary>Shows the screen in a window of the given kind and waits until its searches are done.</summary>
-        public static T Show<T>(T screen, Form host = null) where T : Control
-        {
-            host = host ?? new frmLookup((UserControl)(Control)screen);
-            if (screen.Parent == null) host.Controls.Add(screen);
-            host.Show();
-            Settle(host);
-            return screen;
-        }
-
-        /// <summary>Pumps the window messages until no background search of the controls runs (at most 20 s).</summary>
-        public static void Settle(Control root)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            do { Application.DoEvents(); Thread.Sleep(20); } while (Busy(root) && DateTime.Now < end);
-            for (int i = 0; i < 5; i++) Application.DoEvents();
-        }
-
-        static bool Busy(Control c)
-        {
-            for (Type t = c.GetType(); t != typeof(Control); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (f.FieldType == typeof(BackgroundWorker) && f.GetValue(c) is BackgroundWorker bw && bw.IsBusy) return true;
-            return c.Controls.Cast<Control>().Any(Busy);
-        }
-
-        /// <summary>
-        /// Clicks the button and returns how many windows it opened. A frmLookup window is handed to onDialog
-        /// (which closes it, as the user would); any other window, a message box, is closed.
-        /// </summary>
-        public static int Click(Button button, Action<frmLookup> onDialog = null)
-        {
-            return Click(button.PerformClick, button, onDialog);
-        }
-
-        public static int Click(Action click, Control settle, Action<frmLookup> onDialog = null)
-        {
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            int boxes = 0;
-            using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Modal).ToList())
-                    {
-                        boxes++;
-                        if (onDialog != null && box is frmLookup) onDialog((frmLookup)box);
-                        else box.Close();
-                    }
-                };
-                closer.Start();
-                click();
-            }
-            Settle(settle.FindForm() ?? settle);
-            return boxes;
-        }
-
-        public static T Get<T>(Control screen, string name) where T : Control
-        {
-            return (T)screen.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Clicks the screen's search button (the Enterprise edition does not search on opening).</summary>
-        public static void Search(Control screen)
-        {
-            Click(Field<Button>(screen, "btnSearch"));
-        }
-
-        /// <summary>A field of the screen's own class or of its base screen.</summary>
-        public static T Field<T>(object screen, string name)
-        {
-            for (Type t = screen.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(screen);
-            }
-        }
-
-        public static DataTable Rows(DataGridView grid)
-        {
-            return grid.DataSource is DataSet ? ((DataSet)grid.DataSource).Tables[grid.DataMember] : (DataTable)grid.DataSource;
-        }
-    }
-
     // Issue 10: the screens written for the program, each doing its job on a database of made-up rows.
     public class ScreenTests
     {
@@ -113,7 +23,7 @@ namespace Tests
                     edit.txtCustomerCode.Text = "C001";
                     edit.txtCustomerName.Text = name;
                     edit.txtProvince.Text = "ขอนแก่น";
-                    Assert.Equal(1, Ui.Click(Ui.Field<Button>(edit, "btnSave")));   // "saved"; the second "code taken"
+                    Assert.Single(Ui.Click(Ui.Field<Button>(edit, "btnSave")));   // "saved"; the second "code taken"
                     Assert.Equal(name != "สมชาย ใจดี", edit.FindForm() != null);   // saved closes the window, refused keeps it
                     edit.FindForm()?.Dispose();
                 }
@@ -137,7 +47,7 @@ namespace Tests
                 uSupplier edit = Ui.Show(new uSupplier());
                 edit.txtCompanyName.Text = "อะไหล่ดี จำกัด";
                 edit.txtPhoneNo.Text = "02-111-2222";
-                Assert.Equal(1, Ui.Click(Ui.Field<Button>(edit, "btnSave")));
+                Assert.Single(Ui.Click(Ui.Field<Button>(edit, "btnSave")));
                 Assert.Null(edit.FindForm());
 
                 uListSupplier list = Ui.Show(new uListSupplier());
@@ -160,7 +70,7 @@ namespace Tests
                 edit.txtServiceName.Text = "เปลี่ยนน้ำมันเครื่อง";
                 edit.cboCategory.SelectedValue = category;
                 edit.txtServicePrice.Text = "350";
-                Assert.Equal(1, Ui.Click(Ui.Field<Button>(edit, "btnSave")));
+                Assert.Single(Ui.Click(Ui.Field<Button>(edit, "btnSave")));
                 Assert.Null(edit.FindForm());
 
                 uListServiceData list = Ui.Show(new uListServiceData());
@@ -202,7 +112,7 @@ namespace Tests
         {
             using (new TestDb())
             {
-                uCompany edit = Ui.Show(new uCompany(), new Form());
+                uCompany edit = Ui.Show(new uCompany(), false);
                 Assert.Equal("บริษัท ตัวอย่าง จำกัด", edit.txtCompanyName.Text);
                 edit.txtCompanyName.Text = "อู่ช่างดี";
                 edit.txtTaxID.Text = "0105555000001";
@@ -210,7 +120,7 @@ namespace Tests
                 edit.txtPromptPayNo.Text = "0812345678";
                 int sale = edit.clbLineNotify.Items.IndexOf("บิลขาย");
                 edit.clbLineNotify.SetItemChecked(sale, true);
-                Assert.Equal(1, Ui.Click(edit.btnSave));
+                Assert.Single(Ui.Click(edit.btnSave));
                 edit.FindForm().Dispose();
 
                 App.oSystem = null;   // read again from the database
@@ -235,7 +145,7 @@ namespace Tests
                 uTax tax = Ui.Show(new uTax(trans) { BillID = bill });
                 string number = tax.txtTaxNo.Text;
                 Assert.StartsWith("TX", number);
-                Assert.Equal(0, Ui.Click(Ui.Field<Button>(tax, "btnSave")));
+                Assert.Empty(Ui.Click(Ui.Field<Button>(tax, "btnSave")));
                 Assert.Null(tax.FindForm());
 
                 tax = Ui.Show(new uTax(trans) { BillID = bill });
@@ -245,7 +155,7 @@ namespace Tests
                 tax = Ui.Show(new uTax(trans) { BillID = other });
                 Assert.NotEqual(number, tax.txtTaxNo.Text);
                 tax.txtTaxNo.Text = number;
-                Assert.Equal(1, Ui.Click(Ui.Field<Button>(tax, "btnSave")));   // the number is taken
+                Assert.Single(Ui.Click(Ui.Field<Button>(tax, "btnSave")));   // the number is taken
                 tax.FindForm().Dispose();
                 App.DB.CommitTransaction();
 
@@ -269,7 +179,7 @@ namespace Tests
         /// <summary>Opens the list's advanced search, fills its panel, searches and returns the key column of the rows listed.</summary>
         static string[] AdvanceSearch<TPanel>(uList list, Action<TPanel> fill, string column) where TPanel : uSearch
         {
-            Ui.Show(list, new Form());
+            Ui.Show(list, false);
             Ui.Click(Ui.Field<Button>(list, "btnAdvanceSearch"), dlg =>
             {
                 fill((TPanel)dlg.ActiveControl);
@@ -315,7 +225,7 @@ namespace Tests
         /// <summary>Opens the report, searches with its own filters and returns the rows it lists.</summary>
         static DataRow[] Report(uReport report, Action<uReport> filter = null)
         {
-            Ui.Show(report, new Form());
+            Ui.Show(report, false);
             filter?.Invoke(report);
             Ui.Search(report);
             DataRow[] rows = Ui.Rows(Ui.Field<DataGridView>(report, "grid")).Rows.Cast<DataRow>().ToArray();
@@ -405,7 +315,7 @@ namespace Tests
                     w.Item1.Show();
                     var tb = Ui.Field<ToolStripButton>(w.Item1, w.Item2);
                     Assert.True(tb.Enabled, w.Item2);
-                    Assert.Equal(0, Ui.Click(tb.PerformClick, w.Item1));
+                    Assert.Empty(Ui.Click(tb.PerformClick, w.Item1));
                     Assert.IsType(w.Item3, Ui.Field<Panel>(w.Item1, "pnl").Controls.OfType<UserControl>().Single());
                     w.Item1.Dispose();
                 }
@@ -416,7 +326,7 @@ namespace Tests
                 Assert.IsType<uGraphIncomeOutcome>(graph.pnl.Controls.OfType<UserControl>().Single());
                 foreach (var g in new[] { Tuple.Create(2, typeof(uGraphProfitAndLost)), Tuple.Create(4, typeof(uGraphProfitService)), Tuple.Create(6, typeof(uGraphGoodSale)) })
                 {
-                    Assert.Equal(0, Ui.Click(graph.ts.Items[g.Item1].PerformClick, graph));
+                    Assert.Empty(Ui.Click(graph.ts.Items[g.Item1].PerformClick, graph));
                     Assert.IsType(g.Item2, graph.pnl.Controls.OfType<UserControl>().Single());
                 }
                 graph.Dispose();

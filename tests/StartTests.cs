@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CarService.C;
 using CarService40;
-using Drarivan.C;
 using Drarivan.C.Global;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -16,38 +14,19 @@ namespace Tests
     // Issue 7: the login (uLogin) and the permissions that gate frmMain's menus; issue 9: the start up to a logged-in frmMain.
     public class StartTests
     {
-        /// <summary>
-        /// While alive, answers the login dialog as admin with each password in turn, then cancels it;
-        /// closes every other modal form (message boxes, counted in Boxes).
-        /// </summary>
-        sealed class LoginAnswer : IDisposable
+        /// <summary>Answers the login dialog as admin with each password in turn, then cancels it.</summary>
+        static Action<Form> Login(params string[] passwords)
         {
-            public int Boxes;
-            readonly Timer timer = new Timer { Interval = 300 };
-
-            public LoginAnswer(params string[] passwords)
+            int next = 0;
+            return top =>
             {
-                int next = 0;
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is frmLookup)).ToList())
-                    {
-                        Boxes++;
-                        f.Close();
-                        return;
-                    }
-                    frmLookup dlg = Application.OpenForms.OfType<frmLookup>().FirstOrDefault(f => f.ActiveControl is uLogin);
-                    if (dlg == null) return;
-                    Func<string, Control> c = n => (Control)typeof(uLoginWithLangauge).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg.ActiveControl);
-                    if (next == passwords.Length) { ((Button)c("btnCancel")).PerformClick(); return; }
-                    c("txtUserName").Text = "admin";
-                    c("txtPassword").Text = passwords[next++];
-                    dlg.BeginInvoke((Action)((Button)c("btnSave")).PerformClick);   // the refusal's message box must not block the tick
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
+                if (!(top.ActiveControl is uLogin login)) return;
+                Func<string, Control> c = n => Ui.Field<Control>(login, n);
+                if (next == passwords.Length) { ((Button)c("btnCancel")).PerformClick(); return; }
+                c("txtUserName").Text = "admin";
+                c("txtPassword").Text = passwords[next++];
+                top.BeginInvoke((Action)((Button)c("btnSave")).PerformClick);   // the refusal's message box must not block the tick
+            };
         }
 
         [Fact]
@@ -56,13 +35,10 @@ namespace Tests
             using (new TestDb())
             {
                 Config.ActiveUser = null;
-                using (LoginAnswer answer = new LoginAnswer("wrong"))
-                {
-                    Assert.False(App.Dialog.Login);
-                    Assert.Equal(1, answer.Boxes);   // "ชื่อผู้ใช้ หรือ รหัสผ่าน ไม่ถูกต้อง", the dialog stays for another try
-                }
+                // "ชื่อผู้ใช้ หรือ รหัสผ่าน ไม่ถูกต้อง", the dialog stays for another try
+                Assert.Single(Ui.Click(() => Assert.False(App.Dialog.Login), null, Login("wrong")));
                 Assert.Null(Config.ActiveUser);
-                using (new LoginAnswer("admin")) Assert.True(App.Dialog.Login);
+                Ui.Click(() => Assert.True(App.Dialog.Login), null, Login("admin"));
                 Assert.Equal("admin", Config.ActiveUser.UserName);
             }
         }
@@ -115,11 +91,8 @@ namespace Tests
             try
             {
                 seen.Start();
-                using (LoginAnswer answer = new LoginAnswer("admin"))
-                {
-                    typeof(frmMain).Assembly.EntryPoint.Invoke(null, null);
-                    Assert.Equal(0, answer.Boxes);   // a first run is on trial: no licence message
-                }
+                // A first run is on trial: no licence message.
+                Assert.Empty(Ui.Click(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null), null, Login("admin")));
                 Assert.Null(error);
                 Assert.Equal("admin", user);
                 Assert.Equal("uService", page);   // frmSale2 with the administrator's first work page
