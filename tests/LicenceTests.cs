@@ -46,6 +46,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TrialEndsAfterItsDays()
+        {
+            string ini = Path.Combine(Path.GetTempPath(), "licence-test-" + Guid.NewGuid().ToString("N") + ".ini");
+            SytaZoLib licence = NewLicence();
+            licence.CheckLicense(ini, true);
+            SytaZoLib.LicenseCheckData data = mdMain.ReadLicenseData(ini);
+            data.DateInstall = DateTime.Today.AddDays(-46);
+            mdMain.UpdateIniFile(data, ini);
+
+            SytaZoLib.LicenseCheckData check = licence.CheckLicense(ini);
+            Assert.False(check.LicenseChecked);   // the start then shows the register dialog
+            Assert.StartsWith("ครบกำหนดการทดลองใช้งาน", check.CheckDescription);
+            File.Delete(ini);
+        }
+
+        [Fact]
         public void ActivationCodeIsSameTwiceAndChangesWithRegisterID()
         {
             NewLicence();
