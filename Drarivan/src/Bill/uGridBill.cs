@@ -121,8 +121,29 @@ namespace Drarivan.C
                 }
             }
 
+            /// <summary>
+            /// Mono's grid writes the text of the edited cell back into the row whenever the edit ends, also with nothing
+            /// typed (.NET writes only a changed cell): a row a lookup filled meanwhile gets the old blank text back, and a
+            /// blank code cell runs its code look-up. An edit with nothing typed is dropped before a move, a click or leaving.
+            /// </summary>
+            void DropUnchangedEdit()
+            {
+                if (IsMono && IsCurrentCellInEditMode && EditingControl is IDataGridViewEditingControl c && !c.EditingControlValueChanged && CurrentCell.RowIndex != NewRowIndex) CancelEdit();
+            }
+
+            protected override void OnLeave(EventArgs e) { DropUnchangedEdit(); base.OnLeave(e); }
+
+            /// <summary>Mono's grid takes the focus on a click only when it ends an edit, so keys went elsewhere (.NET focuses it).</summary>
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                DropUnchangedEdit();
+                if (IsMono && !ContainsFocus) Focus();
+                base.OnMouseDown(e);
+            }
+
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
+                if (!_adding && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y)) DropUnchangedEdit();
                 return _adding || base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             }
 
