@@ -10,7 +10,7 @@ namespace Drarivan.C.Global
         /// </summary>
         public static void WriteAppLog(Exception ex)
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Config.ProductName);
+            string dir = Config.DataFolder;
             Directory.CreateDirectory(dir);
             File.AppendAllText(Path.Combine(dir, "app.log"), DateTime.Now.ToString("s") + " " + ex.Message + Environment.NewLine);
         }

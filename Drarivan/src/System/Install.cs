@@ -15,7 +15,7 @@ namespace Drarivan.C.Global
         /// <param name="InstalledName">Key ในการเข้า Application</param>
         public static DateTime InstalledDate(string InstalledName)
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Config.ProductName);
+            string dir = Config.DataFolder;
             string file = Path.Combine(dir, "Installed" + InstalledName + ".txt");
             if (File.Exists(file)) return DateTime.Parse(File.ReadAllText(file).Trim(), System.Globalization.CultureInfo.InvariantCulture);
             Directory.CreateDirectory(dir);

@@ -1,1 +1,0 @@
-// Marks the stubs assembly; each component stands in its own subfolder (see README.md).
