@@ -128,5 +128,46 @@ namespace Tests
             Assert.Empty(Ui.Click(() => Assert.False(App.Dialog.ChangeMoney(220.50m)), null, pay("btnCancel")));
             Assert.Equal(new[] { "", "279.50 OK", "", "279.50 OK" }, seen);
         }
+        // Issue 18: a service bill saved without a quotation opens again from its list with its customer, car, line,
+        // total and status, and saves again; the list's delete asks first and, unanswered, deletes nothing.
+        [Fact]
+        public void ServiceBillOpensAgainAsSavedAndItsListAsksBeforeDeleting()
+        {
+            using (new TestDb())
+            {
+                Product("P1", 100m);
+                TestDb.Add("Services", "ServiceCode", "S01", "ServiceName", "ล้างรถ", "ServicePrice", 300m,
+                    "ServiceCategoryID", TestDb.Add("ServiceCategories", "ServiceCategoryName", "ทั่วไป"));
+                TestDb.Add("Cars", "CarRegistration", "1234", "Brand", "Toyota",
+                    "CustomerID", TestDb.Add("Customers", "CustomerCode", "C01", "CustomerName", "สมชาย", "CustomerTypeID", 1));
+                uService bill = Ui.Show(new uService(0));
+                uHeaderCustomer header = Ui.Field<uHeaderCustomer>(bill, "_uHeaderCustomer");
+                header.txtCarRegistration.Text = "1234";
+                typeof(uHeaderCustomer).GetMethod("txtCarRegistration_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(header, new object[] { null, new KeyPressEventArgs((char)13) });
+                DataGridView grid = Ui.Field<DataGridView>(Ui.Field<uGridInvoice>(bill, "uGridInvoice"), "grid");
+                Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
+                Type(grid, Row(grid, "P1").Cells["cQuantity"], "2");
+                DataGridView services = Ui.Field<DataGridView>(Ui.Field<uGridService>(bill, "uGridService"), "grid");
+                Type(services, services.Rows[services.NewRowIndex].Cells["cServiceCode"], "S01");
+                bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
+                bill.chkPrintService.Checked = bill.chkPrintTax.Checked = bill.chkPrintReceipt.Checked = bill.chkPrintRequisition.Checked = false;
+                Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
+
+                uListService list = Ui.Show(new uListService());
+                Ui.Search(list);
+                Assert.Contains(CarService.C.Message.Question.Delete(Ui.Rows(list.grid).Rows[0]["BillCode"].ToString()), Ui.Click(Ui.Field<Button>(list, "btnDelete")));
+                Assert.Equal(1, Ui.Rows(list.grid).Rows.Count);
+                list.FindForm().Dispose();
+
+                bill = Ui.Show(new uService(1));
+                header = Ui.Field<uHeaderCustomer>(bill, "_uHeaderCustomer");
+                grid = Ui.Field<DataGridView>(Ui.Field<uGridInvoice>(bill, "uGridInvoice"), "grid");
+                Assert.Equal(new object[] { "สมชาย", "1234", "500.00", 2 },
+                    new object[] { header.txtCustomerName.Text, header.txtCarRegistration.Text, Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text, bill.cboStatus.SelectedValue });
+                Assert.Equal(2.0, Convert.ToDouble(Row(grid, "P1").Cells["cQuantity"].Value));
+                Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
+            }
+        }
     }
 }

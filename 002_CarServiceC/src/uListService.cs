@@ -295,6 +295,7 @@ namespace CarService.C
             if (grid.CurrentRow == null) return;
             DataGridViewRow row = grid.CurrentRow;
             if (row.Index < 0) return;
+            if (!ValidateData()) return;
             // This transaction stays open past this method. Bw_RunWorkerCompleted commits it after
             // the refresh that line 292 starts. Only the catch below rolls it back.
             App.DB.BeginTransaction();

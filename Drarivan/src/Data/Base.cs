@@ -31,8 +31,8 @@ namespace Drarivan.C.DataObject
         public Base(IDbTransaction Trans) { }
         public Base(string TableName) { drSearch = GetSchema(TableName); }
 
-        /// <summary>ค่าดิบของคอลัมน์ในแถวปัจจุบัน: DBNull ไม่แปลง</summary>
-        public object GetValue(string ColumnName) { return _dr[ColumnName]; }
+        /// <summary>ค่าของคอลัมน์ในแถวปัจจุบัน: ค่าว่าง (DBNull) คืนเป็น null ให้การแปลงชนิด (string) ของผู้เรียกได้ null</summary>
+        public object GetValue(string ColumnName) { object v = _dr[ColumnName]; return v == DBNull.Value ? null : v; }
 
         /// <summary>
         /// อ่านโครงสร้างตาราง: CurrentDataTable ว่าง และ CurrentDataRow เป็นแถวใหม่ที่ยังไม่อยู่ในตาราง มีค่าเริ่มต้นของตาราง.
