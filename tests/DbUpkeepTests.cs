@@ -96,6 +96,34 @@ namespace Tests
             Assert.Equal(other, App.DB.CurrentDB.FilePath);
         }
 
+        // Issue 21: after each switch from the main window's menus the sale screen offers the prefix of the database now
+        // in use, and the recent list holds each database once however it was named.
+        [Fact]
+        public void SwitchFromTheMainWindowRunsOnTheSettingsOfTheDatabaseInUse()
+        {
+            newDB.DBSetting = new Drarivan.C.FileSetting.DB.DBSetting();
+            string first = NewDB("first.mdb");
+            Exec("UPDATE System_Document SET Prefix = 'HSV' WHERE SettingID = 1");
+            Config.ActiveUser = Drarivan.C.Biz.Users.Login("admin", "admin");
+            CarService40.frmMain main = new CarService40.frmMain();
+            main.Show();
+            Func<string> code = () =>
+            {
+                main.mnuSale.PerformClick();
+                Application.DoEvents();
+                return Ui.Get<TextBox>(main.MdiChildren.OfType<CarService40.frmSale2>().Single(), "txtBillCode").Text;
+            };
+            Assert.StartsWith("HSV", code());
+            Answer(Path.Combine(Dir, "second.mdb"), main.mnuNewDB.PerformClick);
+            Assert.StartsWith("IV", code());
+            main.mnuRecentDB.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == first).PerformClick();
+            Assert.StartsWith("HSV", code());
+            App.DB.DBSetting.Use("demo.mdb");   // a file of the data folder by its bare name, as the start names the demo
+            App.DB.DBSetting.Use(Path.Combine(Config.DataFolder, "demo.mdb"));
+            Assert.Equal(3, App.DB.DBSetting.RecentDB.Count);
+            main.Dispose();
+        }
+
         [Fact]
         public void SaveAsAndBackupLeaveCopiesThatOpenWithTheSameRows()
         {

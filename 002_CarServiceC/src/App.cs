@@ -980,6 +980,8 @@ namespace CarService.C
         {
             // oSystem and Systems share the same cached field, so this reload refreshes both.
             oSystem = null;           
+            // The default rows cached from the previous database are dropped with it.
+            Setting._DefaultCustomer = Setting._drDefaultSupplier = Setting._drDefaultService = Setting._drDefaultCar = null;
             oSystem = new Biz.SystemSetting();
             oSystem.Load();
         }

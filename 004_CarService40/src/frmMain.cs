@@ -268,10 +268,11 @@ namespace CarService40
 
         private void ReloadSystem()
         {
+            CarService.C.App.RefreshSystem();
             // The recent-database list is loaded only for the SQL2008 database type.
             if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.SQL2008)
             {
-                CarService.C.App.DB.DBSetting.LoadRecentMenu(mnuRecentDB);
+                CarService.C.App.DB.DBSetting.LoadRecentMenu(mnuRecentDB, ReloadSystem);
             }
         }
 

@@ -184,9 +184,9 @@ namespace Drarivan.C.Utility.DB
         {
             string path = Ask(new SaveFileDialog());
             if (path == null) return false;
-            if (path == Global.newDB.CurrentDB.FilePath) Global.newDB.Close();
-            if (File.Exists(path)) File.Delete(path);
+            Global.newDB.Close();
             Global.newDB.DBSetting.Use(path);
+            if (File.Exists(Global.newDB.CurrentDB.FilePath)) File.Delete(Global.newDB.CurrentDB.FilePath);
             Global.newDB.GetConnection();
             return true;
         }
@@ -198,8 +198,8 @@ namespace Drarivan.C.Utility.DB
             if (path == null) return false;
             string source = Global.newDB.CurrentDB.FilePath;
             Global.newDB.Close();
-            if (path != source) File.Copy(source, path, true);
             Global.newDB.DBSetting.Use(path);
+            if (Global.newDB.CurrentDB.FilePath != source) File.Copy(source, Global.newDB.CurrentDB.FilePath, true);
             return true;
         }
 

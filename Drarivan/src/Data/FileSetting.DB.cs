@@ -35,25 +35,27 @@ namespace Drarivan.C.FileSetting.DB
         public CurrentDBConnection Current = new CurrentDBConnection();
         public List<string> RecentDB = new List<string>();
 
-        /// <summary>ใช้ฐานข้อมูลนี้ต่อจากนี้ และจำไว้ในรายการล่าสุด (ชนิด SQL Server: ชื่อไฟล์ .db ที่เลือกเป็นชื่อฐานข้อมูล)</summary>
+        /// <summary>
+        /// ใช้ฐานข้อมูลนี้ต่อจากนี้ และจำไว้ในรายการล่าสุดครั้งเดียวต่อไฟล์ (ชนิด SQL Server: ชื่อไฟล์ที่เลือก ไม่มีโฟลเดอร์และนามสกุล เป็นชื่อฐานข้อมูล)
+        /// </summary>
         public void Use(string DatabaseName)
         {
-            if (Config.DatabaseType == Config.eDBType.SqlDb && DatabaseName.EndsWith(".db")) DatabaseName = DatabaseName.Substring(0, DatabaseName.Length - 3);
+            if (Config.DatabaseType == Config.eDBType.SqlDb) DatabaseName = Path.GetFileNameWithoutExtension(DatabaseName);
             Current = new CurrentDBConnection { DatabaseType = Config.DatabaseType, ServerName = Current.ServerName, DatabaseName = DatabaseName };
-            RecentDB.Remove(DatabaseName);
+            RecentDB.RemoveAll(name => Path.GetFullPath(new CurrentDBConnection { DatabaseType = Current.DatabaseType, DatabaseName = name }.FilePath) == Path.GetFullPath(Current.FilePath));
             RecentDB.Insert(0, DatabaseName);
             if (RecentDB.Count > 10) RecentDB.RemoveAt(10);
             Config.SaveSetting();
         }
 
-        /// <summary>เมนูฐานข้อมูลล่าสุด: เลือกแล้วเปลี่ยนไปใช้ฐานนั้น</summary>
-        public void LoadRecentMenu(ToolStripMenuItem menu)
+        /// <summary>เมนูฐานข้อมูลล่าสุด: เลือกแล้วเปลี่ยนไปใช้ฐานนั้น แล้วให้โปรแกรมโหลดค่าตั้งของฐานนั้น (Reload)</summary>
+        public void LoadRecentMenu(ToolStripMenuItem menu, Action Reload = null)
         {
             menu.DropDownItems.Clear();
             foreach (string name in RecentDB)
             {
                 string db = name;
-                menu.DropDownItems.Add(db, null, delegate { Use(db); newDB.GetConnection(); });
+                menu.DropDownItems.Add(db, null, delegate { Use(db); newDB.GetConnection(); Reload?.Invoke(); });
             }
         }
     }
