@@ -282,6 +282,24 @@ namespace Tests
             }
         }
 
+        // Issue 23: non-moving stock lists the products in stock that no sale of the period took.
+        [Fact]
+        public void NonMovingStockListsTheProductsNoSaleTook()
+        {
+            using (new TestDb())
+            {
+                int unit = TestDb.Add("Units", "UnitName", "ชิ้น"), category = TestDb.Add("Categories", "CategoryName", "น้ำมัน");
+                int oil = TestDb.Add("Products", "ProductCode", "P1", "ProductName", "น้ำมันเครื่อง", "UnitID", unit, "CategoryID", category);
+                int filter = TestDb.Add("Products", "ProductCode", "P2", "ProductName", "ไส้กรอง", "UnitID", unit, "CategoryID", category);
+                TestDb.Add("Stock_MoveIns", "ProductUnitID", filter, "MoveInQuantity", 3.0, "MoveInRemain", 3.0);
+                int bill = TestDb.Add("CustomerInvoiceMasters", "BillCode", "IV1", "BillDate", DateTime.Today);
+                TestDb.Add("CustomerInvoiceDetails", "BillID", bill, "ProductID", oil, "Quantity", 1f, "Price", 100m);
+
+                DataRow row = Report(new uReportStockNotMovement()).Single();
+                Assert.Equal(new object[] { "P2", 3.0 }, new[] { row["ProductCode"], Convert.ToDouble(row["SumOfMoveInRemain"]) });
+            }
+        }
+
         [Fact]
         public void WindowButtonsShowTheirScreensAndTheSaleWindowGatesThemByPermission()
         {

@@ -415,7 +415,7 @@ namespace CarService.C
             // cSumTotal
             // 
             this.cSumTotal.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cSumTotal.DataPropertyName = "SumTotal";
+            this.cSumTotal.DataPropertyName = "SumPrice";
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             dataGridViewCellStyle10.NullValue = "0";

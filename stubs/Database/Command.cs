@@ -36,7 +36,7 @@ namespace Stubs.Database
         SqliteCommand Ready()
         {
             inner.Connection = (SqliteConnection)connection;
-            inner.CommandText = Sql.Translate(CommandText ?? "");
+            inner.CommandText = Sql.Translate(CommandText ?? "", inner.Connection);
             int n = 0;
             foreach (SqliteParameter p in inner.Parameters)
             {

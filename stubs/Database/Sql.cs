@@ -176,11 +176,14 @@ namespace Stubs.Database
         /// literals, ISNULL with one or two arguments, Left/Right, TOP n, + next to a text literal,
         /// / (always a division with fractions in Access),
         /// CONVERT(type, x, style), DATEPART/DATENAME(month, x), COLLATE Thai_..., CAST(x AS DATETIME)
-        /// and `?` markers. The Access functions themselves are registered below.
+        /// and `?` markers; an earlier alias of the same select list used in a later expression (Aliases);
+        /// Table.* as the table's columns under their own names (SQLite names a column repeated inside a
+        /// bracketed join "Name:1", which an outer query can't find); the nested join form (Nest).
+        /// The Access functions themselves are registered below.
         /// </summary>
-        public static string Translate(string sql)
+        public static string Translate(string sql, SqliteConnection conn = null)
         {
-            List<Tok> t = Tokens(sql);
+            List<Tok> t = Aliases(Tokens(sql));
             int marks = 0;
             for (int i = 0; i < t.Count; i++)
             {
@@ -202,6 +205,13 @@ namespace Stubs.Database
                     else if (f == "CONVERT" && commas.Count > 0) Quote(t, n + 1, commas[0]);
                     else if ((f == "DATEPART" || f == "DATENAME") && t[Next(t, n)].k == K.Word) Quote(t, n + 1, commas.Count > 0 ? commas[0] : close);
                 }
+                else if (conn != null && Is(t, n, ".") && Is(t, Next(t, n), "*"))
+                {
+                    var cols = new List<string>();
+                    using (var c = new SqliteCommand("PRAGMA table_info(" + x.s + ")", conn))
+                    using (IDataReader r = c.ExecuteReader()) while (r.Read()) cols.Add(x.s + ".[" + r["name"] + "] AS [" + r["name"] + "]");
+                    if (cols.Count > 0) { x.s = string.Join(", ", cols); t[n].s = ""; t[Next(t, n)].s = ""; }
+                }
                 else if (Is(t, i, "COLLATE") && !Regex.IsMatch(t[n].s, "^(NOCASE|BINARY|RTRIM)$", RegexOptions.IgnoreCase)) { x.s = ""; t[n].s = ""; }
                 else if (Is(t, i, "AS") && Is(t, n, "DATETIME") && Is(t, Next(t, n), ")")) t[n].s = "TEXT";
                 else if (Is(t, i, "TOP") && (Is(t, Prev(t, i), "SELECT") || Is(t, Prev(t, i), "DISTINCT")) && n < t.Count && t[n].k == K.Num)
@@ -217,9 +227,81 @@ namespace Stubs.Database
                     if (j < t.Count) t[j].s = limit + t[j].s; else t.Add(new Tok(K.Space, limit));
                 }
             }
+            Nest(t);
             var sb = new StringBuilder();
             foreach (Tok x in t) sb.Append(x.s);
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Jet lets a select-list expression use an alias defined earlier in the same list; SQLite does not,
+        /// so such a use becomes (the alias's expression). An alias whose expression names itself, as in
+        /// Sum(Quantity) AS Quantity, stands for a column of that name and is left alone.
+        /// </summary>
+        static List<Tok> Aliases(List<Tok> t)
+        {
+            var uses = new Dictionary<int, List<Tok>>();
+            for (int s = 0; s < t.Count; s++)
+            {
+                if (!Is(t, s, "SELECT")) continue;
+                var aliases = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
+                for (int i = s + 1, start = i, depth = 0; i <= t.Count; i++)
+                {
+                    bool end = i == t.Count || depth == 0 && (t[i].s == ")" || t[i].s == ";" || Is(t, i, "FROM") || Is(t, i, "INTO") || Is(t, i, "UNION"));
+                    if (end || depth == 0 && t[i].s == ",")
+                    {
+                        int name = Prev(t, i), stop = Is(t, Prev(t, name), "AS") && t[name].k == K.Word ? Prev(t, name) : i;
+                        var expr = new List<Tok>();
+                        for (int j = start; j < stop; j++)
+                        {
+                            List<Tok> e;
+                            if (t[j].k == K.Word && aliases.TryGetValue(t[j].s.Trim('[', ']'), out e) && !Is(t, Prev(t, j), ".") && !Is(t, Next(t, j), ".") && !Is(t, Next(t, j), "("))
+                                uses[j] = e;
+                            if (uses.TryGetValue(j, out e)) expr.AddRange(e); else expr.Add(new Tok(t[j].k, t[j].s));
+                        }
+                        string alias = t[name].s.Trim('[', ']');
+                        if (stop < i && !expr.Any(x => x.k == K.Word && string.Equals(x.s.Trim('[', ']'), alias, StringComparison.OrdinalIgnoreCase)))
+                        {
+                            expr.Insert(0, new Tok(K.Punct, "("));
+                            expr.Add(new Tok(K.Punct, ")"));
+                            aliases[alias] = expr;
+                        }
+                        start = i + 1;
+                        if (end) break;
+                    }
+                    if (t[i].s == "(") depth++;
+                    else if (t[i].s == ")") depth--;
+                }
+            }
+            var list = new List<Tok>();
+            for (int i = 0; i < t.Count; i++)
+                if (uses.ContainsKey(i)) list.AddRange(uses[i].Select(x => new Tok(x.k, x.s))); else list.Add(t[i]);
+            return list;
+        }
+
+        /// <summary>
+        /// T-SQL and Jet read `A JOIN B JOIN C ON c1 ON c2` as `A JOIN (B JOIN C ON c1) ON c2`: a join whose
+        /// table is followed by another join gets its brackets up to the ON left over once the inner joins took theirs.
+        /// </summary>
+        static void Nest(List<Tok> t)
+        {
+            var open = new List<int>(); var close = new List<int>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Is(t, i, "JOIN")) continue;
+                int o = Next(t, i), e = Next(t, Is(t, o, "(") ? Close(t, o, null) : o);
+                if (Is(t, e, "AS")) e = Next(t, Next(t, e));
+                if (!Regex.IsMatch(e < t.Count ? t[e].s : "", "^(LEFT|RIGHT|INNER|FULL|JOIN)$", RegexOptions.IgnoreCase)) continue;
+                for (int j = e, depth = 0, joins = 0; j < t.Count && depth >= 0; j++)
+                {
+                    if (t[j].s == "(") depth++;
+                    else if (t[j].s == ")") depth--;
+                    else if (depth == 0 && Is(t, j, "JOIN")) joins++;
+                    else if (depth == 0 && Is(t, j, "ON") && joins-- == 0) { open.Add(o); close.Add(j); break; }
+                }
+            }
+            foreach (int o in open) t[o].s = "(" + t[o].s;
+            foreach (int c in close) t[c].s = ")" + t[c].s;
         }
         /// <summary>Turns the tokens from..to (exclusive) into one text literal, e.g. VARCHAR(4) or month.</summary>
         static void Quote(List<Tok> t, int from, int to)

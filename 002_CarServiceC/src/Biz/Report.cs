@@ -221,7 +221,7 @@ namespace CarService.C.Biz
                              + @"  AS AssetPrice ON (CustomerInvoiceDetails.ProductID = AssetPrice.ProductUnitID) AND (CustomerInvoiceDetails.BillID = AssetPrice.MoveOutReferenceDocNo)) ON CustomerInvoiceMasters.BillID = CustomerInvoiceDetails.BillID) ON Customers.CustomerID = CustomerInvoiceMasters.CustomerID";
             string sAsset = "AssetPrice.SumAsset*Quantity";
 
-            string sDetails = @" BillCode, BillDate, CustomerName," + sDisplay + @" AS SalePrice," + sAsset + @" AS TotalAsset," + sDisplay + @" - " + sAsset + @" as Profit,ProductCode, ProductName,Quantity,CustomerInvoiceMasters.DiscountPrice";
+            string sDetails = @" BillCode, BillDate, CustomerName," + sDisplay + @" AS SalePrice," + sAsset + @" AS TotalAsset,(SalePrice-TotalAsset) as Profit,ProductCode, ProductName,Quantity,CustomerInvoiceMasters.DiscountPrice";
 
             if (Config.DatabaseType == Config.eDBType.mssql)
             {
@@ -337,8 +337,8 @@ namespace CarService.C.Biz
                 AssetPrice = "IIf(IsNull(Discount),0,IIf(IsNumeric(Discount),IIf(Price-Discount<0,0,Price-Discount),IIf(Right(Discount,1)='%',Price*(1-Left(Discount,Len(Discount)-1)/100),Price)))*Quantitys ";
 
                 qryPartDetail += AssetPrice.Replace("Quantitys", "MoveOutQuantity")
-                        + @" as SalePrice," + AssetPrice.Replace("Quantitys", "MoveOutQuantity") + " - " + IfNullAssetPrice + " as Profit";
-                qryServiceDetail += AssetPrice.Replace("Quantitys", "Quantity") + @" as SalePrice," + AssetPrice.Replace("Quantitys", "Quantity") + " as Profit";
+                        + @" as SalePrice,(SalePrice - AssetPrice) as Profit";
+                qryServiceDetail += AssetPrice + @" as SalePrice,SalePrice as Profit";
             }
 
             qryPartDetail += @" From (CustomerInvoiceMasters INNER JOIN ServiceMasters ON CustomerInvoiceMasters.BillID = ServiceMasters.CustomerInvoiceMasterID)"

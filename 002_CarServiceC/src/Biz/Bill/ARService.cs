@@ -19,7 +19,7 @@ namespace CarService.C.Biz.Bill
         public new DataTable dtServiceDetails { get => _dtServiceDetails; set => _dtServiceDetails = value; }
 
         private string fCleanService = "ServiceID,ServiceCode,ServiceName";
-        private string JoinCleanService = " From ServiceDetails LEFT OUTER JOIN ServiceMasters ON ServiceDetails.ServiceMasterID = ServiceMasters.ServiceMasterID RIGHT OUTER JOIN (CustomerInvoiceMasters LEFT OUTER JOIN CustomerInvoiceDetails ON CustomerInvoiceMasters.BillID = CustomerInvoiceDetails.BillID) ON ServiceMasters.CustomerInvoiceMasterID = CustomerInvoiceMasters.BillID";
+        private string JoinCleanService = " From ServiceDetails LEFT OUTER JOIN ServiceMasters ON ServiceDetails.ServiceMasterID = ServiceMasters.ServiceMasterID RIGHT OUTER JOIN CustomerInvoiceMasters LEFT OUTER JOIN CustomerInvoiceDetails ON CustomerInvoiceMasters.BillID = CustomerInvoiceDetails.BillID ON ServiceMasters.CustomerInvoiceMasterID = CustomerInvoiceMasters.BillID";
 
         internal AR_Service(Config.eDBType dbType = Config.eDBType.Default)
         {
