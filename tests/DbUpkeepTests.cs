@@ -110,7 +110,7 @@ namespace Tests
             Func<string> code = () =>
             {
                 main.mnuSale.PerformClick();
-                Application.DoEvents();
+                Ui.Settle(main);
                 return Ui.Get<TextBox>(main.MdiChildren.OfType<CarService40.frmSale2>().Single(), "txtBillCode").Text;
             };
             Assert.StartsWith("HSV", code());
