@@ -29,6 +29,20 @@ namespace Tests
             };
         }
 
+        /// <summary>frmMain shown to the user logged in, of a group of his own with each permission given allowed or refused.</summary>
+        static frmMain MainOf(string user, params object[] permissionAllow)
+        {
+            TestDb.Add("UserGroups", "GroupID", 2, "GroupName", user);
+            for (int i = 0; i < permissionAllow.Length; i += 2)
+                TestDb.Add("GroupPermission", "GroupID", 2, "CodeID", (int)permissionAllow[i], "Allow", permissionAllow[i + 1]);
+            TestDb.Add("Users", "UserName", user, "Password", "1234", "GroupID", 2);
+            Config.ActiveUser = Drarivan.C.Biz.Users.Login(user, "1234");
+            frmMain main = new frmMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
         [Fact]
         public void LoginRefusesAWrongPasswordAndLogsTheAdministratorIn()
         {
@@ -48,14 +62,7 @@ namespace Tests
         {
             using (new TestDb())
             {
-                TestDb.Add("UserGroups", "GroupID", 2, "GroupName", "ช่างซ่อม");
-                TestDb.Add("GroupPermission", "GroupID", 2, "CodeID", (int)App.Setting.ePermission.Service, "Allow", true);
-                TestDb.Add("GroupPermission", "GroupID", 2, "CodeID", (int)App.Setting.ePermission.Sale, "Allow", false);
-                TestDb.Add("Users", "UserName", "mechanic", "Password", "1234", "GroupID", 2);
-                Config.ActiveUser = Drarivan.C.Biz.Users.Login("mechanic", "1234");
-                frmMain main = new frmMain();
-                main.Show();
-                Application.DoEvents();
+                frmMain main = MainOf("mechanic", App.Setting.ePermission.Service, true, App.Setting.ePermission.Sale, false);
 
                 Assert.False(main.mnuSale.Enabled);
                 Assert.False(main.sideMenu.Groups[main.mnuWork.Name].Items[main.mnuSale.Name].Enabled);
@@ -63,6 +70,35 @@ namespace Tests
                 frmSale2 page = main.MdiChildren.OfType<frmSale2>().Single();
                 Assert.False(page.tbInvoice.Enabled);
                 Assert.IsType<uService>(page.pnl.Controls.OfType<UserControl>().Single());   // the first page it may use
+                main.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Issue 22: the side-bar items of receipt, quotation and adjust stock open nothing the group is refused, nor while
+        /// nobody is logged in; logging out and in again brings the main window back with its work page.
+        /// </summary>
+        [Fact]
+        public void SideBarOpensNoRefusedPageAndALoginAfterTheLogoutRebuildsTheMainWindow()
+        {
+            using (new TestDb())
+            {
+                frmMain main = MainOf("seller", App.Setting.ePermission.Sale, true);
+                Action side = () =>
+                {
+                    foreach (var m in new[] { main.mnuReceiptCar, main.mnuQuotation, main.mnuAdjustStock })
+                        main.sideMenu.Controls.OfType<Button>().Single(b => b.Text == m.Text).PerformClick();
+                };
+
+                side();
+                Assert.IsType<uInvoice>(main.MdiChildren.OfType<frmSale2>().Single().pnl.Controls.OfType<UserControl>().Single());
+                // แฟ้ม > ออกจากระบบ answered yes, the login dialog cancelled
+                main.BeginInvoke((Action)(() => Application.OpenForms.Cast<Form>().Last().DialogResult = DialogResult.Yes));
+                Ui.Click(main.mnuLogIn.PerformClick, null, Login());
+                side();
+                Assert.Empty(main.MdiChildren);
+                Ui.Click(main.mnuLogIn.PerformClick, null, Login("admin"));
+                Assert.IsType<uService>(main.MdiChildren.OfType<frmSale2>().Single().pnl.Controls.OfType<UserControl>().Single());
                 main.Dispose();
             }
         }

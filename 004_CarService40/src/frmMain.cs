@@ -546,7 +546,9 @@ namespace CarService40
             // Clearing the controls and re-running InitializeComponent creates new menu and
             // side-bar objects whose captions come from the resources again. The side bar is built
             // again because it starts out empty after this. The MDI area is dropped first, so that
-            // InitializeComponent makes a new one (Mono keeps the old one after Controls.Clear).
+            // InitializeComponent makes a new one (Mono keeps the old one after Controls.Clear). The
+            // windows open in it are closed first, as at log out: Mono fails on a window left in it.
+            foreach (System.Windows.Forms.Form f in MdiChildren) f.Close();
             IsMdiContainer = false;
             Controls.Clear();
             InitializeComponent();

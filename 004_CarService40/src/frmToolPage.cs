@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using CarService.C;
 
@@ -29,13 +30,23 @@ namespace CarService40
         }
 
         /// <summary>
+        /// A window with no button the user may use (as while nobody is logged in) closes once shown.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (!ts.Items.OfType<ToolStripButton>().Any(b => b.Enabled && b.Available)) Close();
+        }
+
+        /// <summary>
         /// Adds a toolbar button that shows the screen of type page in pnl.
         /// </summary>
         protected ToolStripButton AddButton(string text, Type page)
         {
             if (ts.Items.Count > 0) ts.Items.Add(new ToolStripSeparator());
             var tb = new ToolStripButton(text) { Font = new Font("Tahoma", 11.25f), ImageTransparentColor = Color.Magenta };
-            tb.Click += (s, e) => App.UI.ShowControl(page, pnl, null, "u");
+            // A disabled or hidden button does nothing, as PerformClick on .NET; Mono's raises Click all the same.
+            tb.Click += (s, e) => { if (tb.Enabled && tb.Available) App.UI.ShowControl(page, pnl, null, "u"); };
             ts.Items.Add(tb);
             return tb;
         }
