@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     // Issue 6: a sale entered on uInvoice through its item grid and footer, the change of a cash payment, the grid's
-    // quantity check.
+    // quantity check. Issue 20: the remark of a new sale, a PromptPay sale saved again, a quotation's parts and services.
     public class BillTests
     {
         /// <summary>A product of the price with stock of 10, as a purchase leaves it.</summary>
@@ -70,16 +70,91 @@ namespace Tests
 
                     bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
                     bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = false;
+                    Assert.True(bill.txtRemark.Visible);   // the remark tab is shown once the payment tab is gone
+                    bill.txtRemark.Text = "ส่งพรุ่งนี้";
                     Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
                 }
                 Assert.Null(App.DB.GetActiveTransaction());
                 CarService.C.Biz.Bill.AR_Invoice saved = new CarService.C.Biz.Bill.AR_Invoice();
                 saved.Load(1);
                 DataRow m = saved.oMaster.CurrentDataRow;
-                Assert.Equal(new object[] { 245m, "10%", 24.5m, 7f, true, 220.5m, "สองร้อยยี่สิบบาทห้าสิบสตางค์", 2 },
-                    new[] { "NetPrice", "DiscountSign", "DiscountPrice", "Vat", "IsIncludeVat", "TotalPrice", "TotalText", "BillStatusID" }.Select(c => m[c]));
+                Assert.Equal(new object[] { 245m, "10%", 24.5m, 7f, true, 220.5m, "สองร้อยยี่สิบบาทห้าสิบสตางค์", 2, "ส่งพรุ่งนี้" },
+                    new[] { "NetPrice", "DiscountSign", "DiscountPrice", "Vat", "IsIncludeVat", "TotalPrice", "TotalText", "BillStatusID", "Note" }.Select(c => m[c]));
                 Assert.Equal(new object[] { "P1", 2.0, 0m, "P2", 1.0, 5m }, saved.dtDetail.Rows.Cast<DataRow>()
                     .SelectMany(r => new[] { r["ProductCode"], Convert.ToDouble(r["Quantity"]), r["DiscountPrice"] }));
+            }
+        }
+
+        const string PromptPaid = "SELECT COUNT(*) FROM PaymentDetail WHERE BillID = 1 AND PaymentType = 'Transfer' AND CardID = '0812345678'";
+
+        // A sale paid by PromptPay (QR dialog answered), reopened from the list and saved again: its payment is saved as
+        // the screen shows it.
+        [Fact]
+        public void PromptPaySaleReopenedIsSavedAgain()
+        {
+            using (new TestDb())
+            {
+                App.oSystem.Company.IsUsedPromptPay = true;
+                App.oSystem.Company.PromptPayNo = "0812345678";
+                Product("P1", 100m);
+                uInvoice bill = Ui.Show(new uInvoice(), false);
+                using (bill.FindForm())
+                {
+                    DataGridView grid = Grid(bill);
+                    Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
+                    bill.chkPromptpay.Checked = true;
+                    bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
+                    bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = false;
+                    Assert.Equal(new[] { CarService.C.Message.Save.Complete },
+                        Ui.Click(Ui.Field<Button>(bill, "btnSave"), top => Ui.Get<Button>(top, "btnOK").PerformClick()));
+                }
+                Assert.Equal(1, DataTests.Count(PromptPaid));
+                bill = Ui.Show(new uInvoice(1));
+                using (bill.FindForm())
+                {
+                    bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = bill.chkPrintReceipt.Checked = false;
+                    Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
+                    Assert.Equal(bill.chkPromptpay.Checked ? 1 : 0, DataTests.Count(PromptPaid));
+                }
+            }
+        }
+
+        // A quotation for a car: two parts lines typed on the parts tab and two service lines on the service tab, totalled
+        // and saved as the quotation's lines.
+        [Fact]
+        public void QuotationTakesPartsAndServiceLines()
+        {
+            using (new TestDb())
+            {
+                Product("P1", 100m);
+                Product("P2", 50m);
+                int category = TestDb.Add("ServiceCategories", "ServiceCategoryName", "ทั่วไป");
+                TestDb.Add("Services", "ServiceCode", "S1", "ServiceName", "ล้างรถ", "ServicePrice", 200m, "ServiceCategoryID", category);
+                TestDb.Add("Services", "ServiceCode", "S2", "ServiceName", "เปลี่ยนน้ำมัน", "ServicePrice", 300m, "ServiceCategoryID", category);
+                TestDb.Add("Cars", "CarRegistration", "1234", "CustomerID", TestDb.Add("Customers", "CustomerName", "สมชาย"));
+                uQuotation quotation = Ui.Show(new uQuotation(), false);
+                using (quotation.FindForm())
+                {
+                    TextBox car = Ui.Get<TextBox>(quotation, "txtCarRegistration");
+                    car.Text = "1234";
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(car, new object[] { new KeyPressEventArgs('\r') });
+                    TabControl tabs = Ui.Field<TabControl>(quotation, "tc");
+                    DataGridView services = Ui.Field<DataGridView>(Ui.Field<uGridService>(quotation, "uGridService"), "grid");
+                    foreach (string code in new[] { "S1", "S2" })
+                        Type(services, services.Rows[services.NewRowIndex].Cells["cServiceCode"], code);
+                    tabs.SelectedIndex = 1;
+                    DataGridView parts = Ui.Field<DataGridView>(Ui.Field<uGridInvoice>(quotation, "uGridInvoice"), "grid");
+                    foreach (string code in new[] { "P1", "P2" })
+                        Type(parts, parts.Rows[parts.NewRowIndex].Cells["cProductCode"], code);
+                    Assert.Equal(new[] { "500.00", "150.00", "650.00" }, new[] { quotation.txtServiceTotal.Text, quotation.txtProductTotal.Text,
+                        Ui.Field<uFooterBill>(quotation, "uFooter").txtTotal.Text });
+                    quotation.chkPrint.Checked = false;
+                    Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(quotation.btnSave));
+                }
+                Assert.Equal(1, DataTests.Count("SELECT COUNT(*) FROM Quotations WHERE CarID = 1"));
+                Assert.Equal(4, DataTests.Count("SELECT COUNT(*) FROM QuotationDetails WHERE QuotationID = 1 AND ProductServiceStatus = " +
+                    "(ProductServiceCode LIKE 'P%')"));
             }
         }
 

@@ -405,6 +405,7 @@ namespace CarService.C
             btnCancel.Text = App.Language.GetString("ยกเลิก");
 
             chkPromptpay.Visible = App.Systems.Company.IsUsedPromptPay;
+            tc.SelectedTab = tpRemark;
             tc.TabPages.Remove(tpPayment);
         }
 

@@ -70,7 +70,7 @@ namespace Drarivan.C
             static readonly FieldInfo CurrentCellField = typeof(DataGridView).GetField("currentCell", Private);
             static readonly FieldInfo NewRowEditing = typeof(DataGridView).GetField("new_row_editing", Private);
             static readonly MethodInfo PrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", Private);
-            bool _adding, _valueChanged;
+            bool _adding, _valueChanged, _moving;
 
             /// <summary>
             /// On Mono a handler that moves the current cell while the edited cell is being committed makes Mono commit
@@ -141,10 +141,19 @@ namespace Drarivan.C
                 base.OnMouseDown(e);
             }
 
+            /// <summary>
+            /// A click taken inside another cell move (a window pumping messages while that move commits its cell) is
+            /// refused, as .NET refuses a reentrant move: on the new row it would rebuild the rows (OnUserAddedRow), and
+            /// the outer move would go on with a cell of a row that is gone (ArgumentOutOfRangeException in OnCellLeave).
+            /// </summary>
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
+                if (_moving && throughMouseClick) return false;
                 if (!_adding && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y)) DropUnchangedEdit();
-                return _adding || base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                bool moving = _moving;
+                _moving = true;
+                try { return _adding || base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+                finally { _moving = moving; }
             }
 
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)

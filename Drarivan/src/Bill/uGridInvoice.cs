@@ -24,7 +24,7 @@ namespace Drarivan.C
         public event Before_SetItem before_SetItem;
 
         protected DataGridViewTextBoxColumn cProductCode, cUnitName;
-        /// <summary>ชื่อคอลัมน์รหัสสินค้าในแถวที่เลือกมา; ว่าง = ชื่อเดียวกับคอลัมน์ของตาราง</summary>
+        /// <summary>ชื่อคอลัมน์รหัสสินค้าในแถวที่เลือกมา; ว่าง = ชื่อเดียวกับคอลัมน์ของตาราง หรือ ProductID เมื่อแถวที่เลือกไม่มีคอลัมน์นั้น</summary>
         public string cSelectedProductID { get; set; }
         public DataTable dtSeletedProduct { get; set; }
         public uList uListProduct { get; set; }
@@ -135,7 +135,8 @@ namespace Drarivan.C
         void SetItem(DataRow drSelected)
         {
             DataTable dt = DataSource;
-            object id = drSelected[string.IsNullOrEmpty(cSelectedProductID) ? cID.DataPropertyName : cSelectedProductID];
+            string idName = string.IsNullOrEmpty(cSelectedProductID) ? cID.DataPropertyName : cSelectedProductID;
+            object id = drSelected[drSelected.Table.Columns.Contains(idName) ? idName : "ProductID"];
             DataRowView view = grid.CurrentRow?.DataBoundItem as DataRowView;
             DataRow current = view?.Row;
             foreach (DataRow dr in dt.Rows)

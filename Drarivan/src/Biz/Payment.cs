@@ -41,7 +41,8 @@ namespace Drarivan.C.Payment
         public string CardID
         {
             get { return CurrentDataRow["CardID"] as string ?? ""; }
-            set { CurrentDataRow["CardID"] = value; }
+            // แถวที่ลบแล้ว (เอาติ๊กออก) คงไว้ให้ Save ลบ: เขียนลงแถวใหม่นอกตารางแทน ซึ่ง BillType ที่อ่านเขียนต่อก็ใช้
+            set { if (CurrentDataRow.RowState == DataRowState.Deleted) CurrentDataRow = CurrentDataTable.NewRow(); CurrentDataRow["CardID"] = value; }
         }
 
         public int BillID
