@@ -33,6 +33,14 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types the text into the box and presses Enter, as the user picks a car by its registration.</summary>
+        static void Enter(TextBox box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+        }
+
         static DataGridViewRow Row(DataGridView grid, string code)
         {
             return grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["cProductCode"].Value == code);
@@ -135,10 +143,7 @@ namespace Tests
                 uQuotation quotation = Ui.Show(new uQuotation(), false);
                 using (quotation.FindForm())
                 {
-                    TextBox car = Ui.Get<TextBox>(quotation, "txtCarRegistration");
-                    car.Text = "1234";
-                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(car, new object[] { new KeyPressEventArgs('\r') });
+                    Enter(Ui.Get<TextBox>(quotation, "txtCarRegistration"), "1234");
                     TabControl tabs = Ui.Field<TabControl>(quotation, "tc");
                     DataGridView services = Ui.Field<DataGridView>(Ui.Field<uGridService>(quotation, "uGridService"), "grid");
                     foreach (string code in new[] { "S1", "S2" })
@@ -203,6 +208,7 @@ namespace Tests
             Assert.Empty(Ui.Click(() => Assert.False(App.Dialog.ChangeMoney(220.50m)), null, pay("btnCancel")));
             Assert.Equal(new[] { "", "279.50 OK", "", "279.50 OK" }, seen);
         }
+
         // Issue 18: a service bill saved without a quotation opens again from its list with its customer, car, line,
         // total and status, and saves again; the list's delete asks first and, unanswered, deletes nothing.
         [Fact]
@@ -217,9 +223,7 @@ namespace Tests
                     "CustomerID", TestDb.Add("Customers", "CustomerCode", "C01", "CustomerName", "สมชาย", "CustomerTypeID", 1));
                 uService bill = Ui.Show(new uService(0));
                 uHeaderCustomer header = Ui.Field<uHeaderCustomer>(bill, "_uHeaderCustomer");
-                header.txtCarRegistration.Text = "1234";
-                typeof(uHeaderCustomer).GetMethod("txtCarRegistration_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(header, new object[] { null, new KeyPressEventArgs((char)13) });
+                Enter(header.txtCarRegistration, "1234");
                 DataGridView grid = Ui.Field<DataGridView>(Ui.Field<uGridInvoice>(bill, "uGridInvoice"), "grid");
                 Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
                 Type(grid, Row(grid, "P1").Cells["cQuantity"], "2");

@@ -27,18 +27,18 @@ namespace Drarivan.C
             Name = "uLoginWithLangauge";
             Tag = "เข้าสู่ระบบ";
             Size = new Size(380, 230);
-            Place(lblUserName, "ชื่อผู้ใช้", 20, 23, 100);
-            Place(txtUserName, "", 125, 20, 220);
-            Place(lblPassword, "รหัสผ่าน", 20, 58, 100);
-            Place(txtPassword, "", 125, 55, 220);
+            Global.UI.Place(this, lblUserName, "ชื่อผู้ใช้", 20, 23, 100);
+            Global.UI.Place(this, txtUserName, "", 125, 20, 220);
+            Global.UI.Place(this, lblPassword, "รหัสผ่าน", 20, 58, 100);
+            Global.UI.Place(this, txtPassword, "", 125, 55, 220);
             txtPassword.UseSystemPasswordChar = true;
-            Place(chkRemember, "จำชื่อผู้ใช้", 125, 88, 220);
-            Place(lblLanguage, "ภาษา", 20, 123, 100);
-            Place(cboLanguage, "", 125, 120, 220);
+            Global.UI.Place(this, chkRemember, "จำชื่อผู้ใช้", 125, 88, 220);
+            Global.UI.Place(this, lblLanguage, "ภาษา", 20, 123, 100);
+            Global.UI.Place(this, cboLanguage, "", 125, 120, 220);
             cboLanguage.DropDownStyle = ComboBoxStyle.DropDownList;
-            Place(PictureBox1, "", 20, 160, 32);
-            Place(btnSave, "เข้าสู่ระบบ", 125, 170, 105);
-            Place(btnCancel, "ยกเลิก", 240, 170, 105);
+            Global.UI.Place(this, PictureBox1, "", 20, 160, 32);
+            Global.UI.Place(this, btnSave, "เข้าสู่ระบบ", 125, 170, 105);
+            Global.UI.Place(this, btnCancel, "ยกเลิก", 240, 170, 105);
             btnSave.Click += btnSave_Click;
             btnCancel.Click += delegate { FindForm().DialogResult = DialogResult.Cancel; };
             txtUserName.TextChanged += delegate { DisableControl(); };
@@ -51,13 +51,6 @@ namespace Drarivan.C
             cboLanguage.DisplayMember = "Name";
             cboLanguage.ValueMember = "ID";
             cboLanguage.DataSource = dt;
-        }
-
-        private void Place(Control c, string text, int x, int y, int width)
-        {
-            c.Text = text;
-            c.SetBounds(x, y, width, c is Button ? 30 : 24);
-            Controls.Add(c);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -130,6 +130,14 @@ namespace Drarivan.C.Global
         /// <summary>
         /// DataGridView ตัวแรกในหน้าจอ (ตารางหลักของหน้ารายการ/รายงาน)
         /// </summary>
+        /// <summary>วางตัวควบคุมพร้อมข้อความลงใน parent ที่ตำแหน่ง x, y กว้าง width (ปุ่มสูง 30 อื่น ๆ สูง 24)</summary>
+        internal static void Place(Control parent, Control c, string text, int x, int y, int width)
+        {
+            c.Text = text;
+            c.SetBounds(x, y, width, c is Button ? 30 : 24);
+            parent.Controls.Add(c);
+        }
+
         internal static DataGridView FindGrid(Control parent)
         {
             foreach (Control c in parent.Controls)
