@@ -37,8 +37,18 @@ namespace Tests
         static void Enter(TextBox box, string text)
         {
             box.Text = text;
-            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+            Press(box, "\r");
+        }
+
+        /// <summary>Presses the keys in the box one by one: each printed key goes in unless a key handler refuses it.</summary>
+        static void Press(Control box, string keys)
+        {
+            foreach (char c in keys)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(c);
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { e });
+                if (!e.Handled && !char.IsControl(c)) ((TextBox)box).SelectedText = c.ToString();
+            }
         }
 
         static DataGridViewRow Row(DataGridView grid, string code)
@@ -246,6 +256,29 @@ namespace Tests
                     new object[] { header.txtCustomerName.Text, header.txtCarRegistration.Text, Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text, bill.cboStatus.SelectedValue });
                 Assert.Equal(2.0, Convert.ToDouble(Row(grid, "P1").Cells["cQuantity"].Value));
                 Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
+            }
+        }
+
+        // Issue 27: a car receipt takes a fault typed in by its code, digits and all, and saves it for the car.
+        [Fact]
+        public void CarReceiptTakesAFaultTypedByItsCode()
+        {
+            using (new TestDb())
+            {
+                TestDb.Add("Fault", "FaultCode", "F03", "FaultName", "แอร์ไม่เย็น");
+                TestDb.Add("Cars", "CarRegistration", "1234", "CustomerID", TestDb.Add("Customers", "CustomerCode", "C01", "CustomerName", "สมชาย", "CustomerTypeID", 1));
+                uReceiptCar receipt = Ui.Show(new uReceiptCar());
+                Enter(Ui.Field<uHeaderCustomer>(receipt, "uHeaderCustomer").txtCarRegistration, "1234");
+                DataGridView grid = Ui.Field<DataGridView>(Ui.Field<uGridFault>(receipt, "grid"), "grid");
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["cCode"];
+                grid.BeginEdit(true);
+                Press(grid.EditingControl, "F03");
+                grid.EndEdit();
+                Application.DoEvents();
+                Ui.Field<CheckBox>(receipt, "chkPrint").Checked = false;
+                Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(receipt, "btnSave")));
+                Assert.Equal(1, DataTests.Count("SELECT COUNT(*) FROM ReceiptCarDetail INNER JOIN ReceiptCar ON ReceiptCar.BillID = ReceiptCarDetail.BillID WHERE CarID = 1 AND FaultID = 1"));
             }
         }
     }

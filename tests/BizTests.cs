@@ -206,7 +206,11 @@ namespace Tests
                 adjust.Save(App.DB.GetActiveTransaction());
                 App.DB.CommitTransaction();
                 Assert.Equal(3f, Remain(oil));
-                Assert.Equal(3.0, Convert.ToDouble(new CarService.C.Biz.Report().Product("P1", null, null, null).Rows[0]["Remain"]));
+                // Issue 27: the stock report values the adjustment's move-out at its line's cost, and lists a product under
+                // "remaining less than" only when its remain is below the number typed.
+                DataTable stock = new CarService.C.Biz.Report().Product("P1", null, null, null);
+                Assert.Equal(new[] { 3.0, 300.0, 100.0 }, new[] { "Remain", "SumPrice", "AvgPrice" }.Select(c => Convert.ToDouble(stock.Rows[0][c])));
+                Assert.Equal(new[] { 0, 1 }, new[] { "3", "4" }.Select(typed => new CarService.C.Biz.Report().Product("P1", null, null, typed).Rows.Count));
             }
         }
     

@@ -155,7 +155,6 @@ namespace Tests
             Assert.Equal("-125", type(Drarivan.C.Utility.Format.eValidate.Numeric, "-12.-5", 0));
             Assert.Equal("123", type(Drarivan.C.Utility.Format.eValidate.Digit, "1a2.3-", -1));
             Assert.Equal("123", type(Drarivan.C.Utility.Format.eValidate.Long, "1 2.3", 0));
-            Assert.Equal("กิ่งA", type(Drarivan.C.Utility.Format.eValidate.Alphabet, "กิ่ง1 A", 0));
             Assert.Equal("AB 12", type(Drarivan.C.Utility.Format.eValidate.ALPHABET_DIGIT, "AB 12-/", -1));
 
             // At most two decimals: a third is refused, a digit before the point still goes in; Backspace always passes.

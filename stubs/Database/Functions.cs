@@ -10,7 +10,7 @@ namespace Stubs.Database
     static class Functions
     {
         public static readonly Type[] All = { typeof(CCur), typeof(CStr), typeof(DatePart), typeof(DateName), typeof(Year), typeof(Month), typeof(Format),
-            typeof(ConvertTo), typeof(CharIndex), typeof(Len), typeof(Left), typeof(Right), typeof(IsNumeric), typeof(Val), typeof(Last) };
+            typeof(ConvertTo), typeof(CharIndex), typeof(Len), typeof(Left), typeof(Right), typeof(IsNumeric), typeof(Val), typeof(Last), typeof(Number) };
     }
 
     static class Arg
@@ -154,6 +154,20 @@ namespace Stubs.Database
         {
             Match m = Regex.Match(Arg.IsNull(a[0]) ? "" : Convert.ToString(a[0], Arg.Inv).Replace(" ", ""), @"^[-+]?\d*\.?\d+");
             return m.Success ? double.Parse(m.Value, Arg.Inv) : 0.0;
+        }
+    }
+
+    /// <summary>
+    /// A parameter that a number is ordered against (Translate wraps it): Jet and SQL Server compare a number with
+    /// numeric text as numbers, SQLite puts every number before every text. Other values stay as they are.
+    /// </summary>
+    [SqliteFunction(Name = "acc_number", Arguments = 1, FuncType = FunctionType.Scalar)]
+    class Number : SqliteFunction
+    {
+        public override object Invoke(object[] a)
+        {
+            double d;
+            return a[0] is string && double.TryParse((string)a[0], NumberStyles.Float, Arg.Inv, out d) ? d : a[0];
         }
     }
 

@@ -175,8 +175,9 @@ namespace Stubs.Database
         /// Rewrites the Access and T-SQL forms the code writes: #date# and 'yyyy-MM-ddThh:mm:ss.000'
         /// literals, ISNULL with one or two arguments, Left/Right, TOP n, + next to a text literal,
         /// / (always a division with fractions in Access),
-        /// CONVERT(type, x, style), DATEPART/DATENAME(month, x), COLLATE Thai_..., CAST(x AS DATETIME)
-        /// and `?` markers; an earlier alias of the same select list used in a later expression (Aliases);
+        /// CONVERT(type, x, style), DATEPART/DATENAME(month, x), COLLATE Thai_..., CAST(x AS DATETIME),
+        /// `?` markers and a parameter after &lt; &gt; &lt;= &gt;= (acc_number);
+        /// an earlier alias of the same select list used in a later expression (Aliases);
         /// Table.* as the table's columns under their own names (SQLite names a column repeated inside a
         /// bracketed join "Name:1", which an outer query can't find); the nested join form (Nest).
         /// The Access functions themselves are registered below.
@@ -189,8 +190,11 @@ namespace Stubs.Database
             {
                 Tok x = t[i];
                 int n = Next(t, i);
-                if (x.k == K.Str) x.s = Regex.Replace(x.s, @"^'(\d{4}-\d\d-\d\d)T(\d\d:\d\d:\d\d)(\.\d+)?'$", "'$1 $2'");
-                else if (x.s == "?") x.s = "@__p" + (++marks);
+                int p = Prev(t, i);
+                if (x.s == "?") x.s = "@__p" + (++marks);
+                if (x.s.StartsWith("@") && (Is(t, p, "<") || Is(t, p, ">") && !Is(t, p - 1, "<") || Is(t, p, "=") && (Is(t, p - 1, "<") || Is(t, p - 1, ">"))))
+                    x.s = "acc_number(" + x.s + ")";
+                else if (x.k == K.Str) x.s = Regex.Replace(x.s, @"^'(\d{4}-\d\d-\d\d)T(\d\d:\d\d:\d\d)(\.\d+)?'$", "'$1 $2'");
                 else if (x.s == "/") x.s = "*1.0/";
                 else if (x.s == "+" && (n < t.Count && t[n].k == K.Str || Prev(t, i) >= 0 && t[Prev(t, i)].k == K.Str)) x.s = "||";
                 else if (x.k != K.Word) continue;

@@ -160,6 +160,8 @@ namespace Drarivan.C.Biz
                     if (qty > 0 && !Confirm((eMovingDocument)bill.Type, string.Format("สินค้า {0} คงเหลือไม่พอ ขาด {1} ต้องการบันทึกต่อหรือไม่ ?", code, qty)))
                         throw new Exception(string.Format("สินค้า {0} คงเหลือไม่พอ", code));
                 }
+                else foreach (DataRow r in p.Value)
+                        cost += (decimal)Convert.ToSingle(r[Item.Quantity]) * Convert.ToDecimal(r[Item.Price] is DBNull ? 0 : r[Item.Price]) / (decimal)qty;
                 if (qty > 0) MoveOut(bill, type, p.Key, qty, cost, 0, Trans);
             }
         }

@@ -72,8 +72,8 @@ namespace Drarivan.C.Global
                         ok = char.IsDigit(c) && (Decimals < 0 || dot < 0 || pos <= dot || text.Length - dot - 1 < Decimals);
                     }
                     break;
-                case Format.eValidate.Alphabet:
-                    ok = IsLetter(c);
+                case Format.eValidate.Alphabet:   // any printed character, as a code is saved
+                    ok = true;
                     break;
                 case Format.eValidate.ALPHABET_DIGIT:
                     ok = IsLetter(c) || char.IsDigit(c) || c == ' ';
