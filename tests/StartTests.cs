@@ -76,13 +76,15 @@ namespace Tests
 
         /// <summary>
         /// Issue 22: the side-bar items of receipt, quotation and adjust stock open nothing the group is refused, nor while
-        /// nobody is logged in; logging out and in again brings the main window back with its work page.
+        /// nobody is logged in; logging out and in again brings the main window back with its work page and (issue 26) the
+        /// recent-database list.
         /// </summary>
         [Fact]
         public void SideBarOpensNoRefusedPageAndALoginAfterTheLogoutRebuildsTheMainWindow()
         {
-            using (new TestDb())
+            using (TestDb db = new TestDb())
             {
+                App.DB.DBSetting.RecentDB.Add(db.FilePath);
                 frmMain main = MainOf("seller", App.Setting.ePermission.Sale, true);
                 Action side = () =>
                 {
@@ -99,6 +101,7 @@ namespace Tests
                 Assert.Empty(main.MdiChildren);
                 Ui.Click(main.mnuLogIn.PerformClick, null, Login("admin"));
                 Assert.IsType<uService>(main.MdiChildren.OfType<frmSale2>().Single().pnl.Controls.OfType<UserControl>().Single());
+                Assert.Equal(db.FilePath, main.mnuRecentDB.DropDownItems.Cast<ToolStripItem>().Single().Text);
                 main.Dispose();
             }
         }

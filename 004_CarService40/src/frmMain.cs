@@ -548,12 +548,14 @@ namespace CarService40
             // side-bar objects whose captions come from the resources again. The side bar is built
             // again because it starts out empty after this. The MDI area is dropped first, so that
             // InitializeComponent makes a new one (Mono keeps the old one after Controls.Clear). The
-            // windows open in it are closed first, as at log out: Mono fails on a window left in it.
+            // windows open in it are closed first, as at log out: Mono fails on a window left in it. The new recent-database
+            // menu is filled as at the start.
             foreach (System.Windows.Forms.Form f in MdiChildren) f.Close();
             IsMdiContainer = false;
             Controls.Clear();
             InitializeComponent();
             AddSideMenu();
+            ReloadSystem();
         }
 
         void SetMenu()

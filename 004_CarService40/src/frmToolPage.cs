@@ -39,27 +39,14 @@ namespace CarService40
         }
 
         /// <summary>
-        /// Maximizes the window again when frmMain shows it again (its getters bring it to the front and click a button), as
-        /// Windows keeps an MDI child maximized while another is. Mono restores it when another is maximized, and maximizes
-        /// it to the full size only once that one is restored.
-        /// </summary>
-        void Maximize()
-        {
-            if (!IsMdiChild || WindowState == FormWindowState.Maximized) return;
-            foreach (Form f in MdiParent.MdiChildren) if (f != this) f.WindowState = FormWindowState.Normal;
-            WindowState = FormWindowState.Maximized;
-        }
-
-        /// <summary>
         /// Adds a toolbar button that shows the screen of type page in pnl.
         /// </summary>
         protected ToolStripButton AddButton(string text, Type page)
         {
             if (ts.Items.Count > 0) ts.Items.Add(new ToolStripSeparator());
             var tb = new ToolStripButton(text) { Font = new Font("Tahoma", 11.25f), ImageTransparentColor = Color.Magenta };
-            // The window is maximized again, as frmMain has just brought it to the front. A disabled or hidden button shows
-            // nothing, as PerformClick on .NET does nothing; Mono's raises Click all the same.
-            tb.Click += (s, e) => { Maximize(); if (tb.Enabled && tb.Available) App.UI.ShowControl(page, pnl, null, "u"); };
+            // A disabled or hidden button shows nothing, as PerformClick on .NET does nothing; Mono's raises Click all the same.
+            tb.Click += (s, e) => { if (tb.Enabled && tb.Available) App.UI.ShowControl(page, pnl, null, "u"); };
             ts.Items.Add(tb);
             return tb;
         }

@@ -46,6 +46,11 @@ namespace Drarivan.C.Utility
             ctl.BringToFront();
             Form f = host.FindForm();
             if (f != null && f.Visible) f.ActiveControl = ctl;
+            // หน้าต่างลูก (MDI) ที่หน้าต่างหลักเรียกแสดงอีกครั้งกลับเต็มหน้าต่าง ดังที่ Windows คงไว้เมื่อหน้าต่างอื่นเต็มหน้าต่างอยู่:
+            // Mono คืนขนาดปกติให้เมื่ออีกหน้าต่างเต็มหน้าต่าง และขยายเต็มได้เมื่อหน้าต่างนั้นคืนขนาดปกติแล้วเท่านั้น
+            if (f == null || !f.IsMdiChild || f.WindowState == FormWindowState.Maximized) return;
+            foreach (Form other in f.MdiParent.MdiChildren) if (other != f) other.WindowState = FormWindowState.Normal;
+            f.WindowState = FormWindowState.Maximized;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -51,6 +52,16 @@ namespace Drarivan.C
                 if (p != null) return p.GetValue(_content, null) as DataRow;
                 return _content is uList ? ((uList)_content).GetDatarowSelected : null;
             }
+        }
+
+        /// <summary>
+        /// ShowDialog() ที่ไม่มีเจ้าของ: .NET จัดกลางหน้าต่างที่ใช้งานอยู่; Mono ที่ไม่รู้หน้าต่างนั้นวางเลื่อนลงทีละ 22 px
+        /// จึงให้หน้าต่างที่แสดงล่าสุดเป็นเจ้าของ (CenterParent จัดกลางหน้าต่างนั้นหลัง OnLoad)
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Owner == null) Owner = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible && f.TopLevel);
+            base.OnLoad(e);
         }
 
         /// <summary>
