@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -99,6 +101,27 @@ namespace Tests
                 Assert.Empty(main.MdiChildren);
                 Ui.Click(main.mnuLogIn.PerformClick, null, Login("admin"));
                 Assert.IsType<uService>(main.MdiChildren.OfType<frmSale2>().Single().pnl.Controls.OfType<UserControl>().Single());
+                main.Dispose();
+            }
+        }
+
+        /// <summary>Issue 26: with the company's overdue alert on, the list of unpaid bills at the start closes with its ปิด button.</summary>
+        [Fact]
+        public void OverdueAlertAtTheStartClosesWithItsButtonAndTheMainWindowComesUp()
+        {
+            using (new TestDb())
+            {
+                App.oSystem.Company.IsAlertArrears = true;
+                Assert.True(App.oSystem.Company.Save());
+                for (int i = 0; i < 2; i++) TestDb.Add("CustomerInvoiceMasters", "BillCode", "IV" + i, "CustomerID", 1, "BillDueDate", DateTime.Today);
+                frmMain main = new frmMain();
+                List<string> closed = Ui.Click(main.Show, null, top =>
+                {
+                    var page = (uReportOverdue)((Drarivan.C.frmLookup)top).ActiveControl;
+                    if (!Ui.Field<BackgroundWorker>(page, "bw").IsBusy) Ui.Field<Button>(page, "btnPrint").PerformClick();
+                });
+                Assert.StartsWith("มีลูกค้าค้างชำระจำนวน 2 บิล", Assert.Single(closed));   // the list was closed by its button
+                Assert.True(main.Visible);
                 main.Dispose();
             }
         }

@@ -35,14 +35,14 @@ namespace Drarivan.C
         }
 
         /// <summary>
-        /// ระหว่างค้นหา (false) ปิดกรอบเงื่อนไขและปุ่มพิมพ์; หลังค้นหา (true) เปิดกรอบคืน
-        /// และเปิดปุ่มพิมพ์เมื่อตารางมีแถว
+        /// ระหว่างค้นหา (false) ปิดกรอบเงื่อนไข; หลังค้นหา (true) เปิดกรอบคืน.
+        /// ปุ่มพิมพ์เปิดเมื่อตารางมีแถว ตามที่หน้าจอลูกตั้งไว้ก่อนเรียกมา (หน้าเตือนค้างชำระไม่เรียก true อีก)
         /// </summary>
         protected void EnableControl(bool IsEnabled)
         {
             DataGridView grid = Global.UI.FindGrid(this);
             gb.Enabled = IsEnabled;
-            btnPrint.Enabled = IsEnabled && grid != null && grid.Rows.Count > 0;
+            btnPrint.Enabled = grid != null && grid.Rows.Count > 0;
             UseWaitCursor = !IsEnabled;
         }
 
