@@ -161,7 +161,7 @@ namespace Drarivan.C.Biz
                         throw new Exception(string.Format("สินค้า {0} คงเหลือไม่พอ", code));
                 }
                 else foreach (DataRow r in p.Value)
-                        cost += (decimal)Convert.ToSingle(r[Item.Quantity]) * Convert.ToDecimal(r[Item.Price] is DBNull ? 0 : r[Item.Price]) / (decimal)qty;
+                    cost += (decimal)Convert.ToSingle(r[Item.Quantity]) * Convert.ToDecimal(r[Item.Price] is DBNull ? 0 : r[Item.Price]) / (decimal)qty;
                 if (qty > 0) MoveOut(bill, type, p.Key, qty, cost, 0, Trans);
             }
         }

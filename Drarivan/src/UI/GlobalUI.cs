@@ -127,9 +127,6 @@ namespace Drarivan.C.Global
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
-        /// <summary>
-        /// DataGridView ตัวแรกในหน้าจอ (ตารางหลักของหน้ารายการ/รายงาน)
-        /// </summary>
         /// <summary>วางตัวควบคุมพร้อมข้อความลงใน parent ที่ตำแหน่ง x, y กว้าง width (ปุ่มสูง 30 อื่น ๆ สูง 24)</summary>
         internal static void Place(Control parent, Control c, string text, int x, int y, int width)
         {
@@ -138,6 +135,9 @@ namespace Drarivan.C.Global
             parent.Controls.Add(c);
         }
 
+        /// <summary>
+        /// DataGridView ตัวแรกในหน้าจอ (ตารางหลักของหน้ารายการ/รายงาน)
+        /// </summary>
         internal static DataGridView FindGrid(Control parent)
         {
             foreach (Control c in parent.Controls)
