@@ -259,6 +259,43 @@ namespace Tests
             }
         }
 
+        // Issue 30: a service code typed twice with Enter in the service bill's grid adds one to its line, a code cleared
+        // removes its line, and the program goes on to save the bill as shown.
+        [Fact]
+        public void ServiceTypedTwiceIsOneLineOfTwoAndAClearedCodeRemovesItsLine()
+        {
+            using (new TestDb())
+            {
+                int category = TestDb.Add("ServiceCategories", "ServiceCategoryName", "ทั่วไป");
+                TestDb.Add("Services", "ServiceCode", "S001", "ServiceName", "Oil change", "ServicePrice", 500m, "ServiceCategoryID", category);
+                TestDb.Add("Services", "ServiceCode", "S002", "ServiceName", "Wash", "ServicePrice", 100m, "ServiceCategoryID", category);
+                TestDb.Add("Cars", "CarRegistration", "1234", "CustomerID", TestDb.Add("Customers", "CustomerName", "สมชาย", "CustomerTypeID", 1));
+                uService bill = Ui.Show(new uService(0));
+                Enter(Ui.Field<uHeaderCustomer>(bill, "_uHeaderCustomer").txtCarRegistration, "1234");
+                DataGridView grid = Ui.Field<DataGridView>(Ui.Field<uGridService>(bill, "uGridService"), "grid");
+                Action<int, string> key = (row, code) =>
+                {
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells["cServiceCode"];
+                    grid.BeginEdit(true);
+                    ((TextBox)grid.EditingControl).SelectAll();
+                    ((TextBox)grid.EditingControl).SelectedText = code;
+                    typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { Keys.Enter });
+                    Application.DoEvents();
+                };
+                key(-1, "S001");
+                key(-1, "S001");
+                key(-1, "S002");
+                Assert.Equal("1,100.00", Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text);
+                key(1, "");
+                Assert.Equal("1,000.00", Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text);
+                bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
+                bill.chkPrintService.Checked = bill.chkPrintTax.Checked = bill.chkPrintReceipt.Checked = bill.chkPrintRequisition.Checked = false;
+                Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
+                Assert.Equal(new[] { 1, 1 }, new[] { DataTests.Count("SELECT COUNT(*) FROM ServiceDetails"), DataTests.Count("SELECT COUNT(*) FROM ServiceDetails WHERE Quantity = 2") });
+            }
+        }
+
         // Issue 27: a car receipt takes a fault typed in by its code, digits and all, and saves it for the car.
         [Fact]
         public void CarReceiptTakesAFaultTypedByItsCode()

@@ -82,8 +82,27 @@ namespace Drarivan.C
                 if (!IsMono) { base.OnCellValueChanged(e); return; }
                 if (_valueChanged) return;
                 _valueChanged = true;
-                try { base.OnCellValueChanged(e); }
+                try
+                {
+                    if (_cleared != null && _cleared == CurrentCell && e.ColumnIndex == _cleared.ColumnIndex && e.RowIndex == _cleared.RowIndex)
+                        _cleared.Value = _cleared.InheritedStyle.DataSourceNullValue;
+                    _cleared = null;
+                    base.OnCellValueChanged(e);
+                }
                 finally { _valueChanged = false; }
+            }
+
+            DataGridViewCell _cleared;
+
+            /// <summary>
+            /// Mono stores the text of a cleared cell ("") where .NET stores the column's DataSourceNullValue (DBNull) for a
+            /// text equal to the style's NullValue: the cell committed next is marked here and set so in OnCellValueChanged.
+            /// </summary>
+            protected override void OnCellValidated(DataGridViewCellEventArgs e)
+            {
+                DataGridViewCell cell = CurrentCell;
+                _cleared = IsMono && cell != null && cell.IsInEditMode && Equals(cell.EditedFormattedValue, cell.InheritedStyle.NullValue) ? cell : null;
+                base.OnCellValidated(e);
             }
 
             /// <summary>
@@ -152,8 +171,47 @@ namespace Drarivan.C
                 if (!_adding && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y)) DropUnchangedEdit();
                 bool moving = _moving;
                 _moving = true;
-                try { return _adding || base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+                try { return _adding || (moving || EndEditBeforeMove(columnIndex, rowIndex)) && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
                 finally { _moving = moving; }
+            }
+
+            /// <summary>
+            /// Mono picks the cell to move to, then ends the edit: a handler of that commit that removes a row (a code
+            /// already listed, a cleared code) leaves the move going on with a cell that is gone (ArgumentOutOfRangeException
+            /// in OnCellLeave). As on .NET, the edit is ended first and the move given up when the cell it moves from or to
+            /// is no longer there.
+            /// </summary>
+            bool EndEditBeforeMove(int columnIndex, int rowIndex)
+            {
+                if (!IsMono || !IsCurrentCellInEditMode || columnIndex == CurrentCellAddress.X && rowIndex == CurrentCellAddress.Y) return true;
+                DataGridViewRow to = rowIndex >= 0 && rowIndex < Rows.Count ? Rows.SharedRow(rowIndex) : null;
+                return EndEdit() && (to == null || rowIndex < Rows.Count && Rows.SharedRow(rowIndex) == to) && (CurrentCell == null || CurrentCell.DataGridView == this);
+            }
+
+            protected override DataGridViewRowCollection CreateRowsInstance()
+            {
+                return IsMono ? new BoundRows(this) : base.CreateRowsInstance();
+            }
+
+            /// <summary>
+            /// Mono's Rows.Remove of a bound row takes the row off the grid only, and its item stays in the table (a new one
+            /// is saved blank later); .NET removes the item from the list, and the row goes with it, as Mono's Delete key does.
+            /// </summary>
+            class BoundRows : DataGridViewRowCollection
+            {
+                public BoundRows(DataGridView grid) : base(grid) { }
+
+                public override void Remove(DataGridViewRow row)
+                {
+                    DataGridView grid = DataGridView;
+                    if (row.IsNewRow || grid.DataSource == null || row.DataBoundItem == null) { base.Remove(row); return; }
+                    if (grid.CurrentCell != null && grid.CurrentCell.OwningRow == row)
+                    {
+                        grid.CancelEdit();
+                        grid.CurrentCell = null;
+                    }
+                    ((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).RemoveAt(row.Index);
+                }
             }
 
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
