@@ -115,6 +115,8 @@ namespace Tests
                     Assert.Equal(new[] { "PO1", "PO2" }, codes());
                     Assert.True(Ui.Field<Button>(report, "btnPrint").Enabled);
                     dates.Checked = false;
+                    Ui.Field<Button>(report, "btnSearch").PerformClick();
+                    Assert.False(Ui.Field<Button>(report, "btnPrint").Enabled);   // not while the search runs (issue 30)
                     Assert.Equal(new[] { "PO1", "PO2", "PO3" }, codes());
                 }
             }

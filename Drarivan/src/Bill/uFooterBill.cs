@@ -39,11 +39,11 @@ namespace Drarivan.C
         public uFooterBill()
         {
             Font = new Font("Tahoma", 10F);
-            lblTotal = Caption("lblTotal", "รวมเงิน", 4);
-            lblDiscount = Caption("lblDiscount", "ส่วนลด", 31);
-            lblBeforeVat = Caption("lblBeforeVat", "ก่อน VAT", 58);
-            lblVat = Caption("lblVat", "VAT", 85);
-            lblGrandTotal = Caption("lblGrandTotal", "รวมทั้งสิ้น", 112);
+            lblTotal = Caption("lblTotal", "รวมเงิน", 3, 246);
+            lblDiscount = Caption("lblDiscount", "ส่วนลด", 30, 96);
+            lblBeforeVat = Caption("lblBeforeVat", "ก่อน VAT", 57, 246);
+            lblVat = Caption("lblVat", "VAT", 84, 96);
+            lblGrandTotal = Caption("lblGrandTotal", "รวมทั้งสิ้น", 111, 246);
             txtTotal = Amount("txtTotal", 3);
             txtDiscount = Amount("txtDiscount", 30);
             txtBeforeVat = Amount("txtBeforeVat", 57);
@@ -66,9 +66,13 @@ namespace Drarivan.C
             Size = new Size(395, 141);
         }
 
-        Label Caption(string name, string text, int y)
+        /// <summary>
+        /// ป้ายชื่อแถวชิดขวาติดช่องแรกของแถว: แถวที่ไม่มีช่องกรอกเว้นมุมซ้ายไว้ให้ป้ายที่หน้าจอวางไว้ตรงนั้น
+        /// (เช่น "พิมพ์" และจำนวนรายการของหน้าขาย)
+        /// </summary>
+        Label Caption(string name, string text, int y, int right)
         {
-            Label l = new Label { Name = name, Text = text, Location = new Point(4, y + 3), AutoSize = true };
+            Label l = new Label { Name = name, Text = text, Location = new Point(right - 92, y), Size = new Size(92, 24), TextAlign = ContentAlignment.MiddleRight };
             Controls.Add(l);
             return l;
         }

@@ -32,17 +32,27 @@ namespace Drarivan.C
             Controls.Add(chkPreview);
             Controls.Add(lblRecords);
             bw = new BackgroundWorker();
+            // เมื่อค้นหาเสร็จ ปุ่มพิมพ์เปิดตามแถวของตาราง (หน้าเตือนค้างชำระไม่เรียก EnableControl(true) อีก แต่ต้องกดปิดได้)
+            bw.RunWorkerCompleted += delegate { btnPrint.Enabled = HasRows; };
+        }
+
+        bool HasRows
+        {
+            get
+            {
+                DataGridView grid = Global.UI.FindGrid(this);
+                return grid != null && grid.Rows.Count > 0;
+            }
         }
 
         /// <summary>
-        /// ระหว่างค้นหา (false) ปิดกรอบเงื่อนไข; หลังค้นหา (true) เปิดกรอบคืน.
-        /// ปุ่มพิมพ์เปิดเมื่อตารางมีแถว ตามที่หน้าจอลูกตั้งไว้ก่อนเรียกมา (หน้าเตือนค้างชำระไม่เรียก true อีก)
+        /// ระหว่างค้นหา (false) ปิดกรอบเงื่อนไขและปุ่มพิมพ์; หลังค้นหา (true) เปิดกรอบคืน
+        /// และเปิดปุ่มพิมพ์เมื่อตารางมีแถว
         /// </summary>
         protected void EnableControl(bool IsEnabled)
         {
-            DataGridView grid = Global.UI.FindGrid(this);
             gb.Enabled = IsEnabled;
-            btnPrint.Enabled = grid != null && grid.Rows.Count > 0;
+            btnPrint.Enabled = IsEnabled && HasRows;
             UseWaitCursor = !IsEnabled;
         }
 
@@ -51,8 +61,7 @@ namespace Drarivan.C
         /// </summary>
         protected void DisableControl()
         {
-            DataGridView grid = Global.UI.FindGrid(this);
-            if (grid == null || grid.Rows.Count == 0) btnPrint.Enabled = false;
+            if (!HasRows) btnPrint.Enabled = false;
         }
 
         protected override void OnLoad(EventArgs e)
