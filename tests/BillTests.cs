@@ -259,8 +259,8 @@ namespace Tests
             }
         }
 
-        // Issue 30: a service code typed twice with Enter in the service bill's grid adds one to its line, a code cleared
-        // removes its line, and the program goes on to save the bill as shown.
+        // Issue 30: in the service bill's grid a code cleared removes its line, and a code typed again adds one to its line;
+        // each is typed where Enter left the cursor, and the program goes on to save the bill as shown.
         [Fact]
         public void ServiceTypedTwiceIsOneLineOfTwoAndAClearedCodeRemovesItsLine()
         {
@@ -273,26 +273,25 @@ namespace Tests
                 uService bill = Ui.Show(new uService(0));
                 Enter(Ui.Field<uHeaderCustomer>(bill, "_uHeaderCustomer").txtCarRegistration, "1234");
                 DataGridView grid = Ui.Field<DataGridView>(Ui.Field<uGridService>(bill, "uGridService"), "grid");
-                Action<int, string> key = (row, code) =>
+                Action<int?, string> key = (row, code) =>
                 {
                     grid.Focus();
-                    grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells["cServiceCode"];
+                    if (row != null) grid.CurrentCell = grid.Rows[row.Value].Cells["cServiceCode"];
                     grid.BeginEdit(true);
                     ((TextBox)grid.EditingControl).SelectAll();
                     ((TextBox)grid.EditingControl).SelectedText = code;
                     typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { Keys.Enter });
                     Application.DoEvents();
                 };
-                key(-1, "S001");
-                key(-1, "S001");
-                key(-1, "S002");
+                key(0, "S002");
+                key(0, "");
+                Assert.Equal("0.00", Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text);
+                foreach (string code in new[] { "S001", "S001", "S002" }) key(null, code);
                 Assert.Equal("1,100.00", Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text);
-                key(1, "");
-                Assert.Equal("1,000.00", Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text);
                 bill.cboStatus.SelectedValue = (int)AppSetting.eBillStatus.Unpaid;
                 bill.chkPrintService.Checked = bill.chkPrintTax.Checked = bill.chkPrintReceipt.Checked = bill.chkPrintRequisition.Checked = false;
                 Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
-                Assert.Equal(new[] { 1, 1 }, new[] { DataTests.Count("SELECT COUNT(*) FROM ServiceDetails"), DataTests.Count("SELECT COUNT(*) FROM ServiceDetails WHERE Quantity = 2") });
+                Assert.Equal(new[] { 2, 1 }, new[] { DataTests.Count("SELECT COUNT(*) FROM ServiceDetails"), DataTests.Count("SELECT COUNT(*) FROM ServiceDetails WHERE Quantity = 2") });
             }
         }
 

@@ -70,7 +70,7 @@ namespace Drarivan.C
             static readonly FieldInfo CurrentCellField = typeof(DataGridView).GetField("currentCell", Private);
             static readonly FieldInfo NewRowEditing = typeof(DataGridView).GetField("new_row_editing", Private);
             static readonly MethodInfo PrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", Private);
-            bool _adding, _valueChanged, _moving;
+            bool _adding, _valueChanged, _moving, _committing, _removing;
 
             /// <summary>
             /// On Mono a handler that moves the current cell while the edited cell is being committed makes Mono commit
@@ -164,28 +164,48 @@ namespace Drarivan.C
             /// A click taken inside another cell move (a window pumping messages while that move commits its cell) is
             /// refused, as .NET refuses a reentrant move: on the new row it would rebuild the rows (OnUserAddedRow), and
             /// the outer move would go on with a cell of a row that is gone (ArgumentOutOfRangeException in OnCellLeave).
+            /// While a move commits its cell, the grid keeps a current cell: Mono drops it when the bound list runs empty
+            /// (the last line removed, the new row still there), and its EndEdit then goes on with no cell.
             /// </summary>
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
-                if (_moving && throughMouseClick) return false;
+                if (_moving && throughMouseClick || _committing && !_removing && columnIndex < 0 && rowIndex < 0 && CurrentCell != null) return false;
                 if (!_adding && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y)) DropUnchangedEdit();
                 bool moving = _moving;
                 _moving = true;
-                try { return _adding || (moving || EndEditBeforeMove(columnIndex, rowIndex)) && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+                try { return _adding || (moving || EndEditBeforeMove(columnIndex, ref rowIndex)) && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
                 finally { _moving = moving; }
             }
 
             /// <summary>
             /// Mono picks the cell to move to, then ends the edit: a handler of that commit that removes a row (a code
             /// already listed, a cleared code) leaves the move going on with a cell that is gone (ArgumentOutOfRangeException
-            /// in OnCellLeave). As on .NET, the edit is ended first and the move given up when the cell it moves from or to
-            /// is no longer there.
+            /// in OnCellLeave). The edit is ended first, and the move goes on to the row it was aimed at, wherever that row now
+            /// stands; it is given up, as on .NET, when that row is no longer there, or when the handler has put the cursor
+            /// elsewhere itself.
             /// </summary>
-            bool EndEditBeforeMove(int columnIndex, int rowIndex)
+            bool EndEditBeforeMove(int columnIndex, ref int rowIndex)
             {
-                if (!IsMono || !IsCurrentCellInEditMode || columnIndex == CurrentCellAddress.X && rowIndex == CurrentCellAddress.Y) return true;
-                DataGridViewRow to = rowIndex >= 0 && rowIndex < Rows.Count ? Rows.SharedRow(rowIndex) : null;
-                return EndEdit() && (to == null || rowIndex < Rows.Count && Rows.SharedRow(rowIndex) == to) && (CurrentCell == null || CurrentCell.DataGridView == this);
+                if (!IsMono || !IsCurrentCellInEditMode || rowIndex < 0 || columnIndex == CurrentCellAddress.X && rowIndex == CurrentCellAddress.Y) return true;
+                DataGridViewCell from = CurrentCell;
+                DataGridViewRow to = Rows.SharedRow(rowIndex);
+                _committing = true;
+                try { if (!EndEdit() || CurrentCell != from || from.DataGridView != this || to.DataGridView != this) return false; }
+                finally { _committing = false; }
+                rowIndex = to.Index;
+                return true;
+            }
+
+            static readonly FieldInfo CurrentCellAddressField = typeof(DataGridView).GetField("currentCellAddress", Private);
+
+            /// <summary>
+            /// Mono moves the cursor off a row being removed before the rows below it move up, and CurrentCellAddress keeps
+            /// the old number; it is set from the current cell again.
+            /// </summary>
+            protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+            {
+                if (IsMono && CurrentCell != null) CurrentCellAddressField.SetValue(this, new System.Drawing.Point(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+                base.OnRowsRemoved(e);
             }
 
             protected override DataGridViewRowCollection CreateRowsInstance()
@@ -203,12 +223,14 @@ namespace Drarivan.C
 
                 public override void Remove(DataGridViewRow row)
                 {
-                    DataGridView grid = DataGridView;
+                    BillGrid grid = (BillGrid)DataGridView;
                     if (row.IsNewRow || grid.DataSource == null || row.DataBoundItem == null) { base.Remove(row); return; }
                     if (grid.CurrentCell != null && grid.CurrentCell.OwningRow == row)
                     {
                         grid.CancelEdit();
-                        grid.CurrentCell = null;
+                        grid._removing = true;
+                        try { grid.CurrentCell = null; }
+                        finally { grid._removing = false; }
                     }
                     ((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).RemoveAt(row.Index);
                 }
