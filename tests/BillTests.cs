@@ -198,6 +198,31 @@ namespace Tests
             }
         }
 
+        // Issue 33: from the entry row Enter left, one click on another line's cell makes that cell current (Mono put the
+        // cursor on a cell of its own choosing when it dropped the entry row's blank item).
+        [Fact]
+        public void OneClickFromTheEntryRowMakesTheClickedCellCurrent()
+        {
+            using (new TestDb())
+            {
+                Product("P1", 100m);
+                Product("P2", 50m);
+                uInvoice bill = Ui.Show(new uInvoice(), false);
+                using (bill.FindForm())
+                {
+                    DataGridView grid = Grid(bill);
+                    foreach (string code in new[] { "P1", "P2" }) Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], code);
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["cProductCode"];
+                    System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(grid.Columns["cQuantity"].Index, 0, false);   // P1's line
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    Application.DoEvents();
+                    Assert.Same(Row(grid, "P1").Cells["cQuantity"], grid.CurrentCell);
+                }
+            }
+        }
+
         // The change dialog of a paid sale: less than the total can't be taken, 500 for 220.50 gives 279.50; cancelling
         // it stops the checkout.
         [Fact]

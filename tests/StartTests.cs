@@ -136,6 +136,7 @@ namespace Tests
             string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), fresh = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", fresh);
             string user = null, page = null, db = null;
+            int room = 0;
             Exception error = null;
             ThreadExceptionEventHandler fail = (s, e) => { error = e.Exception; Application.ExitThread(); };
             Timer seen = new Timer { Interval = 300 };
@@ -147,6 +148,7 @@ namespace Tests
                 user = Config.ActiveUser.UserName;
                 page = main.MdiChildren.OfType<frmSale2>().Select(f => f.pnl.Controls.OfType<UserControl>().First().GetType().Name).FirstOrDefault();
                 db = App.DB.CurrentDB.FilePath;
+                room = main.MdiChildren.OfType<frmSale2>().Select(f => f.pnl.ClientSize.Width).FirstOrDefault();
                 main.Dispose();
             };
             Application.ThreadException += fail;
@@ -159,6 +161,7 @@ namespace Tests
                 Assert.Equal("admin", user);
                 Assert.Equal("uService", page);   // frmSale2 with the administrator's first work page
                 Assert.StartsWith("Demo of ", Path.GetFileName(db));
+                Assert.True(room >= 1031, room.ToString());   // issue 33: the work page has the sale screen's designed width (uInvoice)
                 Assert.True(File.Exists(db));
             }
             finally

@@ -173,7 +173,7 @@ namespace Drarivan.C
                 if (!_adding && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y)) DropUnchangedEdit();
                 bool moving = _moving;
                 _moving = true;
-                try { return _adding || (moving || EndEditBeforeMove(columnIndex, ref rowIndex)) && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+                try { return _adding || (moving || EndEditBeforeMove(columnIndex, ref rowIndex) && DropBlankPendingRow(ref rowIndex)) && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
                 finally { _moving = moving; }
             }
 
@@ -194,6 +194,22 @@ namespace Drarivan.C
                 finally { _committing = false; }
                 rowIndex = to.Index;
                 return true;
+            }
+
+            /// <summary>
+            /// Leaving the row being added with no item in it, .NET drops its item and the cell aimed at becomes current;
+            /// Mono adds it to the table on the position change, and the rows rebuilt without it (ResyncRows) put the
+            /// cursor on a cell of their own choosing. The item is dropped first, and the move goes on to its row.
+            /// </summary>
+            bool DropBlankPendingRow(ref int rowIndex)
+            {
+                if (!IsMono || rowIndex < 0 || CurrentRow == null || rowIndex == CurrentRow.Index || !(CurrentRow.DataBoundItem is DataRowView v)
+                    || !v.IsNew || !IsBlank(v[((uGridBill)Parent.Parent).cID.DataPropertyName])) return true;
+                DataGridViewRow to = Rows.SharedRow(rowIndex);
+                CurrentCell = null;
+                ((CurrencyManager)BindingContext[DataSource, DataMember]).CancelCurrentEdit();
+                rowIndex = to.Index;
+                return to.DataGridView == this;
             }
 
             static readonly FieldInfo CurrentCellAddressField = typeof(DataGridView).GetField("currentCellAddress", Private);
