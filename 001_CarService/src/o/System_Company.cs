@@ -153,7 +153,7 @@ namespace CarService.o
             }
             set
             {
-                o.IsIncludeVat = value;
+                o.AutoSearch = value;
             }
         }
         /// <summary>
