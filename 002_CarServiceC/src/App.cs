@@ -226,14 +226,14 @@ namespace CarService.C
                 {// #{0}-{1}-{2} {3}#
                     sb.Append("#");
                     // With IsEnCulture set, the date is written month/day/year with no zero
-                    // padding. Otherwise it depends on the thread culture and on
-                    // DateTime.ToString, which also emits a time part.
+                    // padding. Otherwise it is written month/day/year, zero padded, in the
+                    // invariant culture, with no time part.
                     if (IsEnCulture)// #mm/dd/y hh:mm:ss#
                     {
                         sb.Append(date.Month).Append("/").Append(date.Day).Append("/").Append(date.Year);
                     }
                     else
-                        sb.Append(date.ToString());
+                        sb.Append(date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
                     // The default time is midnight, so a date with no time gives the start of the
                     // day.
                     sb.Append(" ").Append(time.ToLongTimeString()).Append("#");
@@ -248,7 +248,7 @@ namespace CarService.C
                         sb.Append(date.Year).Append("-").Append(date.Month.ToString("00")).Append("-").Append(date.Day.ToString("00"));
                     }
                     else
-                        sb.Append(date.ToString());
+                        sb.Append(date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                     sb.Append("T").Append(time.ToString("HH:mm:ss")).Append(".000'");
                 }
                 return sb.ToString();
