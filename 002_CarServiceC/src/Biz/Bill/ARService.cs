@@ -19,7 +19,7 @@ namespace CarService.C.Biz.Bill
         public new DataTable dtServiceDetails { get => _dtServiceDetails; set => _dtServiceDetails = value; }
 
         private string fCleanService = "ServiceID,ServiceCode,ServiceName";
-        private string JoinCleanService = " From ServiceDetails LEFT OUTER JOIN ServiceMasters ON ServiceDetails.ServiceMasterID = ServiceMasters.ServiceMasterID RIGHT OUTER JOIN CustomerInvoiceMasters LEFT OUTER JOIN CustomerInvoiceDetails ON CustomerInvoiceMasters.BillID = CustomerInvoiceDetails.BillID ON ServiceMasters.CustomerInvoiceMasterID = CustomerInvoiceMasters.BillID";
+        private string JoinCleanService = " From ServiceDetails LEFT OUTER JOIN ServiceMasters ON ServiceDetails.ServiceMasterID = ServiceMasters.ServiceMasterID RIGHT OUTER JOIN CustomerInvoiceMasters ON ServiceMasters.CustomerInvoiceMasterID = CustomerInvoiceMasters.BillID";
 
         internal AR_Service(Config.eDBType dbType = Config.eDBType.Default)
         {
@@ -268,7 +268,7 @@ namespace CarService.C.Biz.Bill
                 // was copied from.
                 oMaster.CurrentDataTable.AcceptChanges();
                 oMaster.CurrentDataRow.SetAdded();
-                oMaster.Save(Trans);
+                if (!oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Save("บิล").ToString());
                 CarService.C.DataObject.ServiceDetails ods = new CarService.C.DataObject.ServiceDetails();
                 ods.Load(0);
                 decimal DecTotalPrice = default(decimal);
@@ -283,16 +283,18 @@ namespace CarService.C.Biz.Bill
                         ods.ServiceCode = drTemp["ServiceCode"].ToString();
                         ods.ServiceName = drTemp["ServiceName"].ToString();
                         ods.Price = Convert.ToDecimal(drTemp["Price"] is System.DBNull ? 0 : drTemp["Price"]);
+                        ods.CurrentDataRow["Quantity"] = drTemp["Quantity"];
+                        DecTotalPrice += Convert.ToDecimal(drTemp["Price"] is System.DBNull ? 0 : drTemp["Price"]) * Convert.ToDecimal(drTemp["Quantity"] is System.DBNull ? 0 : drTemp["Quantity"]);
                         // Each filled row is added to the table and a new blank row is started, so
                         // the last NewRow stays detached and is not saved.
                         ods.CurrentDataTable.Rows.Add(ods.CurrentDataRow);
                         ods.CurrentDataRow = ods.CurrentDataTable.NewRow();
                     }
                 }
-                ods.Save(Trans);
-                // DecTotalPrice is never increased in the loop, so this adds zero to TotalPrice.
+                if (!ods.Save(Trans)) throw new Exception(Message.Can.Not.Save("รายละเอียดบิล").ToString());
+                // DecTotalPrice holds the sum of price times quantity for the copied service lines.
                 oMaster.TotalPrice += DecTotalPrice;
-                base.oMaster.Save(Trans);
+                if (!base.oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Save("บิล").ToString());
             }
             catch (Exception err)
             {
