@@ -95,7 +95,7 @@ namespace CarService.C.Biz.Bill
             {
                 ds = base.Load(cmd, Trans);
             }
-            catch (Exception e) { Console.WriteLine(e.Message);  }
+            catch (Exception e) { Console.WriteLine(e.Message); throw; }
             cmd.CommandText = _SelectPaymentDetail + " Where " + pBillID+";";
             oMaster = null;
             // The master wraps the row loaded above. BillID 0 marks a new bill that has not been
@@ -456,7 +456,7 @@ namespace CarService.C.Biz.Bill
                 // The master row is added and saved before the lines so that BillID exists for
                 // them. The second save below stores the total.
                 oMaster.CurrentDataTable.Rows.Add(oMaster.CurrentDataRow);
-                oMaster.Save(Trans);
+                if (!oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Save("บิล").ToString());
 
 
                 var _Detail = new CarService.C.DataObject.CustomerInvoiceDetails();
@@ -484,10 +484,10 @@ namespace CarService.C.Biz.Bill
                     _Detail.CurrentDataRow = _Detail.CurrentDataTable.NewRow();
                 }
 
-                _Detail.Save(Trans);
+                if (!_Detail.Save(Trans)) throw new Exception(Message.Can.Not.Save("รายละเอียดบิล").ToString());
 
                 oMaster.TotalPrice = sumPrice;
-                oMaster.Save(Trans);
+                if (!oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Save("บิล").ToString());
             }
             catch (Exception ex) {
                 Console.WriteLine(ex.Message);
