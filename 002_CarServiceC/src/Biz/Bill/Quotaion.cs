@@ -42,7 +42,7 @@ namespace CarService.C.Biz.Bill
 
             qryMaster = _SelectMaster + " Where " + Where;
 
-            qryDetail = qryDetail + _SelectDetail + " Where " + Where;
+            qryDetail = _SelectDetail + " Where " + Where;
             Drarivan.C.Global.newDB.AddParameter(cmd, "@QuotationID", QuotationID);
             System.Data.DataSet ds = null;
 
