@@ -284,21 +284,20 @@ namespace CarService.C.Biz.Bill
       // Create parameter
       DbCommand cmd = newDB.GetCommand(Config.eDBType.SQLServer);
       qryMaster = _SelectMaster + " WHERE " + pBillID;
-      // The detail query is appended with += rather than assigned, so each call adds to whatever
-      // qryDetail already held.
-      qryDetail += _SelectFaultDetail + " WHERE " + pBillID;
+      // The detail query is assigned afresh on each call, replacing whatever qryDetail already held.
+      qryDetail = _SelectFaultDetail + " WHERE " + pBillID;
       App.DB.AddParameter(cmd, "@BillID", BillID, Config.eDBType.SQLServer);
       DataSet ds = null;
       try
       {
-        // Any failure in the base load is written to the console and swallowed, so ds can come
-        // back null and the master row below is then built from whatever drMaster already holds.
+        // Any failure in the base load is written to the console and passed on to the caller.
         ds = base.Load(cmd, Trans, false);
       }
       catch (Exception ex)
       {
 
         Console.WriteLine(ex.Message);
+        throw;
       }
       oMaster = null;
       // A new Master is always built after the load, so properties read before this point refer to
