@@ -78,9 +78,10 @@ namespace CarService.C.Biz
                     // Any other non-null value selects about the last 12 months, from next month's
                     // number a year ago up to today. For example, on 15 May 2024 the range starts
                     // at 2023/6/15.
+                    DateTime startDate = DateTime.Now.AddYears(-1).AddMonths(1);
                     if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.MSSql)
-                        Where.Append(Concat).Append(" BillDate BETWEEN '" + (DateTime.Now.AddYears(-1)).Year + "/" + (DateTime.Now.AddMonths(1)).Month + "/" + DateTime.Now.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:00'");
-                    else Where.Append(Concat).Append("BillDate BETWEEN #" + DateTime.Now.Day + "/" + (DateTime.Now.AddMonths(1)).Month + "/" + (DateTime.Now.AddYears(-1)).Year + "# AND #" + DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year + " 11:59:59 PM#");
+                        Where.Append(Concat).Append(" BillDate BETWEEN '" + startDate.Year + "/" + startDate.Month + "/" + startDate.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:00'");
+                    else Where.Append(Concat).Append("BillDate BETWEEN #" + startDate.Month + "/" + startDate.Day + "/" + startDate.Year + "# AND #" + DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year + " 11:59:59 PM#");
                     Concat = " AND ";
                 }
             }
@@ -110,7 +111,7 @@ namespace CarService.C.Biz
             // Purchases drop the status filter, because the parameter applies to sales only.
             string PurchaseInvoiceDetail = "SELECT BillDate, 0 AS QuantitySale, 0 AS PriceSale, 0 AS DiscountPriceSale, Quantity AS QuantityBuy, Price AS PriceBuy, SupplierInvoiceDetails.DiscountPrice AS DiscountPriceBuy " +
                                             "FROM SupplierInvoiceMasters INNER JOIN SupplierInvoiceDetails ON SupplierInvoiceMasters.BillID = SupplierInvoiceDetails.BillID" +
-                                            this.Where.Replace(" AND BillStatusID = @Status", "") + "";
+                                            this.Where.Replace(" AND BillStatusID = @Status", "").Replace("Where BillStatusID = @Status", "") + "";
             string strMonth = "DATEPART(MONTH, BillDate)";
             // Years are shown in the Buddhist era by adding 543.
             string strYear = "DATENAME(YYYY, BillDate) + 543";
@@ -150,13 +151,14 @@ namespace CarService.C.Biz
                 {
                     int year = Convert.ToInt32(DateEnd);
                     // Unlike IncomeOutCome, the year here is used as given, with no -543. The end
-                    // date 12/31 has no time, so sales later on the last day may be left out.
-                    Where.Append(Concat).Append("BillDate Between '" + year + "/1/1' AND '" + year + "/12/31'");
+                    // date 12/31 runs to the end of that day.
+                    Where.Append(Concat).Append("BillDate Between '" + year + "/1/1' AND '" + year + "/12/31 23:59:59:000'");
                     Concat = " AND ";
                 }
                 else
                 {
-                    Where.Append(Concat).Append("BillDate Between '" + (DateTime.Now.AddYears(-1)).Year + "/" + (DateTime.Now.AddMonths(1)).Month + "/" + DateTime.Now.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + "'");
+                    DateTime startDate = DateTime.Now.AddYears(-1).AddMonths(1);
+                    Where.Append(Concat).Append("BillDate Between '" + startDate.Year + "/" + startDate.Month + "/" + startDate.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:000'");
                     Concat = " AND ";
                 }
             }
