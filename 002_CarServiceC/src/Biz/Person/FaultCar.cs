@@ -47,8 +47,8 @@ namespace CarService.C.Biz.Person
             }
             if (WithIsnotRoutine) {
                 // On PgSQL the false value is written as a quoted literal, and on the other engine
-                // as a bare keyword.
-                if (Config.DatabaseType == Config.eDBType.PgSQL) Where.Append(Concat).Append(" IsRoutine = 'false'"); else Where.Append(Concat).Append(" IsRoutine = false");
+                // as the bit value 0.
+                if (Config.DatabaseType == Config.eDBType.PgSQL) Where.Append(Concat).Append(" IsRoutine = 'false'"); else Where.Append(Concat).Append(" IsRoutine = 0");
             }
             cmd.CommandText = _SelectFaultCar + Where.ToString();
             return Execute(cmd, App.DB.GetActiveTransaction(Config.eDBType.SQLServer));
