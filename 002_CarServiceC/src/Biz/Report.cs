@@ -192,10 +192,11 @@ namespace CarService.C.Biz
                     }
                     else
                     {
+                        DateTime dtStart = DateTime.Now.AddYears(-1).AddMonths(+1);
                         if (Config.DatabaseType == Config.eDBType.mssql)
-                            Where.Append(Concat).Append("BillDate BETWEEN '" + DateTime.Now.AddYears(-1).Year + "/" + DateTime.Now.AddMonths(+1).Month + "/" + DateTime.Now.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:00'");
+                            Where.Append(Concat).Append("BillDate BETWEEN '" + dtStart.Year + "/" + dtStart.Month + "/" + dtStart.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:00'");
                         else
-                            Where.Append(Concat).Append("BillDate BETWEEN #" + DateTime.Now.Day + "/" + DateTime.Now.AddMonths(+1).Month + "/" + DateTime.Now.AddYears(-1).Year + "# AND #" + DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year + " 11:59:59 PM#");
+                            Where.Append(Concat).Append("BillDate BETWEEN #" + dtStart.Month + "/" + dtStart.Day + "/" + dtStart.Year + "# AND #" + DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year + " 11:59:59 PM#");
 
                         Concat = " AND ";
                     }
@@ -371,10 +372,11 @@ namespace CarService.C.Biz
                     }
                     else
                     {
+                        DateTime dtStart = DateTime.Now.AddYears(-1).AddMonths(+1);
                         if (Config.DatabaseType == Config.eDBType.mssql)
-                            Where.Append(Concat).Append("BillDate BETWEEN '" + DateTime.Now.AddYears(-1).Year + "/" + DateTime.Now.AddMonths(+1).Month + "/" + DateTime.Now.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:00'");
+                            Where.Append(Concat).Append("BillDate BETWEEN '" + dtStart.Year + "/" + dtStart.Month + "/" + dtStart.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:00'");
                         else
-                            Where.Append(Concat).Append("BillDate BETWEEN #" + DateTime.Now.Day + "/" + DateTime.Now.AddMonths(+1).Month + "/" + DateTime.Now.AddYears(-1).Year + "# AND #" + DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year + " 11:59:59 PM#");
+                            Where.Append(Concat).Append("BillDate BETWEEN #" + dtStart.Month + "/" + dtStart.Day + "/" + dtStart.Year + "# AND #" + DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year + " 11:59:59 PM#");
                         Concat = " AND ";
                     }
 
@@ -503,6 +505,8 @@ namespace CarService.C.Biz
                                   + @" Union "
                                   + @" SELECT " + sGroup + ",SupplierInvoiceMasters." + sMasterColumn + @",SupplierInvoiceDetails.Quantity AS BuyQty, 0 AS SaleQty"
                                   + @" From " + SupplierInTable
+                                  + @" Union "
+                                  + @" SELECT " + sGroup + ", Adjust_Stocks." + sMasterColumn + ", " + IfMoveINOurByAdjust + " FROM " + ADS
                                   + @") as qryNext" + builderQryMasterIn.Replace(" < @DateStart", " > @DateEnd")?.ToString() + " GROUP BY ";
 
             if (Config.DatabaseType == Config.eDBType.odbc)
@@ -756,7 +760,7 @@ namespace CarService.C.Biz
 
             //qry
             string Quantity = "SUM(CustomerInvoiceDetails.Quantity)";
-            string IfNullDiscount = "SUM(Price-CustomerInvoiceDetails.Discountprice)";
+            string IfNullDiscount = "SUM(CustomerInvoiceDetails.Quantity*(Price-IIF(IsNull(CustomerInvoiceDetails.Discountprice),0,CustomerInvoiceDetails.Discountprice)))";
             if (Config.DatabaseType == Config.eDBType.mssql)
             {
                 IfNullDiscount = "SUM(CustomerInvoiceDetails.Quantity*(Price - CASE WHEN CustomerInvoiceDetails.Discountprice IS NULL THEN 0 ELSE CustomerInvoiceDetails.Discountprice END))";
