@@ -33,12 +33,12 @@ namespace CarService.C.Biz
         public StockManager()
             : base()
         { 
-            // The defaults use IIF(ISNULL(x),0,x), whose ISNULL takes one argument; on OLEDB they
+            // The defaults use IIF(ISNULL(x),0,x), whose ISNULL takes one argument; on MSSQL they
             // are swapped for the two-argument ISNULL(x, 0) form.
             string
                 fRemain = "IIF(ISNULL(MoveIn.Remain),0,MoveIn.Remain)",
                 fMoveInRemain = "IIF(ISNULL(MoveInRemain),0,MoveInRemain)";
-            if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.OLEDB)
+            if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.MSSQL)
             {
                 fRemain = "ISNULL(Remain, 0)";
                 fMoveInRemain = "ISNULL(MoveInRemain, 0)";
@@ -51,7 +51,7 @@ namespace CarService.C.Biz
             _SelectMoveOutAdjust = "SELECT ProductUnitID, SUM(" + fMoveInRemain.Replace("MoveInRemain", "-MoveOutQuantity") + ") AS Quantity FROM Stock_MoveOuts WHERE MoveOutReferenceDocType = '6' GROUP BY ProductUnitID";
             // The union of move-in remainders and negated move-outs is summed per unit. With
             // move-ins 10 and 5 and a type '6' move-out of 3, Remain is 10 + 5 - 3 = 12.
-            _SelectRemain = "SELECT ProductUnitID, SUM(Quantity) AS Remain FROM (" + _SelectMoveInRemain + " UNION " + _SelectMoveOutAdjust + ") AS qry GROUP BY ProductUnitID";
+            _SelectRemain = "SELECT ProductUnitID, SUM(Quantity) AS Remain FROM (" + _SelectMoveInRemain + " UNION ALL " + _SelectMoveOutAdjust + ") AS qry GROUP BY ProductUnitID";
             // Products is LEFT JOINed to the remain subquery, so a product with no stock rows
             // still appears, and fRemain reports its Remain as 0 instead of null.
             _SelectProduct = "SELECT Products.*,Products.UnitPrice as Price," + fRemain + " AS Remain, Units.UnitName, Categories.CategoryName,Floors.FloorsName FROM (Units INNER JOIN (Categories INNER JOIN (Products LEFT JOIN (" + _SelectRemain + ") AS MoveIn ON Products.ProductID = MoveIn.ProductUnitID) ON Categories.CategoryID = Products.CategoryID) ON Units.UnitID = Products.UnitID) INNER JOIN Floors ON Products.FloorsID = Floors.FloorsID";
@@ -168,12 +168,11 @@ namespace CarService.C.Biz
                 App.DB.AddParameter(cmd, "ServiceCategoryName", ServiceCategoryName);
             }
            
-            // wh is not advanced here, so this filter must stay after the others. If both
-            // ServiceCategoryID and ServiceID are nonzero while no earlier filter was set, the
-            // query gets two WHEREs.
+            // wh is advanced after the category filter, so ServiceID is joined with " and".
             if (ServiceCategoryID != 0)
             {
                 cmd.CommandText += wh + " Services.ServiceCategoryID = @ServiceCategoryID ";
+                wh = " and";
 
                 App.DB.AddParameter(cmd, "ServiceCategoryID", ServiceCategoryID);
             }
@@ -238,22 +237,22 @@ namespace CarService.C.Biz
             if (BillDate != null)
             {
                 PW.Append(fWhere).Append("MoveInUpdateDate <= @BillDate");
-                // SFW is appended after GROUP BY in the move-out select, so it lands as
-                // HAVING-position text. It compares with BillDate without the @ prefix.
-                SFW.Append(" AND MoveOutUpDateDate <= BillDate");
+                // SFW is inserted before GROUP BY in the move-out select, after its WHERE.
+                SFW.Append(" AND MoveOutUpDateDate <= @BillDate");
                 App.DB.AddParameter(cmd, "BillDate", BillDate);
                 fWhere = " AND ";
             }
             if (ProductCode != "")
             {
-                PW.Append(Where).Append("ProductCode = @ProductCode");
+                PW.Append(fWhere).Append("ProductCode = @ProductCode");
+                fWhere = " AND ";
                 App.DB.AddParameter(cmd, "ProductCode", ProductCode);
                 Where = " AND ";
             }
 
             cmd.CommandText = "SELECT ProductUnitID, SUM(Quantity) AS Remain FROM ("
-                + _SelectMoveInRemain + PW
-                + " UNION " + _SelectMoveOutAdjust + SFW
+                + _SelectMoveInRemain.Replace(" GROUP BY", PW + " GROUP BY")
+                + " UNION ALL " + _SelectMoveOutAdjust.Replace(" GROUP BY", SFW + " GROUP BY")
                 + ") AS qry" + fPW
                 + " GROUP BY ProductUnitID";
             System.Data.DataTable dt = App.DB.Execute(cmd, (System.Data.IDbTransaction)Trans);
