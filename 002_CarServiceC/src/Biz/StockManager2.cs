@@ -42,11 +42,11 @@ namespace CarService.C.Biz {
             var field = "IIF(ISNULL(MoveIn.Remain),0,MoveIn.Remain)";
             var moveinRemain = "IIF(ISNULL(MoveInRemain),0,MoveInRemain)";
             // Access has no two-argument ISNULL, so it uses IIF(ISNULL(x),0,x). PgSQL uses the
-            // two-argument form instead. A product with no movement gets a Remain of 0 rather than
+            // COALESCE instead. A product with no movement gets a Remain of 0 rather than
             // null.
             if (Config.DatabaseType == Config.eDBType.PgSQL) {
-                field = "ISNULL(Remain, 0)";
-                moveinRemain = "ISNULL(MoveInRemain, 0)";
+                field = "COALESCE(Remain, 0)";
+                moveinRemain = "COALESCE(MoveInRemain, 0)";
             }
 
             _SelectMoveInRemain = "SELECT ProductUnitID, SUM(" + moveinRemain + ") AS Quantity FROM Stock_MoveIns GROUP BY ProductUnitID";
@@ -56,10 +56,10 @@ namespace CarService.C.Biz {
                 " FROM Stock_MoveOuts WHERE MoveOutReferenceDocType = '" + ((int)Drarivan.C.Biz.StockManager.eMovingDocument.AdjustStock).ToString() + "' GROUP BY ProductUnitID";
 
             // Stock on hand per product is the sum of what is still left from goods received plus
-            // the signed quantities of adjustment move-outs. UNION without ALL drops duplicate
-            // rows, so a product with the same quantity in both halves is counted once. For
-            // example, 5 left and an adjustment of 5 sum to 5, not 10.
-            _SelectRemain = "SELECT ProductUnitID, SUM(Quantity) AS Remain FROM (" + _SelectMoveInRemain + " UNION " +
+            // the signed quantities of adjustment move-outs. UNION ALL keeps duplicate
+            // rows, so a product with the same quantity in both halves is counted twice. For
+            // example, 5 left and an adjustment of 5 sum to 10.
+            _SelectRemain = "SELECT ProductUnitID, SUM(Quantity) AS Remain FROM (" + _SelectMoveInRemain + " UNION ALL " +
                           _SelectMoveOutAdjust + ") AS qry GROUP BY ProductUnitID"; // Remain - count Minus & Plus
             // Products with no stock rows still appear because of the LEFT JOIN. The INNER JOINs
             // to Units and Floors drop any product whose UnitID or FloorsID has no matching row.
@@ -315,7 +315,7 @@ namespace CarService.C.Biz {
             }
             // MinLevel keeps products at or below their reorder level, MinLevel1.
             if (MinLevel) {
-                cmd.CommandText += Concat + " Remain <= MinLevel1";
+                cmd.CommandText += Concat + " (Remain <= MinLevel1 OR (Remain IS NULL AND MinLevel1 >= 0))";
                 Concat = " AND";
             }
             if (CategoryName != "") {
@@ -324,7 +324,7 @@ namespace CarService.C.Biz {
                 App.DB.AddParameter(cmd, "CategoryName", CategoryName);
             }
             if (FloorsName != "") {
-                cmd.CommandText += Concat + " FloorsName LIKE '%' + @FloorsName + '%'";
+                if (Config.DatabaseType == Config.eDBType.PgSQL) cmd.CommandText += Concat + App.SQL.LikeCriteria("FloorsName", FloorsName); else cmd.CommandText += Concat + " FloorsName LIKE '%' + @FloorsName + '%'";
                 Concat = " and";
                 App.DB.AddParameter(cmd, "FloorsName", FloorsName);
             }
