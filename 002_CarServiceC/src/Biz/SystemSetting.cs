@@ -161,8 +161,8 @@ namespace CarService.C.Biz
                 catch (Exception ex)
                 {
                     System.Console.WriteLine(ex.Message);
-                    // Any failure is swallowed and gives "1", with no prefix.
-                    return "1";
+                    // Any failure is passed on to the caller.
+                    throw;
 
                 }
                 finally
@@ -299,6 +299,7 @@ namespace CarService.C.Biz
             System.Data.DataTable dtCompany = dataObj.CurrentDataTable;
             // If no company is flagged as selected, the picker defaults to ID 1.
             int select = 1;
+            System.Data.DataRow currentRow = dataObj.CurrentDataRow;
             foreach (System.Data.DataRow dr in dataObj.CurrentDataTable.Rows)
             {
                 dataObj.CurrentDataRow = dr;
@@ -309,6 +310,7 @@ namespace CarService.C.Biz
                 dt.Rows.Add(row);
                 if (dataObj.IsSelected) select = dataObj.ID;
             }
+            dataObj.CurrentDataRow = currentRow;
             cbo.DataSource = dt;
             cbo.DisplayMember = "Name";
             cbo.ValueMember = "ID";
