@@ -35,11 +35,10 @@ namespace CarService.C
                     DefaultString = String.Format("{0} {1}", m.GetString("โหลด"), l.GetString(value));
             }
             /// <summary>
-            /// This hides object.ToString rather than overriding it, so the sentence form is only
-            /// produced when the static type is load; string concatenation or String.Format on the
-            /// object gives the type name instead.
+            /// This overrides object.ToString, so the sentence form is produced whatever the static
+            /// type is, including in string concatenation or String.Format on the object.
             /// </summary>
-            public String ToString()
+            public override String ToString()
             {
                 message m = App.Language.Message;
                 return m.ToSentence(DefaultString);
@@ -89,8 +88,8 @@ namespace CarService.C
                         DefaultString = String.Format("{0} {1}", m.GetString("กรุณาระบุ"), l.GetString(value));
                 }
                 /// <summary>
-                /// This hides object.ToString, as in load, so it only works when called through the
-                /// select type.
+                /// This hides object.ToString, so it only works when called through the select
+                /// type.
                 /// </summary>
                 public String ToString()
                 {
