@@ -326,9 +326,9 @@ namespace CarService.C.PrintObject
             CarService.C.DataObject.System_Setting Company = App.oSystem.Company;
             DataTable dtReport = dsReportSource.Tables[0];
             DataRow row = dtReport.Rows[0];
-            DataTable dtCompany = Company.CurrentDataTable;
-            // Unlike the DataSource setter, a missing SystemID column keeps the live company table
-            // itself rather than a copy, so the name, phone and tax edits below change the shared
+            DataTable dtCompany = Company.CurrentDataTable.Copy();
+            // Unlike the DataSource setter, a missing SystemID column keeps a copy of the whole
+            // company table, so the name, phone and tax edits below do not touch the shared
             // settings rows.
             if (dtReport.Columns.Contains("SystemID"))
                 if (row["SystemID"] != System.DBNull.Value && (int)row["SystemID"] != 0)
