@@ -251,10 +251,15 @@ namespace CarService.C
                 }
             }
 
-            if (this.chkPrint.Checked)
-                Print();
-
-            btnCancel_Click(null, null);
+            try
+            {
+                if (this.chkPrint.Checked)
+                    Print();
+            }
+            finally
+            {
+                btnCancel_Click(null, null);
+            }
 
         }
 
