@@ -247,6 +247,8 @@ namespace CarService.C
                             RefreshProduct(App.DB.GetActiveTransaction(Global.Config.eDBType.Local));
                             App.DB.CommitTransaction(Global.Config.eDBType.Local);
                         }
+                        else
+                            App.DB.RollbackTransaction(Global.Config.eDBType.Local);
                     }
                     catch (Exception ex)
                     {
@@ -395,6 +397,7 @@ namespace CarService.C
             Form frm = null;
             uDiscountPromotion _frm = null;
             DataRow _dr = ((DataRowView)_row.DataBoundItem).Row;
+            object _discountID = _dr[cDiscountID.DataPropertyName];
             Button _btn = (Button)sender;
 
             App.DB.BeginTransaction(Global.Config.eDBType.Local);
@@ -415,6 +418,8 @@ namespace CarService.C
 
                 if (frm.ShowDialog() == DialogResult.OK)
                     RefreshUnit(App.DB.GetActiveTransaction(Global.Config.eDBType.Local));
+                else
+                    _dr[cDiscountID.DataPropertyName] = _discountID;
 
                 App.DB.CommitTransaction(Global.Config.eDBType.Local);
             }
@@ -460,7 +465,7 @@ namespace CarService.C
                 DataTable _dt = (DataTable)gridUnit.DataSource;
                 // Delete only marks the row, so GetChanges(Deleted) sends just this removal to
                 // Save.
-                _dt.Rows[_row.Index].Delete();
+                ((DataRowView)_row.DataBoundItem).Row.Delete();
                 DiscountPromotion _biz = new DiscountPromotion();
                 if (!_biz.Save(_dt.GetChanges(DataRowState.Deleted), App.DB.GetActiveTransaction(Global.Config.eDBType.Local)))
                     throw new Exception(Message.Save.Error.ToString());
