@@ -64,7 +64,7 @@ namespace CarService.C
             _o.IsRoutine = chkIsRoutine.Checked;
             // A new fault's row is added to the table only at save time, so a cancelled entry
             // leaves the table unchanged.
-            if (_o.FaultID == 0) _o.CurrentDataTable.Rows.Add(_o.CurrentDataRow);
+            if (_o.FaultID == 0 && _o.CurrentDataRow.RowState == DataRowState.Detached) _o.CurrentDataTable.Rows.Add(_o.CurrentDataRow);
 
             _o.Save(Trans);
         }
