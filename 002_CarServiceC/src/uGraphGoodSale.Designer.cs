@@ -81,6 +81,16 @@ namespace CarService.C
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message,
+                    Drarivan.C.Global.Config.MessageBoxTitle,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+
+                return;
+            }
+
             System.Data.DataTable dt = (System.Data.DataTable)e.Result;
             var CurrentLNG = App.Language;
 
