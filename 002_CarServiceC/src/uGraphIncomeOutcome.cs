@@ -88,8 +88,16 @@ namespace CarService.C
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Cast runs without checking e.Error; if DoWork threw, reading e.Result raises
-            // instead.
+            // If DoWork threw, e.Result cannot be read; report the error and stop.
+            if (e.Error != null)
+            {
+                Console.WriteLine(e.Error);
+                MessageBox.Show(e.Error.Message,
+                    Drarivan.C.Global.Config.MessageBoxTitle,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+                return;
+            }
             System.Data.DataTable dt = (System.Data.DataTable)e.Result;
             var CurrentLNG = App.Language;
 
