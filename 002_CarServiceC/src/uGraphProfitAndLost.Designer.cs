@@ -75,6 +75,16 @@ namespace CarService.C
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message,
+                    Drarivan.C.Global.Config.MessageBoxTitle,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+
+                return;
+            }
+
             bizG = new Biz.Graph();
             System.Data.DataTable dt = ((System.Data.DataSet)e.Result).Tables[0];
             var CurrentLNG = App.Language;
