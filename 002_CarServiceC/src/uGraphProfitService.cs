@@ -107,6 +107,11 @@ namespace CarService.C
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bizG = new CarService.C.Biz.Graph();
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
             System.Data.DataSet ds = (System.Data.DataSet)e.Result;
             System.Data.DataTable data = ds.Tables[0];
             langauge lang = App.Language;
