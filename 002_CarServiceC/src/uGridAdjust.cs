@@ -127,7 +127,7 @@ namespace CarService.C
                     // The stock balance is read up to the last millisecond of BillDate's day, e.g.
                     // 10:00 on the 5th gives the 5th at 23:59:59.999, so that whole day's
                     // movements count.
-                    dr[this.cRemainQty.DataPropertyName] = Convert.ToDouble(ProductMgr.ProductRemain(Details.ProductID, BillDate.AddDays(1).AddMilliseconds(-1)));
+                    dr[this.cRemainQty.DataPropertyName] = Convert.ToDouble(ProductMgr.ProductRemain(Details.ProductID, BillDate.Date.AddDays(1).AddMilliseconds(-1)));
                     if (dr.Table.Columns.Contains("OriginalQty") && !(dr["OriginalQty"] == DBNull.Value))
                         dr[this.cRemainQty.DataPropertyName] = Convert.ToDouble(dr[this.cRemainQty.DataPropertyName])- Convert.ToDouble(dr["OriginalQty"]);
                     // Amount is the resulting stock: remaining plus the adjustment, e.g. remain 8
@@ -150,6 +150,8 @@ namespace CarService.C
                 // A handler is added each time the editor is shown, and editing controls are
                 // reused, so handlers pile up on the same TextBox.
                 e.Control.TextChanged += new System.EventHandler(tx_TextChanged);
+                e.Control.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(tx_KeyPress);
+                e.Control.KeyPress += new System.Windows.Forms.KeyPressEventHandler(tx_KeyPress);
 
             }
         }
@@ -180,7 +182,7 @@ namespace CarService.C
                 case "cQuantity":
                     Drarivan.C.Global.utFormat.ValidateValue(Drarivan.C.Utility.Format.eValidate.decimal_number, sender, ref e);
                  
-                    break;
+                    return;
             }
 
 
