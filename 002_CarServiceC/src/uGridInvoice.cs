@@ -295,8 +295,8 @@ namespace CarService.C
             int BillID = 0;
             foreach (DataRow dr in dt.Rows)
             {
-                BillID = (int)dr[nameof(DataObject.CustomerInvoiceDetails.BillID)];
-                if (dr.RowState != DataRowState.Added) dr.Delete();
+                BillID = (int)dr[nameof(DataObject.CustomerInvoiceDetails.BillID), dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current];
+                if (dr.RowState != DataRowState.Added && dr.RowState != DataRowState.Deleted) dr.Delete();
             }
             DataObject.QuotationDetails QuotationDetails = new DataObject.QuotationDetails();
             DataObject.CustomerInvoiceDetails CustomerInvoiceDetails = new DataObject.CustomerInvoiceDetails();
