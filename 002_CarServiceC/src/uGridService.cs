@@ -157,7 +157,7 @@ namespace CarService.C
                     if (grid.CurrentRow.DataBoundItem != null)
                     {
                         dr = ((DataRowView)grid.CurrentRow.DataBoundItem).Row;
-                        if (Convert.ToString(dr[cServiceCode.DataPropertyName])
+                        if (dr != drsrv[0] && Convert.ToString(dr[cServiceCode.DataPropertyName])
                             == Convert.ToString(drsrv[0][cServiceCode.DataPropertyName]))
                         {
                             // When the current row holds the same code as the match, it is the row
@@ -362,25 +362,27 @@ namespace CarService.C
 
         /// <summary>
         /// Quotation lines with ProductServiceStatus=false are the ones kept. Columns are remapped
-        /// first so the grid binds to the quotation's names. With no rows the table is copied as
-        /// is, because CopyToDataTable throws on an empty selection.
+        /// first so the grid binds to the quotation's names. With no such rows an empty table with
+        /// the same columns is returned, because CopyToDataTable throws on an empty selection.
         /// </summary>
         internal DataTable ConvertToServiceDataSource(DataTable dtQuotation)
         {
             MapDataPropertyName();
 
-            if (dtQuotation.Rows.Count > 0)
-                return dtQuotation.Select("ProductServiceStatus=false").CopyToDataTable();
+            DataRow[] drsQuot = dtQuotation.Select("ProductServiceStatus=false");
+            if (drsQuot.Length > 0)
+                return drsQuot.CopyToDataTable();
             else
-                return dtQuotation.Copy();
+                return dtQuotation.Clone();
         }
 
         internal DataTable ImportNewQuotationDataSource(DataTable dtQuotation)
         {
             // The filter applies only when rows exist. If every row is filtered out,
-            // CopyToDataTable throws.
+            // an empty table with the same columns is used.
+            DataRow[] drsQuot = dtQuotation.Select("ProductServiceStatus=false");
             if (dtQuotation.Rows.Count > 0)
-                dtQuotation = dtQuotation.Select("ProductServiceStatus=false").CopyToDataTable();
+                dtQuotation = drsQuot.Length > 0 ? drsQuot.CopyToDataTable() : dtQuotation.Clone();
 
             DataTable dt = (DataTable)grid.DataSource;
             int id = 0;
@@ -390,6 +392,7 @@ namespace CarService.C
             // 0 when the grid is empty.
             foreach (DataRow dr in dt.Rows)
             {
+                if (dr.RowState == DataRowState.Deleted) continue;
                 id = (int)dr["ServiceMasterID"];
                 if (dr.RowState != DataRowState.Added) dr.Delete();
             }
