@@ -224,7 +224,7 @@ namespace CarService.C
         /// </summary>
         void DisasbleControl()
         {
-            chkPrintRequisition.Visible = false;
+            chkPrintRequisition.Visible = true;
             if (Global.Config.Edition == Global.Config.eEdition.Enterprise)
                 return;
 
@@ -353,7 +353,8 @@ namespace CarService.C
                 chkPromptpay.Enabled = false;
             }
 
-            btnSave.Text = App.Language.GetString("บันทึก");
+            if (m.BillStatusID != 1)
+                btnSave.Text = App.Language.GetString("บันทึก");
             btnCancel.Text = App.Language.GetString("ปิด");
 
             uGrid.AutoGenerateColumns = false;
@@ -384,13 +385,14 @@ namespace CarService.C
             cboStatus_SelectedIndexChanged(null, null);
             try
             {
-                // If the default customer cannot be applied, ClearData is called again. This
-                // repeats for as long as RefreshCustomer keeps failing.
+                // If the default customer cannot be applied, the customer boxes are left empty.
                 RefreshCustomer(App.Setting.drDefaultCustomer);
             }
             catch (Exception ex)
             {
-                ClearData();
+                txtCustomerCode.Tag = 0;
+                txtCustomerCode.Text = "";
+                txtCustomerName.Text = "";
                 Console.Write(ex.Message);
             }
             _bill.oMaster.IsIncludeVat = App.oSystem.Company.IsIncludeVat;
@@ -979,7 +981,7 @@ namespace CarService.C
             {
                 // When the button reads the localized "print" text, the bill is already paid and
                 // loaded. Validation and saving are skipped and only the printing below runs.
-                if (_btn.Text != l.GetString("พิมพ์"))
+                if (!_btn.Text.StartsWith(l.GetString("พิมพ์")))
                 {
                     if (!ValidateData()) return;
 
@@ -1054,17 +1056,24 @@ namespace CarService.C
             }
 
             //Printing
-            if (chkPrintInvoice.Checked && chkPrintInvoice.Enabled)
-                Print(App.Setting.eDocument.AR_Invoice);
+            try
+            {
+                if (chkPrintInvoice.Checked && chkPrintInvoice.Enabled)
+                    Print(App.Setting.eDocument.AR_Invoice);
 
-            if (chkPrintReceipt.Checked && chkPrintReceipt.Enabled)
-                Print(App.Setting.eDocument.AR_Receipt);
+                if (chkPrintReceipt.Checked && chkPrintReceipt.Enabled)
+                    Print(App.Setting.eDocument.AR_Receipt);
 
-            if (chkPrintTax.Checked && chkPrintTax.Enabled)
-                Print(App.Setting.eDocument.AR_Tax);
+                if (chkPrintTax.Checked && chkPrintTax.Enabled)
+                    Print(App.Setting.eDocument.AR_Tax);
 
-            if (chkPrintRequisition.Checked && chkPrintRequisition.Enabled && chkPrintRequisition.Visible)
-                Print(App.Setting.eDocument.Requisition);
+                if (chkPrintRequisition.Checked && chkPrintRequisition.Enabled && chkPrintRequisition.Visible)
+                    Print(App.Setting.eDocument.Requisition);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
 
             // Cancel commits any transaction still open after the save, sends the queued
             // notifications and reloads an empty bill.
