@@ -31,10 +31,14 @@ namespace CarService.C
             {
                 DataTable dt = (DataTable)grid.DataSource;
                 DataRow dr = null;
-                // Maps the grid row index straight to the DataTable row, which holds only while
-                // the grid is unsorted and unfiltered.
+                // Takes the DataTable row bound to the current grid row, so sorting or filtering
+                // the grid does not change which row is returned.
                 if (dt != null && grid.CurrentRow != null)
-                    dr = dt.Rows[grid.CurrentRow.Index];
+                {
+                    DataRowView drv = grid.CurrentRow.DataBoundItem as DataRowView;
+                    if (drv != null)
+                        dr = drv.Row;
+                }
                 return dr;
             }
         }
@@ -98,7 +102,10 @@ namespace CarService.C
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lblRecords.Text = "จำนวน " + grid.Rows.Count.ToString() + " รายการ";
             EnableControl(true);
 
