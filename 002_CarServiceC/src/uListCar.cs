@@ -17,6 +17,7 @@ namespace CarService.C
 
         Dictionary<string, object> _dicAdvSearch = null;
         KeyEventArgs _e;
+        string _recordsFormat;
         private TextBox txtBrand;
         private Label label1;
         private TextBox txtCarRegistration;
@@ -154,13 +155,18 @@ namespace CarService.C
 
             this.grid.AutoGenerateColumns = false;
 
-            DataTable dt = (DataTable)e.Result;
+            if (e.Error != null)
+                Drarivan.C.Global.UI.MessageBox.Warning.Show(e.Error.Message);
+            else
+            {
+                DataTable dt = (DataTable)e.Result;
 
-            this.grid.DataSource = dt;
-            // lblRecords.Text is used as its own format string, so it must still hold a {0}
-            // placeholder when this runs; after the first fill the placeholder is replaced by the
-            // count.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+                this.grid.DataSource = dt;
+                // The label's text before the first search is the format template for the row
+                // count.
+                if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+                lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
+            }
 
             this.EnableControl(true);
             if (this.FormType == Config.eFormType.List)
@@ -285,7 +291,7 @@ namespace CarService.C
             {
                 DataTable dt = (DataTable)grid.DataSource;
 
-                dt.Rows[row.Index].Delete();
+                ((DataRowView)row.DataBoundItem).Row.Delete();
 
                 CarService.C.DataObject.Cars datadtobj = new CarService.C.DataObject.Cars();
           
