@@ -17,6 +17,7 @@ namespace CarService.C
         private DataGridViewTextBoxColumn cCredit;
         private DataGridViewTextBoxColumn cDiscount;
         private System.ComponentModel.IContainer components = null;
+        private string _recordsFormat;
         public uListCustomerType()
         {
             InitializeComponent();
@@ -42,7 +43,7 @@ namespace CarService.C
                 System.Data.DataRow dr = null;
                 if (dt != null && grid.CurrentRow != null)
                 {
-                    dr = dt.Rows[grid.CurrentRow.Index];
+                    dr = ((System.Data.DataRowView)grid.CurrentRow.DataBoundItem).Row;
                 }
 
                 return dr;
@@ -103,8 +104,16 @@ namespace CarService.C
         private void bw_Completed(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                grid.DataSource = e.Result;
+                if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+                lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
+            }
 
             EnableControl(true);
             // Same commit as in bw_DoWork, for a transaction opened while the worker was running.
@@ -220,9 +229,9 @@ namespace CarService.C
             var dtCustomerTypes = (DataTable)grid.DataSource;
 
             // The row is marked deleted in the bound table before saving, so
-            // GetChanges(DataRowState.Deleted) hands Save only this one row. The grid row index is
-            // used directly as the DataTable row index.
-            dtCustomerTypes.Rows[row.Index].Delete();
+            // GetChanges(DataRowState.Deleted) hands Save only this one row. The DataTable row is
+            // taken from the grid row's bound item.
+            ((DataRowView)row.DataBoundItem).Row.Delete();
 
             try
             {
