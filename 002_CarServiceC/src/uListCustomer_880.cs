@@ -20,6 +20,7 @@ namespace CarService.C
         frmLookup _frm = null;
         Dictionary<string, object> _dicAdvSearch;
         private KeyEventArgs _e;
+        private string _recordsFormat;
         public uListCustomer(Config.eFormType FormType)
             : base(FormType)
         {
@@ -161,6 +162,15 @@ namespace CarService.C
         {
             grid.AutoGenerateColumns = false;
 
+            if (e.Error != null)
+            {
+                EnableControl(true);
+                UI.MessageBox.Warning.Show(e.Error.Message);
+                if (newDB.GetActiveTransaction() != null)
+                    newDB.CommitTransaction();
+                return;
+            }
+
             //Hide default customer
             System.Data.DataTable dtHide = (System.Data.DataTable)e.Result;
             if (base.FormType == Config.eFormType.List)
@@ -176,9 +186,10 @@ namespace CarService.C
             }
 
             grid.DataSource = dtHide;
-            // The label text is used as the format string, so after the first search its {0}
-            // placeholder is gone and later counts no longer appear.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The label's text before the first search is the format template for the row
+            // count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
 
             if (base.FormType == Config.eFormType.Select)
@@ -222,9 +233,9 @@ namespace CarService.C
             {
                 DataTable dt = (DataTable)grid.DataSource;
 
-                // The grid's row index is used directly as the DataTable row index, which holds
-                // only while the grid shows the table unsorted and unfiltered.
-                dt.Rows[row.Index].Delete();
+                // The DataTable row bound to the selected grid row is deleted, so sorting or
+                // filtering the grid does not change which customer is removed.
+                ((DataRowView)row.DataBoundItem).Row.Delete();
 
                 Customers data = new Customers();
                 // GetChanges(Deleted) sends only the row just marked, so Save touches no other
