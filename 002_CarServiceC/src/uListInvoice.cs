@@ -14,6 +14,7 @@ namespace CarService.C
 {
     public partial class uListInvoice : Drarivan.C.uList  
     {
+        private string _recordsFormat;
       
         public uListInvoice()
         {
@@ -93,8 +94,12 @@ namespace CarService.C
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
 
             if (this.FormType == Drarivan.C.Global.Config.eFormType.POPUP)
@@ -287,7 +292,7 @@ namespace CarService.C
             {
                 foreach (DataRow dr in o.CurrentDataTable.Rows)
                 {
-                    o.CurrentDataRow.Delete();
+                    dr.Delete();
                 }
             }
             o.Save(Trans);
