@@ -26,6 +26,7 @@ namespace CarService.C
         internal bool WithReceiptCar=false;
         Dictionary<string, object> _colAdvSearch = null;
         KeyEventArgs _e;
+        string _recordsFormat;
         private System.ComponentModel.IContainer components = null;
         internal System.Windows.Forms.DataGridView grid;
         internal System.Windows.Forms.Label label1;
@@ -57,8 +58,8 @@ namespace CarService.C
             {
                 DataTable dt = (DataTable)grid.DataSource;
                 DataRow dr = null;
-                // The grid's current row index is used as the DataTable row index.
-                if (dt != null && grid.CurrentRow != null) dr = dt.Rows[grid.CurrentRow.Index];
+                // The row bound to the grid's current row is returned, so sorting does not matter.
+                if (dt != null && grid.CurrentRow != null) dr = ((DataRowView)grid.CurrentRow.DataBoundItem).Row;
                 return dr;
             }
         }
@@ -148,10 +149,14 @@ namespace CarService.C
         private void bw_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false ;
-            grid.DataSource = e.Result;
-            // lblRecords.Text is used as a format string, so it must contain a {0} placeholder,
-            // which is filled with the row count.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            else
+                grid.DataSource = e.Result;
+            // The label's text before the first search is the format template, so it must hold a
+            // {0} placeholder for the row count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
             if (this.FormType == Config.eFormType.Lookup) grid.Focus();
             // The transaction that btnDelete_Click opens is committed here, once the refresh
@@ -247,7 +252,7 @@ namespace CarService.C
                 DataTable dtmaster = (DataTable)grid.DataSource;
                 // Delete only marks the row, so GetChanges(Deleted) hands Save just that one
                 // removed row.
-                dtmaster.Rows[cr.Index].Delete();
+                ((DataRowView)cr.DataBoundItem).Row.Delete();
                 Mechanics oblMaster = new Mechanics();
                 if (!oblMaster.Save(dtmaster.GetChanges(DataRowState.Deleted), App.DB.GetActiveTransaction(Config.eDBType.Main)))
                     throw new Exception(Message.Delete.Error.ToString());
