@@ -13,6 +13,7 @@ namespace CarService.C
     public class uListProduct : Drarivan.C.uList
     {
         private Dictionary<string, object> _colAdvSearch;
+        private string _recordsFormat;
         private KeyEventArgs _e;
 
         internal DataGridView grid;
@@ -120,10 +121,14 @@ namespace CarService.C
         private void bw_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            // The label's current text is the format template, so it must hold a {0} placeholder
-            // for the row count.
-            this.lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            // The label's text before the first search is the format template, so it must hold a
+            // {0} placeholder for the row count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            this.lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
 
             //Select grid for press enter
