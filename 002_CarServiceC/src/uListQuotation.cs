@@ -12,6 +12,7 @@ namespace CarService.C
     {
         frmLookup _frm = null;
         Dictionary<string, object> _dicAdvSearch;
+        string _recordsFormat;
         public uListQuotation() : this(Config.eFormType.Normal)
         { }
 
@@ -100,8 +101,10 @@ namespace CarService.C
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            lblRecords.Text = String.Format(lblRecords.Text, grid.Rows.Count);
+            grid.DataSource = e.Error == null ? e.Result : null;
+            if (_recordsFormat == null)
+                _recordsFormat = lblRecords.Text;
+            lblRecords.Text = String.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
 
             if (FormType == Config.eFormType.Search)
@@ -111,6 +114,9 @@ namespace CarService.C
             // committed here once the refreshed list arrives.
             if (App.DB.GetActiveTransaction(Config.eDBType.MainDB) != null)
                 App.DB.CommitTransaction(Config.eDBType.MainDB);
+
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void BtnAdd_Click(object sender, EventArgs e)
