@@ -50,12 +50,12 @@ namespace CarService.C
         {
             get
             {
-                // The grid is bound to a DataTable, and the current grid row index is used as the
-                // table row index.
+                // The grid is bound to a DataTable, and the current grid row's bound item gives the
+                // table row.
                 System.Data.DataTable dtData=(System.Data.DataTable) grid.DataSource;
                 System.Data.DataRow dr=null;
                 if (dtData != null && grid.CurrentRow != null)
-                    dr = dtData.Rows[grid.CurrentRow.Index];
+                    dr = ((System.Data.DataRowView)grid.CurrentRow.DataBoundItem).Row;
                 return dr;
             }
         }
@@ -122,7 +122,10 @@ namespace CarService.C
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lblRecords.Text = App.Language.Common.RecordCount(grid.Rows.Count);
             EnableControl(true);
             // The online transaction is committed here only if one is still open, so a pending
@@ -232,7 +235,7 @@ namespace CarService.C
                 System.Data.DataTable dtData = (System.Data.DataTable)grid.DataSource;
                 // The row is marked Deleted in the bound table so that GetChanges(Deleted) yields
                 // just that row for Save.
-                dtData.Rows[CurrentRow.Index].Delete();
+                ((System.Data.DataRowView)CurrentRow.DataBoundItem).Row.Delete();
 
                 CarService.C.DataObject.ReceiptCar objSave = new CarService.C.DataObject.ReceiptCar();
                 if (!objSave.Save(dtData.GetChanges(System.Data.DataRowState.Deleted), null))
