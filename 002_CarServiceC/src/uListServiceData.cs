@@ -30,6 +30,7 @@ namespace CarService.C
 		private frmLookup _frm = null;
 		private System.ComponentModel.IContainer components = null;
 		private KeyEventArgs _e;
+		private string _recordsFormat;
         private DataGridViewTextBoxColumn cServiceID;
         private DataGridViewTextBoxColumn cServiceCode;
         private DataGridViewTextBoxColumn cServiceName;
@@ -122,10 +123,11 @@ namespace CarService.C
         private void bw_Completed(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            // lblRecords.Text is used as a format string and overwritten with its result. After
-            // the first search it holds no {0} any more, so later counts no longer appear.
-            this.lblRecords.Text = string.Format(this.lblRecords.Text, this.grid.Rows.Count);
+            if (e.Error == null) grid.DataSource = e.Result;
+            else MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            // The label's text before the first search is the format template for the row count.
+            if (_recordsFormat == null) _recordsFormat = this.lblRecords.Text;
+            this.lblRecords.Text = string.Format(_recordsFormat, this.grid.Rows.Count);
             this.EnableControl(true);
             // In select mode, focus goes to the grid only when there are rows to pick.
             if (FormType == Config.eFormType.SelectList && this.btnEdit.Enabled) this.grid.Focus();
@@ -255,7 +257,7 @@ namespace CarService.C
 				// Marks the row Deleted in the bound table instead of removing it, so
 				// GetChanges(DataRowState.Deleted) can hand just this row to Services.Save for the
 				// delete.
-				dt.Rows[row.Index].Delete();
+				((DataRowView)row.DataBoundItem).Row.Delete();
 
                 Services services = new Services();
                 if (!services.Save(dt.GetChanges(DataRowState.Deleted), App.DB.GetActiveTransaction()))
