@@ -13,6 +13,7 @@ namespace CarService.C
     {
         private Dictionary<string, object> _dicAdvSearch;
         private KeyEventArgs _e;
+        private string _recordsFormat;
 
         public uListSupplier()
             : this(Config.eFormType.List)
@@ -42,12 +43,12 @@ namespace CarService.C
         {
             get
             {
-                // Assumes the grid row index equals the DataTable row index, which holds only
-                // while the grid shows the table in its own order.
+                // Takes the DataRow behind the current grid row, so the grid's sort order does
+                // not matter.
                 DataTable dt = (DataTable)grid.DataSource;
                 DataRow dr = null;
-                if (dt != null && grid.CurrentRow != null)
-                    dr = dt.Rows[grid.CurrentRow.Index];
+                if (dt != null && grid.CurrentRow != null && grid.CurrentRow.DataBoundItem is DataRowView)
+                    dr = ((DataRowView)grid.CurrentRow.DataBoundItem).Row;
                 return dr;
             }
         }
@@ -167,11 +168,19 @@ namespace CarService.C
         //----------------------------------------------------
         private void bw_Completed(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Set before binding so only the designer columns appear, matched by DataPropertyName.
-            grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            // The label text is expected to hold a {0} placeholder for the count.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            else
+            {
+                // Set before binding so only the designer columns appear, matched by DataPropertyName.
+                grid.AutoGenerateColumns = false;
+                grid.DataSource = e.Result;
+                // The label text is expected to hold a {0} placeholder for the count.
+                if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+                lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
+            }
             EnableControl(true);
 
             if (FormType == Config.eFormType.Lookup) grid.Focus();
@@ -233,7 +242,7 @@ namespace CarService.C
             try
             {
                 DataTable dt = (DataTable)grid.DataSource;
-                dt.Rows[dr.Index].Delete();
+                ((DataRowView)dr.DataBoundItem).Row.Delete();
                 Suppliers obj = new Suppliers();
 
                 // GetChanges(Deleted) returns only rows marked deleted, so just the one row
