@@ -21,6 +21,7 @@ namespace CarService.C
         DataGridViewTextBoxColumn cCompanyName;
         DataGridViewTextBoxColumn cTotalPrice;
         System.ComponentModel.IContainer components = null;
+        string _recordsFormat;
 
         public uListSupplierInvoice()
         {
@@ -44,10 +45,10 @@ namespace CarService.C
             {
                 DataTable dtSearch = (DataTable)grid.DataSource;
                 DataRow drSelect = null;
-                // Maps the grid row to the table row by its index. This holds only while the grid
-                // shows the table in its own order, with no sort or filter.
+                // Takes the table row bound to the current grid row, so a sort or filter on the
+                // grid does not change which row is returned.
                 if (dtSearch != null && grid.CurrentRow != null)
-                    drSelect = dtSearch.Rows[grid.CurrentRow.Index];
+                    drSelect = ((DataRowView)grid.CurrentRow.DataBoundItem).Row;
 
                 return drSelect;
             }
@@ -109,10 +110,13 @@ namespace CarService.C
         void Bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            // The label text is used as the format string, so this only shows the count while
-            // lblRecords still holds its {0} placeholder.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            // The label's text before the first search is the format template for the row count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
 
             // Commits a transaction left open by btnDelete_Click. This has to run after the
