@@ -570,7 +570,7 @@ namespace CarService.C
         /// </summary>
         private void gridRoutine_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (gridRoutine.CurrentRow == null) return;
+            if (gridRoutine.CurrentRow == null || e.RowIndex < 0) return;
 
             switch (gridRoutine.Columns[e.ColumnIndex].Name)
             {
