@@ -21,6 +21,7 @@ namespace CarService.C
         /// </summary>
         private DateTime _Start, _End;
         private KeyEventArgs _e;
+        private string _RecordsFormat;
 
 
         internal DataGridView grid;
@@ -59,7 +60,7 @@ namespace CarService.C
         /// </summary>
         private void SetCaption()
         {
-            if (!Config.Language.Equals(Config.eLanguage.English))
+            if (Config.Language.Equals(Config.eLanguage.English))
             {
 
                 this.Tag = "Cash Drawer";
@@ -147,11 +148,18 @@ namespace CarService.C
         {
             // With auto columns off, only the designer columns show, bound by DataPropertyName.
             // The designer DataMember picks the table from the result.
+            if (e.Error != null)
+            {
+                System.Console.WriteLine(e.Error.Message);
+                this.EnableControl(true);
+                return;
+            }
             grid.AutoGenerateColumns = false;
             grid.DataSource = e.Result;
             this.EnableControl(true);
-            // lblRecords.Text is used as a format pattern that takes the row count.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The first lblRecords.Text is kept as a format pattern that takes the row count.
+            if (_RecordsFormat == null) _RecordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_RecordsFormat, grid.Rows.Count);
         }
         #endregion
 
@@ -173,19 +181,6 @@ namespace CarService.C
 
         private void uReportCashDrawer_Load(object sender, EventArgs e)
         {
-            try
-            {
-                App.Combo.Load(cboStatus, typeof(Drarivan.C.Global.AppSetting.eCashDrawerEditType), true);
-                // load() runs before the default range below is set, so an automatic search here
-                // uses whatever dates uDate holds at that moment.
-                this.load();
-            }
-            catch (Exception ex)
-            {
-                // Errors are only logged, and the date defaults below are still applied.
-                System.Console.WriteLine(ex.Message);
-            }
-
             this.uDate.UsedCheckDate = true;
             this.uDate.Checked = true;
             // The default range runs from one year back at 00:00:00 to today at 23:59:59. It is
@@ -197,6 +192,19 @@ namespace CarService.C
             this.uDate.TimeStart = this._Start;
             this.uDate.DateEnd = DateTime.Now.Date;
             this.uDate.TimeEnd = this._End;
+
+            try
+            {
+                App.Combo.Load(cboStatus, typeof(Drarivan.C.Global.AppSetting.eCashDrawerEditType), true);
+                // load() runs after the default range above is set, so an automatic search here
+                // uses that range.
+                this.load();
+            }
+            catch (Exception ex)
+            {
+                // Errors are only logged; the date defaults above are already applied.
+                System.Console.WriteLine(ex.Message);
+            }
         }
 
 
