@@ -27,6 +27,7 @@ namespace CarService.C
         }
 
         KeyEventArgs _e = null;
+        string _recordsFormat = null;
 
         private void load()
         {
@@ -65,12 +66,23 @@ namespace CarService.C
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
+            if (e.Error == null)
+            {
+                grid.DataSource = e.Result;
+            }
+            else
+            {
+                Console.WriteLine(e.Error.Message);
+            }
 
             EnableControl(true);
 
             // Records
-            lblRecords.Text = String.Format(lblRecords.Text, grid.Rows.Count);
+            if (_recordsFormat == null)
+            {
+                _recordsFormat = lblRecords.Text;
+            }
+            lblRecords.Text = String.Format(_recordsFormat, grid.Rows.Count);
         }
 
         private void Txt_KeyDown(object sender, KeyEventArgs e)
