@@ -14,6 +14,7 @@ namespace CarService.C
 	public class uReportGoodSale : Drarivan.C.uReport
 	{
 		private KeyEventArgs _e = null;
+		private string _recordsFormat = null;
 		private Label label2;
 		private ComboBox cboCategory;
 		private Label label1;
@@ -81,11 +82,13 @@ namespace CarService.C
 			// Columns are the designer's, bound by DataPropertyName; auto-generation would add a
 			// duplicate set.
 			grid.AutoGenerateColumns = false;
-			grid.DataSource = e.Result;
+			if (e.Error == null) grid.DataSource = e.Result;
+			else Console.WriteLine(e.Error.Message);
 			EnableControl(true);
-			// Formats the label's current text with the row count, so the text must still hold its
-			// {0} placeholder; after the first search it no longer does.
-			lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+			// Formats the label's original text, kept from the first search with its {0}
+			// placeholder, with the row count.
+			if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+			lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
 		}
 		#endregion // BG PRocess
 
