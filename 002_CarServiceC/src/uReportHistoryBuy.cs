@@ -13,6 +13,8 @@ namespace CarService.C
     public partial class uReportHistoryBuy : uReport
     {
         //***************************************************************
+        private string recordsFormat;
+        //***************************************************************
         public uReportHistoryBuy()
         {
             InitializeComponent();
@@ -124,12 +126,16 @@ namespace CarService.C
             // This is turned off so that only the designer columns, bound by DataPropertyName, are
             // shown, and any extra result columns stay hidden.
             this.grid.AutoGenerateColumns = false;
-            this.grid.DataSource = e.Result;
+            if (e.Error == null)
+                this.grid.DataSource = e.Result;
+            else
+                Console.WriteLine(e.Error.Message);
             this.EnableControl(true);
-            // lblRecords.Text is used as the format string and then overwritten with the result.
-            // After the first search the placeholder is gone, so later searches leave the count
-            // unchanged.
-            this.lblRecords.Text = string.Format(lblRecords.Text, this.grid.Rows.Count);
+            // The original lblRecords.Text is kept as the format string and then overwritten with
+            // the result, so every search shows its own count.
+            if (recordsFormat == null)
+                recordsFormat = lblRecords.Text;
+            this.lblRecords.Text = string.Format(recordsFormat, this.grid.Rows.Count);
         }
         //***************************************************************
         private void btnPrint_Click(object sender, System.EventArgs e)
@@ -233,7 +239,8 @@ namespace CarService.C
         //---------------------------------------------------------------
         private void mnuCopy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(this.grid.CurrentCell.Value.ToString());
+            string text = Convert.ToString(this.grid.CurrentCell.Value);
+            if (!string.IsNullOrEmpty(text)) Clipboard.SetText(text);
         }
         //---------------------------------------------------------------
         private void grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
