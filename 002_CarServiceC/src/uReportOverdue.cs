@@ -10,6 +10,7 @@ namespace CarService.C
 
         private bool _IsWarning;
         private System.Windows.Forms.KeyEventArgs _e;
+        private string _recordsFormat;
         private Drarivan.C.uDateBetween uDate;
         internal Label label1;
         private TextBox txtCompanyName;
@@ -161,7 +162,8 @@ namespace CarService.C
             if (!_IsWarning)
             {
                 grid.AutoGenerateColumns = false;
-                grid.DataSource = e.Result;
+                if (e.Error == null) grid.DataSource = e.Result;
+                else Console.WriteLine(e.Error.Message);
                 EnableControl(true);
             }
             else
@@ -176,9 +178,9 @@ namespace CarService.C
                 btnPrint.Text = App.Language.GetString("ปิด");
             }
 
-            // lblRecords.Text is used as the format string and then replaced by the result. After
-            // the first fill the placeholder is gone, so later searches leave the count unchanged.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The first lblRecords.Text is kept as the format string, so every search shows its own count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
