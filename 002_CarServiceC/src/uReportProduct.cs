@@ -13,6 +13,7 @@ namespace CarService.C
     public class uReportProduct : uReport
     {
         private KeyEventArgs _e;
+        private string _recordsFormat;
         internal Label label5;
         internal Label label2;
         internal Label lblLowerThan;
@@ -138,11 +139,19 @@ namespace CarService.C
             // Set before DataSource so the grid keeps the designer columns bound by
             // DataPropertyName and adds no extra columns.
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
+            if (e.Error != null)
+            {
+                Console.WriteLine(e.Error.Message);
+            }
+            else
+            {
+                grid.DataSource = e.Result;
 
-            // lblRecords.Text is used as the format string and then overwritten with the result.
-            // After one search the placeholder is gone, so later searches keep the first count.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+                // The original lblRecords.Text is kept as the format string and then overwritten with the result.
+                // Later searches reuse the kept format string.
+                if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+                lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
+            }
 
             EnableControl(true);
         }
@@ -214,7 +223,8 @@ namespace CarService.C
 
         private void mnuCopy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(grid.CurrentCell.Value.ToString());
+            var text = Convert.ToString(grid.CurrentCell.Value);
+            if (!string.IsNullOrEmpty(text)) Clipboard.SetText(text);
         }
         /// <summary>
         /// Clicks on headers have a row or column index of -1, so they open no menu.
