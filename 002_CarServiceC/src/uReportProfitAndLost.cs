@@ -18,6 +18,7 @@ namespace CarService.C
   public partial class uReportProfitAndLost : uReport
   {
     KeyEventArgs _e;
+    string _recordsFormat;
 
     public uReportProfitAndLost()
       : base()
@@ -28,7 +29,7 @@ namespace CarService.C
 
     void SetCaption()
     {
-      if (Config.Language != Config.eLanguage.English)
+      if (Config.Language == Config.eLanguage.English)
       {
         Tag = "Profit and Loss";
       }
@@ -77,6 +78,13 @@ namespace CarService.C
     void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
 
+      if (e.Error != null)
+      {
+        Console.WriteLine(e.Error.Message);
+        EnableControl(true);
+        return;
+      }
+
       // Only the designer's columns show, bound by DataPropertyName.
       grid.AutoGenerateColumns = false;
       DataSet ds = (DataSet)e.Result;
@@ -84,7 +92,8 @@ namespace CarService.C
       grid.DataMember = ds.Tables[0].TableName;
 
       EnableControl(true);
-      lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+      if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+      lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
     }
 
     private void Txt_KeyDown(Object sender, KeyEventArgs e)
