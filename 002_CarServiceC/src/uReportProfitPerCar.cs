@@ -16,6 +16,7 @@ namespace CarService.C
         #region "Variable"
         private Biz.Report _biz;
         private KeyEventArgs _e;
+        private string _recordsFormat;
         #endregion
 
         public uReportProfitPerCar()
@@ -75,6 +76,12 @@ namespace CarService.C
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
+            if (e.Error != null)
+            {
+                EnableControl(true);
+                Console.WriteLine(e.Error.Message);
+                return;
+            }
             DataSet set = (DataSet)e.Result;
             grid.DataSource = set;
             // Columns are bound by DataPropertyName to the first table, whatever its name, because
@@ -82,9 +89,9 @@ namespace CarService.C
             grid.DataMember = set.Tables[0].TableName;
 
             EnableControl(true);
-            // The label text is used as its own format string, so this relies on it still holding
-            // the placeholder when the search completes.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The first label text is kept as the format string, so every search shows its own count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
 
         }
 
