@@ -22,6 +22,7 @@ namespace CarService.C
         private CarService.C.Biz.Report _biz;
 
         private KeyEventArgs _e;
+        private string _recordsFormat;
 
         #endregion
 
@@ -88,6 +89,13 @@ namespace CarService.C
         {
             grid.AutoGenerateColumns = false;
 
+            if (e.Error != null)
+            {
+                Console.WriteLine(e.Error.Message);
+                EnableControl(true);
+                return;
+            }
+
             // The DataSet from StockMovement holds at least two tables: table 0 feeds the grid and
             // table 1 feeds the printed report.
             DataSet ds = (DataSet)e.Result;
@@ -95,9 +103,10 @@ namespace CarService.C
             grid.DataMember = ds.Tables[0].TableName;
 
             EnableControl(true);
-            // lblRecords text is used as a format string with {0}; after one search the
-            // placeholder is replaced, so later searches keep the first count.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The first lblRecords text is kept as the format string with {0}, so every search
+            // shows its own count.
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
         }
 
         #endregion
