@@ -6,6 +6,7 @@ namespace CarService.C {
     public class uReportStockNotMovement : Drarivan.C.uReport {
 
         private KeyEventArgs _e;
+        private string _recordsFormat;
         private Drarivan.C.uDateBetween uDate;
         private TextBox txtProductCode;
         private ComboBox cboFloors;
@@ -62,6 +63,11 @@ namespace CarService.C {
 
 
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) {
+                EnableControl(true);
+                Console.WriteLine(e.Error);
+                return;
+            }
             // ### Re Assign value to Gridview ###
             grid.AutoGenerateColumns = false;
             // Columns are predefined with DataPropertyName values, so the result must expose
@@ -69,10 +75,12 @@ namespace CarService.C {
             // CategoryName.
             grid.DataSource = e.Result;
             EnableControl(true);
-            // lblRecords.Text is used as the format string, so it must still hold a "{0}"
-            // placeholder; after the first run the placeholder is replaced and later counts no
-            // longer show.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The first lblRecords.Text, holding the "{0}" placeholder, is kept as the format
+            // string so every run shows its own count.
+            if (_recordsFormat == null) {
+                _recordsFormat = lblRecords.Text;
+            }
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
         }
         #endregion
         #region " User Action "
