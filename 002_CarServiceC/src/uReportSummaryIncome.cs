@@ -14,6 +14,7 @@ namespace CarService.C
     {
         #region ""
         private KeyEventArgs _e;
+        private string _recordsFormat;
         public uReportSummaryIncome()
         {
             InitializeComponent();
@@ -56,12 +57,20 @@ namespace CarService.C
 
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                EnableControl(true);
+                Console.WriteLine(e.Error.Message);
+                return;
+            }
             grid.AutoGenerateColumns = false;
             grid.DataSource = e.Result;
             EnableControl(true);
-            // The label text is used as the format string, so it must still hold its placeholder;
-            // after the first search the placeholder is replaced and later counts do not appear.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The original label text is kept as the format string, so its placeholder stays
+            // available for every later search.
+            if (_recordsFormat == null)
+                _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
         }
         #endregion
         private void Txt_KeyDown(object sender, KeyEventArgs e)
@@ -229,8 +238,9 @@ namespace CarService.C
 
         private void mnuCopy_Click(object sender, EventArgs e)
         {
-            // Uses the cell selected by the right-click handler; a null cell value throws here.
-            Clipboard.SetText(grid.CurrentCell.Value.ToString());
+            // Uses the cell selected by the right-click handler; an empty cell copies nothing.
+            string text = Convert.ToString(grid.CurrentCell.Value);
+            if (!string.IsNullOrEmpty(text)) Clipboard.SetText(text);
         }
 
         private void grid_CellMouseClick(object sender,
