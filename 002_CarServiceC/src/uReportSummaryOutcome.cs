@@ -59,7 +59,10 @@ namespace CarService.C
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                Console.WriteLine(e.Error.Message);
             EnableControl(true);
 
             // The label's first text is kept as a format string with a {0} placeholder and reused
@@ -196,7 +199,9 @@ namespace CarService.C
 
         private void mnuCopy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(grid.CurrentCell.Value.ToString());
+            string value = Convert.ToString(grid.CurrentCell.Value);
+            if (!string.IsNullOrEmpty(value))
+                Clipboard.SetText(value);
         }
 
         private void grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
