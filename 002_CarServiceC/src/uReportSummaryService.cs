@@ -12,6 +12,7 @@ namespace CarService.C
     public partial class uReportSummaryService : Drarivan.C.uReport
     {
         KeyEventArgs _e;
+        string _recordsFormat;
         public uReportSummaryService()
         {
             InitializeComponent();
@@ -66,15 +67,22 @@ namespace CarService.C
         //Threads
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Console.WriteLine(e.Error.Message);
+                EnableControl(true);
+                return;
+            }
             grid.AutoGenerateColumns = false;
             DataSet ds = (DataSet)e.Result;
             grid.DataSource = ds;
             // The grid binds to the first table. Printing uses ds.Tables[1], so the result set
             // must hold at least two tables.
             grid.DataMember = ds.Tables[0].TableName;
-            // lblRecords.Text is used as its own format string, so it must hold a {0} placeholder.
-            // After the first search the placeholder is gone and later counts are not written in.
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            // The first lblRecords.Text is kept as the format string, so it must hold a {0} placeholder.
+            if (_recordsFormat == null)
+                _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
 
 
@@ -135,9 +143,16 @@ namespace CarService.C
             Dictionary<string, object> Parameter = new Dictionary<string, object>();
             Parameter.Add(txtCustomerName.Name, txtCustomerName.Text);
             Parameter.Add(txtCarRegistration.Name, txtCarRegistration.Text);
-            // An empty box sends 0 as the minimum mileage. Other text reaches int.Parse unchecked,
-            // so pasted non-digits or a value past Int32 range throws here.
-            Parameter.Add(txtKilo.Name, (txtKilo.Text == "" ? 0 : int.Parse(txtKilo.Text)));
+            // An empty box sends 0 as the minimum mileage. Text that is not a valid Int32 stops
+            // the search and returns focus to the box.
+            int kilo = 0;
+            if (txtKilo.Text != "" && !int.TryParse(txtKilo.Text, out kilo))
+            {
+                txtKilo.Focus();
+                txtKilo.SelectAll();
+                return;
+            }
+            Parameter.Add(txtKilo.Name, kilo);
             Parameter.Add("Checked", uDate.Checked);
             Parameter.Add("DateStart", uDate.DateStart.Date);
             // End of day: DateEnd 2021-01-11 becomes 2021-01-11 23:59:59, so bills dated later
@@ -204,7 +219,7 @@ namespace CarService.C
         }
 
         /// <summary>
-        /// Restricts typed keys to integers so the later int.Parse usually succeeds.
+        /// Restricts typed keys to integers so the later int.TryParse usually succeeds.
         /// </summary>
         private void TxtKilo_KeyPress(object sender, KeyPressEventArgs e)
         {
