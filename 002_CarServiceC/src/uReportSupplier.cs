@@ -17,6 +17,7 @@ namespace CarService.C
     public  class uReportSupplier : Drarivan.C.uReport 
     {
         private KeyEventArgs _e;
+        private string _recordsFormat;
 
 
         public uReportSupplier()
@@ -27,7 +28,7 @@ namespace CarService.C
 
         private void SetCaption()
         {
-            if (Config.Language != Config.eLanguage.EN) //English
+            if (Config.Language == Config.eLanguage.EN) //English
             {
                 this.Tag = "Supplier";
             }
@@ -130,10 +131,15 @@ namespace CarService.C
             // Columns are defined in the designer and bound by DataPropertyName. Auto-generation
             // stays off so binding adds no extra columns.
             this.grid.AutoGenerateColumns = false;
-            this.grid.DataSource = e.Result;
+            if (e.Error == null)
+            { this.grid.DataSource = e.Result; }
+            else
+            { Console.WriteLine(e.Error.Message); }
 
             this.EnableControl(true);
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (_recordsFormat == null)
+            { _recordsFormat = lblRecords.Text; }
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
 
         }
 
