@@ -108,6 +108,12 @@ namespace CarService.C
 
         protected void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Console.Write(e.Error.Message);
+                EnableControl(true);
+                return;
+            }
             DataTable dt = (DataTable)e.Result;
             dt.TableName = "Tax";
             grid.AutoGenerateColumns = false;
