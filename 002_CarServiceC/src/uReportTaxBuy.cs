@@ -27,7 +27,7 @@ namespace CarService.C
 
         private void SetCaption()
         {
-            if (Config.Language != Config.eLanguage.EN) //English
+            if (Config.Language == Config.eLanguage.EN) //English
             {
                 this.Tag = "Buying Tax";
             }
