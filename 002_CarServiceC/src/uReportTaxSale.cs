@@ -28,7 +28,7 @@ namespace CarService.C
 
         private void SetCaption()
         {
-            if (Config.Language != Config.eLanguage.EN) //English
+            if (Config.Language == Config.eLanguage.EN) //English
             {
                 this.Tag = "Sales Tax";
             }
@@ -88,18 +88,18 @@ namespace CarService.C
                 DataTable _dt = oBiz.ListBillYear();
                 int i = 0;
                 int NumberOfTries = 240; // (ตัวแปรเพื่อเป็น สั่ง หมดความอดทน) 240*250ms = 1 mi.
-                // A null or empty table both count as not loaded. The initial call is followed by
+                // A null table counts as not loaded; an empty table is a valid result. The initial call is followed by
                 // up to 240 retries, each failure followed by a 250 ms pause: 240 × 250 ms = 60 s.
-                while ((_dt == null || _dt.Rows.Count == 0) && i < NumberOfTries)
+                while (_dt == null && i < NumberOfTries)
                 {
                     _dt = oBiz.ListBillYear();
-                    if (_dt == null || _dt.Rows.Count == 0)
+                    if (_dt == null)
                     { 
                         System.Threading.Thread.Sleep(250); 
                         i++;
                     }
                 }
-                // After the retry limit, the table can still be null or empty and is passed on as
+                // After the retry limit, the table can still be null and is passed on as
                 // is.
                 base.SetComboYear(_dt);
                 oBiz = null;
