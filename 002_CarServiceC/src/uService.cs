@@ -387,7 +387,8 @@ namespace CarService.C
             uFooter.txtVatPercent.Text = oMaster.Vat.ToString();
             txtRemark.Text = oMaster.Note;
 
-            btnSave.Text = App.Language.GetString("บันทึก");
+            if (oMaster.BillStatusID != 1)
+                btnSave.Text = App.Language.GetString("บันทึก");
             btnCancel.Text = App.Language.GetString("ปิด");
 
             if (!chkPromptpay.Checked && !App.Systems.Company.IsUsedPromptPay)
@@ -763,7 +764,7 @@ namespace CarService.C
             if (btn != null)
             {
                 // In print mode the save is skipped and only the selected documents print.
-                if (btn.Text != App.Language.GetString("พิมพ์"))
+                if (!btn.Text.StartsWith(App.Language.GetString("พิมพ์")))
                 {
                     if (!ValidateData())
                         return;
@@ -851,19 +852,25 @@ namespace CarService.C
 
             // Printing runs after a successful save and also when the button is in print mode,
             // where validation and saving are skipped. A failed save returns before this point.
-            if (chkPrintService.Checked && chkPrintService.Enabled)
-                Print(App.Setting.eDocument.AR_Service);
-            if (chkPrintReceipt.Checked && chkPrintReceipt.Enabled)
-                Print(App.Setting.eDocument.AR_Receipt);
-            if (chkPrintTax.Checked && chkPrintTax.Enabled)
-                Print(App.Setting.eDocument.AR_Tax);
-            if (chkPrintRequisition.Checked && chkPrintRequisition.Enabled && chkPrintRequisition.Visible)
-                Print(App.Setting.eDocument.Requisition);
-            btnCancel_Click(null, null);
+            try
+            {
+                if (chkPrintService.Checked && chkPrintService.Enabled)
+                    Print(App.Setting.eDocument.AR_Service);
+                if (chkPrintReceipt.Checked && chkPrintReceipt.Enabled)
+                    Print(App.Setting.eDocument.AR_Receipt);
+                if (chkPrintTax.Checked && chkPrintTax.Enabled)
+                    Print(App.Setting.eDocument.AR_Tax);
+                if (chkPrintRequisition.Checked && chkPrintRequisition.Enabled && chkPrintRequisition.Visible)
+                    Print(App.Setting.eDocument.Requisition);
+            }
+            finally
+            {
+                btnCancel_Click(null, null);
+            }
         }
         /// <summary>
         /// The printed number is swapped on the master itself: the receipt number, the tax code, or
-        /// the prefixed bill code. Each requisition print adds the prefix again.
+        /// the prefixed bill code. The requisition prefixes the bill code shown on screen.
         /// </summary>
         private DataSet SetPrintData(App.Setting.eDocument PrintName)
         {
@@ -877,7 +884,7 @@ namespace CarService.C
                     oMaster.BillCode = oMaster.ReceiptCode;
                     break;
                 case App.Setting.eDocument.Requisition:
-                    oMaster.BillCode = App.oSystem.Document(PrintName).Prefix + oMaster.BillCode;
+                    oMaster.BillCode = App.oSystem.Document(PrintName).Prefix + txtBillCode.Text;
 
                     break;
             }
