@@ -264,6 +264,13 @@ namespace CarService.C
 
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, Drarivan.C.Global.Config.MessageBoxTitle,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return;
+            }
+
             Biz.Bill.AP_Invoice.Master M = _bill.oMaster;
 
             // A BillID of 0 after loading means there is no stored bill, so the form is prepared
