@@ -380,6 +380,12 @@ namespace CarService.C
                     this.pnlOrderItem.Visible = false;
                     break;
             }
+
+            System_Bill o = App.oSystem.Document(eTransaction).Bill;
+            this.chkShowProductCode.Checked = o.IsShowProductCode;
+            this.optByProduct.Checked = o.OrderByProduct;
+            this.optByService.Checked = !o.OrderByProduct;
+            this.chkIsEnglishPrint.Checked = o.IsEnglishPrint;
         }
 
         #endregion
