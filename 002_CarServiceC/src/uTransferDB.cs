@@ -21,6 +21,10 @@ namespace CarService.C
         /// ใช้เพื่อกำหนดสถานะเป็น จริง เพื่อป้องกันการการวนลูป หรือ คำนวนข้อมูลซ้ำ
         /// </summary>
         bool _isAfterVauleChanged;
+        /// <summary>
+        /// Set when bwProgress reports a failed transfer, so bw does not show the success message.
+        /// </summary>
+        bool _isTransferFailed;
 
         /// <summary>
         /// แปลข้อความภาษาไทยเป็นภาษาอังกฤษ เมื่อภาษาที่ตั้งไว้ไม่ใช่ภาษาไทย
@@ -141,7 +145,7 @@ namespace CarService.C
                     }
                     catch (Exception ex) {  MessageBox.Show(ex.Message, Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                 }
-                else { }
+                else { _t.sourceDB.FilePath = txtPath.Text; }
             }
             dlg = null;
         }
@@ -153,10 +157,13 @@ namespace CarService.C
             try
             {
                 string strProgress = ".";
-                UseWaitCursor = true;
+                Invoke((MethodInvoker)delegate
+                {
+                    UseWaitCursor = true;
 
-                //เริ่มการทำงาน worker process
-                if (!bwProgress.IsBusy) bwProgress.RunWorkerAsync();
+                    //เริ่มการทำงาน worker process
+                    if (!bwProgress.IsBusy) bwProgress.RunWorkerAsync();
+                });
 
                 // This worker only animates the status dots. The transfer itself runs in
                 // bwProgress, and the loop ends when bwProgress_RunWorkerCompleted sets
@@ -189,7 +196,7 @@ namespace CarService.C
             {
                 MessageBox.Show(((System.Exception)objResult).Message, Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else
+            else if (!_isTransferFailed)
             {
                 MessageBox.Show(GetString("โอนข้อมูลเรียบร้อยแล้ว"), Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -211,6 +218,7 @@ namespace CarService.C
                 // Save is disabled and the grid made read-only until bw_RunWorkerCompleted turns
                 // them back on.
                 EnableControl(false);
+                _isTransferFailed = false;
                 bw.RunWorkerAsync();
                 bw.WorkerReportsProgress = true;
             }
@@ -273,9 +281,13 @@ namespace CarService.C
         /// </summary>
         void bwProgress_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Any exception stored by bwProgress_DoWork shows this warning. UseWaitCursor is
+            // Any exception stored or thrown by bwProgress_DoWork shows this warning. UseWaitCursor is
             // cleared in every case so the bw loop can end.
-            if (e.Result != null) Drarivan.C.Global.UI.MessageBox.Warning.Show("โอนข้อมูลไม่สำเร็จ");
+            if (e.Error != null || e.Result != null)
+            {
+                _isTransferFailed = true;
+                Drarivan.C.Global.UI.MessageBox.Warning.Show("โอนข้อมูลไม่สำเร็จ");
+            }
 
             UseWaitCursor = false;
         }
