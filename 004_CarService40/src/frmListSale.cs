@@ -93,10 +93,10 @@ public class frmListSale : Form
 
     private void frmListSale_KeyDown(object sender, KeyEventArgs e)
     {
-        // ActiveControl can be null when nothing on the form has focus, and GetType would then
-        // throw. Only the four lists matched below receive key presses; the stock adjustment list
+        // ActiveControl can be null when nothing on the form has focus, and then no list receives
+        // the key. Only the four lists matched below receive key presses; the stock adjustment list
         // and any other control get none.
-        var t = ActiveControl.GetType();
+        var t = ActiveControl?.GetType();
         switch (t)
         {
             case var _ when t == typeof(uListInvoice):
