@@ -621,11 +621,14 @@ namespace CarService40
             mnuUtility.Enabled = mnuSystemSetting.Enabled || mnuDB.Enabled || mnuUser.Enabled;
 
             // Only some side-bar items follow their menu items here. Receipt, quotation and adjust
-            // stock keep their own state.
+            // stock follow theirs while they are still on the side bar.
             vbAccelerator.Components.ListBarControl.ListBarItemCollection i = sideMenu.Groups[mnuWork.Name].Items;
             i[mnuBuy.Name].Enabled = mnuBuy.Enabled;
             i[mnuSale.Name].Enabled = mnuSale.Enabled;
             i[mnuService.Name].Enabled = mnuService.Enabled;
+            if (i[mnuReceiptCar.Name] != null) i[mnuReceiptCar.Name].Enabled = mnuReceiptCar.Enabled;
+            if (i[mnuQuotation.Name] != null) i[mnuQuotation.Name].Enabled = mnuQuotation.Enabled;
+            if (i[mnuAdjustStock.Name] != null) i[mnuAdjustStock.Name].Enabled = mnuAdjustStock.Enabled;
 
             i = sideMenu.Groups[mnuData.Name].Items;
             i[mnuProduct.Name].Enabled = mnuProduct.Enabled;
@@ -675,8 +678,8 @@ namespace CarService40
 
                 vbAccelerator.Components.ListBarControl.ListBarGroup g = sideMenu.Groups[mnuWork.Name];
                 vbAccelerator.Components.ListBarControl.ListBarItemCollection i = g.Items;
-                i.Remove(i[mnuAdjustStock.Name]);
-                i.Remove(i[mnuReceiptCar.Name]);
+                if (i[mnuAdjustStock.Name] != null) i.Remove(i[mnuAdjustStock.Name]);
+                if (i[mnuReceiptCar.Name] != null) i.Remove(i[mnuReceiptCar.Name]);
 
                 // This branch applies only to the Standard edition.
                 if (Drarivan.C.Global.Config.Edition != Drarivan.C.Global.Config.eEdition.Expert)
@@ -713,20 +716,20 @@ namespace CarService40
 
                     g = sideMenu.Groups[mnuWork.Name];
                     i = g.Items;
-                    i.Remove(i[mnuQuotation.Name]);
-                    i.Remove(i[mnuReceiptCar.Name]);
-                    i.Remove(i[mnuAdjustStock.Name]);
+                    if (i[mnuQuotation.Name] != null) i.Remove(i[mnuQuotation.Name]);
+                    if (i[mnuReceiptCar.Name] != null) i.Remove(i[mnuReceiptCar.Name]);
+                    if (i[mnuAdjustStock.Name] != null) i.Remove(i[mnuAdjustStock.Name]);
 
                     g = sideMenu.Groups[mnuReport.Name];
                     i = g.Items;
-                    i.Remove(i[mnuReportAnalyse.Name]);
+                    if (i[mnuReportAnalyse.Name] != null) i.Remove(i[mnuReportAnalyse.Name]);
 
                     // Without HW support the history reports are removed entirely. With HW support
                     // they remain, and the side bar opens the cash-drawer report.
                     if (!Drarivan.C.Global.Config.IsSupportHW)
                     {
                         mnuReportHistory.Visible = false;
-                        i.Remove(i[mnuReportHistory.Name]);
+                        if (i[mnuReportHistory.Name] != null) i.Remove(i[mnuReportHistory.Name]);
                     }
                 }
             }
