@@ -649,8 +649,10 @@ namespace CarService40
         /// </summary>
         private void ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            ToolStripButton tb = e.ClickedItem as ToolStripButton;
+            if (tb == null) return;
             C.App.UI.ItemChecked(sender, e);
-            RefreshUI((ToolStripButton)e.ClickedItem);
+            RefreshUI(tb);
         }
 
         /// <summary>
