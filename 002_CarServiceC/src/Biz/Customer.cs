@@ -133,8 +133,8 @@ namespace CarService.C.Biz
         internal bool IsUsedPromotion(object CustomerTypeID, object ProductID)
         {
             Where.Append(Concat).Append(" UsedDiscountPromotion=true");
-            // OLEDB gets the boolean as 1 instead of true, by rewriting text already in Where.
-            if (Config.DatabaseType == Config.eDBType.OLEDB)
+            // MSSQL gets the boolean as 1 instead of true, by rewriting text already in Where.
+            if (Config.DatabaseType == Config.eDBType.MSSQL)
                 Where.Replace(" UsedDiscountPromotion=true", " UsedDiscountPromotion=1");
             Concat = " and";
             // Both IDs are unboxed as int, so null or another numeric type throws.
