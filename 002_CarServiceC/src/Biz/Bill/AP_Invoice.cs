@@ -118,7 +118,7 @@ namespace CarService.C.Biz.Bill
                 oMaster.SystemID = App.oSystem.Company.ID;
                 oMaster.IsIncludeVat = false;
                 oMaster.CurrentDataTable.Rows.Add(oMaster.CurrentDataRow);
-                oMaster.Save(Trans);
+                if (!oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Save("บิล").ToString());
 
                 SupplierInvoiceDetails oDetail = new SupplierInvoiceDetails();
                 oDetail.Load(0);
@@ -145,10 +145,10 @@ namespace CarService.C.Biz.Bill
                     // overwrite the row just added.
                     oDetail.CurrentDataRow = oDetail.CurrentDataTable.NewRow();
                 }
-                oDetail.Save(Trans);
+                if (!oDetail.Save(Trans)) throw new Exception(Message.Can.Not.Save("รายละเอียดบิล").ToString());
                 oMaster.TotalPrice = TotalPrice;
 
-                oMaster.Save(Trans);
+                if (!oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Save("บิล").ToString());
             }
             catch (Exception ex)
             {
