@@ -16,6 +16,8 @@ namespace CarService.C
     /// </summary>
     public class uListFault : uList
     {
+        private string _recordsFormat;
+
         public uListFault()
             : this(Config.eFormType.Browse)
         {
@@ -95,8 +97,12 @@ namespace CarService.C
         private void bw_Completed(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
-            lblRecords.Text = string.Format(lblRecords.Text, grid.Rows.Count);
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            if (_recordsFormat == null) _recordsFormat = lblRecords.Text;
+            lblRecords.Text = string.Format(_recordsFormat, grid.Rows.Count);
             EnableControl(true);
             if (FormType == Config.eFormType.ใบแจ้งซ่อม && btnEdit.Enabled) grid.Focus();
             // Commits the delete that btnDelete_Click left open.
@@ -134,7 +140,7 @@ namespace CarService.C
             try
             {
                 DataTable dt = (DataTable)grid.DataSource;
-                dt.Rows[row.Index].Delete();
+                ((DataRowView)row.DataBoundItem).Row.Delete();
                 if (!new Fault().Save(dt.GetChanges(DataRowState.Deleted), App.DB.GetActiveTransaction()))
                     throw new Exception(Message.Delete.Error.ToString());
             }
