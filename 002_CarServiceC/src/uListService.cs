@@ -45,9 +45,8 @@ namespace CarService.C
                 DataRow dr = null;
                 if (dtGrid != null && grid.CurrentRow != null)
                 {
-                    // The grid row index is used directly as the DataTable row index. This relies
-                    // on the grid rows keeping the table's order.
-                    dr = dtGrid.Rows[grid.CurrentRow.Index];
+                    // The row bound to the current grid row is returned, so sorting does not matter.
+                    dr = ((DataRowView)grid.CurrentRow.DataBoundItem).Row;
                 }
                 return dr;
             }
@@ -144,7 +143,10 @@ namespace CarService.C
         private void Bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             grid.AutoGenerateColumns = false;
-            grid.DataSource = e.Result;
+            if (e.Error == null)
+                grid.DataSource = e.Result;
+            else
+                MessageBox.Show(e.Error.Message, Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lblRecords.Text = App.Language.Common.RecordCount(grid.Rows.Count);
             EnableControl(true);
 
