@@ -81,7 +81,8 @@ namespace CarService.C
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            grid.DataSource = e.Result;
+            if (e.Error == null) grid.DataSource = e.Result;
+            else Console.WriteLine(e.Error.Message);
             EnableControl(true);
             lblRecords.Text = string.Format(sRecords, grid.Rows.Count);
         }
