@@ -137,6 +137,30 @@ namespace Tests
             }
         }
 
+        // A paid sale opens again in print mode; its button prints and saves nothing.
+        [Fact]
+        public void PaidSaleOpensAgainInPrintMode()
+        {
+            using (new TestDb())
+            {
+                Product("P1", 100m);
+                uInvoice bill = Ui.Show(new uInvoice(), false);
+                using (bill.FindForm())
+                {
+                    DataGridView grid = Grid(bill);
+                    Type(grid, grid.Rows[grid.NewRowIndex].Cells["cProductCode"], "P1");
+                    bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = bill.chkPrintReceipt.Checked = false;
+                    Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave"), top => { Ui.Get<Control>(top, "txtReceive").Text = "500"; Ui.Get<Button>(top, "btnOK").PerformClick(); }));
+                }
+                bill = Ui.Show(new uInvoice(1));
+                using (bill.FindForm())
+                {
+                    bill.chkPrintInvoice.Checked = bill.chkPrintTax.Checked = bill.chkPrintReceipt.Checked = false;
+                    Assert.Empty(Ui.Click(Ui.Field<Button>(bill, "btnSave")));
+                }
+            }
+        }
+
         // A quotation for a car: two parts lines typed on the parts tab and two service lines on the service tab, totalled
         // and saved as the quotation's lines.
         [Fact]
@@ -280,6 +304,16 @@ namespace Tests
                 Assert.Equal(new object[] { "สมชาย", "1234", "500.00", 2 },
                     new object[] { header.txtCustomerName.Text, header.txtCarRegistration.Text, Ui.Field<uFooterBill>(bill, "uFooter").txtTotal.Text, bill.cboStatus.SelectedValue });
                 Assert.Equal(2.0, Convert.ToDouble(Row(grid, "P1").Cells["cQuantity"].Value));
+                // Two quotations taken in turn into the saved bill: the second meets the lines the first marked deleted.
+                foreach (string code in new[] { "QT1", "QT2" })
+                {
+                    int q = TestDb.Add("Quotations", "QuotationCode", code, "CarID", 1);
+                    foreach (bool part in new[] { true, false })
+                        TestDb.Add("QuotationDetails", "QuotationID", q, "ProductServiceID", 1, "ProductServiceCode", part ? "P1" : "S01", "Quantity", 3f, "Price", 100m, "ProductServiceStatus", part);
+                    Ui.Field<System.ComponentModel.BackgroundWorker>(bill, "bw").RunWorkerAsync(q);
+                    Ui.Settle(bill);
+                }
+                Assert.Equal("QT2", bill.txtQuotationCode.Text);
                 Assert.Equal(new[] { CarService.C.Message.Save.Complete }, Ui.Click(Ui.Field<Button>(bill, "btnSave")));
             }
         }

@@ -211,6 +211,15 @@ namespace Tests
                 DataTable stock = new CarService.C.Biz.Report().Product("P1", null, null, null);
                 Assert.Equal(new[] { 3.0, 300.0, 100.0 }, new[] { "Remain", "SumPrice", "AvgPrice" }.Select(c => Convert.ToDouble(stock.Rows[0][c])));
                 Assert.Equal(new[] { 0, 1 }, new[] { "3", "4" }.Select(typed => new CarService.C.Biz.Report().Product("P1", null, null, typed).Rows.Count));
+
+                // The purchase cut to 1 leaves its lot at -2, as much as the adjustment took out: both count.
+                buy.Load(buy.oMaster.BillID);
+                buy.dtDetail.Rows[0]["Quantity"] = 1f;
+                App.DB.BeginTransaction();
+                buy.Save(App.DB.GetActiveTransaction());
+                App.DB.CommitTransaction();
+                Assert.Equal(-4f, Remain(oil));
+                Assert.Equal(-4.0, Convert.ToDouble(new CarService.C.Biz.StockManager2().ListProduct("P1").Rows[0]["Remain"]));
             }
         }
     
@@ -233,6 +242,27 @@ namespace Tests
                 Assert.Equal(6, DataTests.Count("SELECT SUM(BillStatusID) FROM CustomerInvoiceMasters WHERE BillCode = 'บิลที่ล้าง'"));
                 Assert.Equal(3, DataTests.Count("SELECT COUNT(*) FROM CustomerInvoiceMasters"));
                 Assert.Equal(8f, Remain(oil));
+            }
+        }
+
+        // A service bill's summary keeps the quantity of its service lines and adds them to its total, whatever the
+        // number of parts lines on the bills.
+        [Fact]
+        public void CleaningServiceBillsKeepsTheServiceQuantityAndTotal()
+        {
+            using (new TestDb())
+            {
+                int oil = Product("P1"), car = TestDb.Add("Cars", "CarRegistration", "1234");
+                for (int i = 0; i < 2; i++)
+                {
+                    int bill = TestDb.Add("CustomerInvoiceMasters", "BillCode", "SV" + i, "BillDate", new DateTime(2020, 1, 5), "BillStatusID", 1, "CustomerID", 1);
+                    for (int j = 0; j < 2; j++) TestDb.Add("CustomerInvoiceDetails", "BillID", bill, "ProductID", oil, "Quantity", 1f, "Price", 100m);
+                    TestDb.Add("ServiceDetails", "ServiceMasterID", TestDb.Add("ServiceMasters", "CustomerInvoiceMasterID", bill, "CarID", car), "ServiceID", 1, "Quantity", 3f, "Price", 100m);
+                }
+                App.DB.BeginTransaction();
+                Assert.Equal(2, new AR_Service().CleanBill(new DateTime(2020, 12, 31), false, App.DB.GetActiveTransaction()));
+                App.DB.CommitTransaction();
+                Assert.Equal(new[] { 6, 1000 }, new[] { DataTests.Count("SELECT SUM(Quantity) FROM ServiceDetails"), DataTests.Count("SELECT TotalPrice FROM CustomerInvoiceMasters") });
             }
         }
     }

@@ -35,10 +35,33 @@ namespace Tests
                     Assert.Equal(3, grid.Rows.Count);
                     Ui.Get<Control>(list, "txtBrand").Text = "Toyota";
                     Ui.Search(list);
+                    Assert.Equal("จำนวน 2 รายการ", Ui.Field<Label>(list, "lblRecords").Text);
                     Assert.Equal(new[] { "กข 1234", "ขค 9999" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cCarRegistration"].Value).OrderBy(s => s));
                     Ui.Get<Control>(list, "txtCarRegistration").Text = "99";
                     Ui.Search(list);
                     Assert.Equal("ขค 9999", grid.Rows.Cast<DataGridViewRow>().Single().Cells["cCarRegistration"].Value);
+                }
+            }
+        }
+
+        // Sorted by a column header, the car list deletes the car picked, not the one at that place in the search's order.
+        [Fact]
+        public void SortedCarListDeletesTheCarPicked()
+        {
+            using (new TestDb())
+            {
+                int owner = TestDb.Add("Customers", "CustomerName", "สมชาย");
+                Car("กข 1234", "Toyota", owner);
+                Car("ขค 9999", "Honda", owner);
+                uListCar list = Ui.Show(new uListCar(), false);
+                using (list.FindForm())
+                {
+                    DataGridView grid = Ui.Search(list);
+                    grid.Sort(grid.Columns["cCarRegistration"], ListSortDirection.Descending);
+                    grid.CurrentCell = grid.Rows[0].Cells["cCarRegistration"];
+                    list.BeginInvoke((Action)(() => Application.OpenForms.Cast<Form>().Last().DialogResult = DialogResult.Yes));
+                    Ui.Click(Ui.Field<Button>(list, "btnDelete"));
+                    Assert.Equal("กข 1234", grid.Rows.Cast<DataGridViewRow>().Single().Cells["cCarRegistration"].Value);
                 }
             }
         }
@@ -113,6 +136,7 @@ namespace Tests
                     dates.DateEnd = DateTime.Today;
                     Func<string[]> codes = () => Ui.Search(report).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cBillCode"].Value).OrderBy(s => s).ToArray();
                     Assert.Equal(new[] { "PO1", "PO2" }, codes());
+                    Assert.Equal("จำนวน 2 รายการ", Ui.Field<Label>(report, "lblRecords").Text);   // not the count of the search at opening
                     Assert.True(Ui.Field<Button>(report, "btnPrint").Enabled);
                     dates.Checked = false;
                     Ui.Field<Button>(report, "btnSearch").PerformClick();

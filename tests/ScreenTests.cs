@@ -282,6 +282,19 @@ namespace Tests
             }
         }
 
+        // With the company's auto search on (the default), the cash drawer report opens on its default range, the last year.
+        [Fact]
+        public void CashDrawerAutoSearchListsTheLastYear()
+        {
+            using (new TestDb())
+            {
+                TestDb.Add("CashDrawers", "CashDate", DateTime.Today.AddHours(9), "Staff", "admin");
+                uReportCashDrawer report = Ui.Show(new uReportCashDrawer(), false);
+                Assert.Equal(1, report.grid.Rows.Count);
+                report.FindForm().Dispose();
+            }
+        }
+
         // Issue 23: non-moving stock lists the products in stock that no sale of the period took.
         [Fact]
         public void NonMovingStockListsTheProductsNoSaleTook()
@@ -352,6 +365,25 @@ namespace Tests
                 Drarivan.C.Global.Config.ActiveUser = new Drarivan.C.Biz.Users();   // logged out: no permission
                 using (var sale = new frmSale2())
                     Assert.All(Ui.Field<ToolStrip>(sale, "ts").Items.OfType<ToolStripButton>(), tb => Assert.False(tb.Enabled, tb.Text));
+            }
+        }
+
+        // The adjustment's quantity box takes a minus sign, as an adjustment lowers stock, and refuses letters.
+        [Fact]
+        public void AdjustmentQuantityTakesAMinusAndRefusesLetters()
+        {
+            using (new TestDb())
+            {
+                var grid = Ui.Field<DataGridView>(Ui.Field<object>(Ui.Show(new uAdjustStock()), "uGrid"), "grid");
+                grid.CurrentCell = grid.Rows[0].Cells["cQuantity"];
+                grid.BeginEdit(true);
+                var onKeyPress = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.Equal(new[] { false, true }, new[] { '-', 'x' }.Select(c =>
+                {
+                    var e = new KeyPressEventArgs(c);
+                    onKeyPress.Invoke(grid.EditingControl, new object[] { e });
+                    return e.Handled;
+                }));
             }
         }
     }
