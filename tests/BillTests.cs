@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 6: a sale entered on uInvoice through its item grid and footer, the change of a cash payment, the grid's
-    // quantity check. Issue 20: the remark of a new sale, a PromptPay sale saved again, a quotation's parts and services.
+    // A sale entered on uInvoice through its item grid and footer, the change of a cash payment, the grid's
+    // quantity check. The remark of a new sale, a PromptPay sale saved again, a quotation's parts and services.
     public class BillTests
     {
         /// <summary>A product of the price with stock of 10, as a purchase leaves it.</summary>
@@ -222,7 +222,7 @@ namespace Tests
             }
         }
 
-        // Issue 33: from the entry row Enter left, one click on another line's cell makes that cell current (Mono put the
+        // From the entry row Enter left, one click on another line's cell makes that cell current (Mono put the
         // cursor on a cell of its own choosing when it dropped the entry row's blank item).
         [Fact]
         public void OneClickFromTheEntryRowMakesTheClickedCellCurrent()
@@ -268,7 +268,7 @@ namespace Tests
             Assert.Equal(new[] { "", "279.50 OK", "", "279.50 OK" }, seen);
         }
 
-        // Issue 18: a service bill saved without a quotation opens again from its list with its customer, car, line,
+        // A service bill saved without a quotation opens again from its list with its customer, car, line,
         // total and status, and saves again; the list's delete asks first and, unanswered, deletes nothing.
         [Fact]
         public void ServiceBillOpensAgainAsSavedAndItsListAsksBeforeDeleting()
@@ -318,7 +318,7 @@ namespace Tests
             }
         }
 
-        // Issue 30: in the service bill's grid a code cleared removes its line, and a code typed again adds one to its line;
+        // In the service bill's grid a code cleared removes its line, and a code typed again adds one to its line;
         // each is typed where Enter left the cursor, and the program goes on to save the bill as shown.
         [Fact]
         public void ServiceTypedTwiceIsOneLineOfTwoAndAClearedCodeRemovesItsLine()
@@ -354,7 +354,7 @@ namespace Tests
             }
         }
 
-        // Issue 27: a car receipt takes a fault typed in by its code, digits and all, and saves it for the car.
+        // A car receipt takes a fault typed in by its code, digits and all, and saves it for the car.
         [Fact]
         public void CarReceiptTakesAFaultTypedByItsCode()
         {

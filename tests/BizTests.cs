@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 4: bills, stock and users through the project's Biz code; issue 12: the record limit of an unregistered copy.
+    // Bills, stock and users through the project's Biz code; the record limit of an unregistered copy.
     public class BizTests
     {
         static float Remain(int product)
@@ -206,7 +206,7 @@ namespace Tests
                 adjust.Save(App.DB.GetActiveTransaction());
                 App.DB.CommitTransaction();
                 Assert.Equal(3f, Remain(oil));
-                // Issue 27: the stock report values the adjustment's move-out at its line's cost, and lists a product under
+                // The stock report values the adjustment's move-out at its line's cost, and lists a product under
                 // "remaining less than" only when its remain is below the number typed.
                 DataTable stock = new CarService.C.Biz.Report().Product("P1", null, null, null);
                 Assert.Equal(new[] { 3.0, 300.0, 100.0 }, new[] { "Remain", "SumPrice", "AvgPrice" }.Select(c => Convert.ToDouble(stock.Rows[0][c])));

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 3: the data layer (DataObject.Base, newDB) and the database stand-in under the project's own data objects and queries.
+    // The data layer (DataObject.Base, newDB) and the database stand-in under the project's own data objects and queries.
     public class DataTests
     {
         internal static int Count(string sql)

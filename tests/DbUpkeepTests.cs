@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 15: database upkeep (new, save as, backup, clean, transfer, upgrade) on files of the database stand-in.
+    // Database upkeep (new, save as, backup, clean, transfer, upgrade) on files of the database stand-in.
     // The program's data folder (~/.config/<product>) is moved to a temp folder for these tests.
     public class DbUpkeepTests : IDisposable
     {
@@ -96,7 +96,7 @@ namespace Tests
             Assert.Equal(other, App.DB.CurrentDB.FilePath);
         }
 
-        // Issue 21: after each switch from the main window's menus the sale screen offers the prefix of the database now
+        // After each switch from the main window's menus the sale screen offers the prefix of the database now
         // in use, and the recent list holds each database once however it was named.
         [Fact]
         public void SwitchFromTheMainWindowRunsOnTheSettingsOfTheDatabaseInUse()

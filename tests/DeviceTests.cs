@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 14: the Thai ID card reader, LINE notices and the PromptPay payload, each against its stand-in.
+    // The Thai ID card reader, LINE notices and the PromptPay payload, each against its stand-in.
     public class DeviceTests
     {
         static string Hex(byte[] bytes)

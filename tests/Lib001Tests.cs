@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 13: the 001 library's BizObject.Customer finds a customer type's discount promotion for a product.
+    // The 001 library's BizObject.Customer finds a customer type's discount promotion for a product.
     public class Lib001Tests
     {
         [Fact]

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 11: reports and bills handed to the project's PrintObject carry their data into the report document.
+    // Reports and bills handed to the project's PrintObject carry their data into the report document.
     public class PrintTests
     {
         /// <summary>The text the preview shows of the document (title, formula values, rows of each table).</summary>

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 8: the .resx of every resource class, form and control, and the language lookup through them.
+    // The .resx of every resource class, form and control, and the language lookup through them.
     public class ResourceTests
     {
         static readonly Assembly[] Assemblies = { typeof(App).Assembly, typeof(CarService40.frmMain).Assembly, typeof(SytaZo.frmRegister).Assembly };

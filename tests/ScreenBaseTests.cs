@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 5: list, edit and report screens on the framework bases; the amount-in-words and key-filter rules.
+    // List, edit and report screens on the framework bases; the amount-in-words and key-filter rules.
     public class ScreenBaseTests
     {
         static int Car(string registration, string brand, int customer)
@@ -140,7 +140,7 @@ namespace Tests
                     Assert.True(Ui.Field<Button>(report, "btnPrint").Enabled);
                     dates.Checked = false;
                     Ui.Field<Button>(report, "btnSearch").PerformClick();
-                    Assert.False(Ui.Field<Button>(report, "btnPrint").Enabled);   // not while the search runs (issue 30)
+                    Assert.False(Ui.Field<Button>(report, "btnPrint").Enabled);   // not while the search runs
                     Assert.Equal(new[] { "PO1", "PO2", "PO3" }, codes());
                 }
             }

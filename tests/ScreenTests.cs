@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 10: the screens written for the program, each doing its job on a database of made-up rows.
+    // The screens written for the program, each doing its job on a database of made-up rows.
     public class ScreenTests
     {
         [Fact]
@@ -295,7 +295,7 @@ namespace Tests
             }
         }
 
-        // Issue 23: non-moving stock lists the products in stock that no sale of the period took.
+        // Non-moving stock lists the products in stock that no sale of the period took.
         [Fact]
         public void NonMovingStockListsTheProductsNoSaleTook()
         {

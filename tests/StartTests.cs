@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests
 {
-    // Issue 7: the login (uLogin) and the permissions that gate frmMain's menus; issue 9: the start up to a logged-in frmMain.
+    // The login (uLogin) and the permissions that gate frmMain's menus; the start up to a logged-in frmMain.
     public class StartTests
     {
         /// <summary>Answers the login dialog as admin with each password in turn, then cancels it.</summary>
@@ -77,8 +77,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Issue 22: the side-bar items of receipt, quotation and adjust stock open nothing the group is refused, nor while
-        /// nobody is logged in; logging out and in again brings the main window back with its work page and (issue 26) the
+        /// The side-bar items of receipt, quotation and adjust stock open nothing the group is refused, nor while
+        /// nobody is logged in; logging out and in again brings the main window back with its work page and the
         /// recent-database list.
         /// </summary>
         [Fact]
@@ -108,7 +108,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Issue 26: with the company's overdue alert on, the list of unpaid bills at the start closes with its ปิด button.</summary>
+        /// <summary>With the company's overdue alert on, the list of unpaid bills at the start closes with its ปิด button.</summary>
         [Fact]
         public void OverdueAlertAtTheStartClosesWithItsButtonAndTheMainWindowComesUp()
         {
@@ -161,7 +161,7 @@ namespace Tests
                 Assert.Equal("admin", user);
                 Assert.Equal("uService", page);   // frmSale2 with the administrator's first work page
                 Assert.StartsWith("Demo of ", Path.GetFileName(db));
-                Assert.True(room >= 1031, room.ToString());   // issue 33: the work page has the sale screen's designed width (uInvoice)
+                Assert.True(room >= 1031, room.ToString());   // the work page has the sale screen's designed width (uInvoice)
                 Assert.True(File.Exists(db));
             }
             finally
