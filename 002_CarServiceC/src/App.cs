@@ -499,8 +499,8 @@ namespace CarService.C
             #endregion
         }
         internal static void LoadYear(System.Windows.Forms.ComboBox cbo, bool All = true){
-            CarService.C.Biz.Graph oBill = new Biz.Graph();
-            DataTable dt = oBill.ListYear();
+            CarService.C.Biz.Graph oGraph = new Biz.Graph();
+            DataTable dt = oGraph.ListYear();
 
             if (All) Drarivan.C.Global.UI.SetComboSource(cbo, dt, "ID", "InvoiceYear", Drarivan.C.Utility.UI.eComboList.All);
             else Drarivan.C.Global.UI.SetComboSource(cbo, dt, "ID", "InvoiceYear", Drarivan.C.Utility.UI.eComboList.Data);
@@ -1023,12 +1023,12 @@ namespace CarService.C
                     break;
                 case Setting.eDocument.AR_Invoice:
                     CarService.C.DataObject.CustomerInvoiceMasters oCustomerInvoiceMasters = new CarService.C.DataObject.CustomerInvoiceMasters();
-                    CarService.C.Biz.Bill.AR_Invoice obk = new Biz.Bill.AR_Invoice();
-                    Count = obk.List(null, null).Rows.Count;
+                    CarService.C.Biz.Bill.AR_Invoice oInvoice = new Biz.Bill.AR_Invoice();
+                    Count = oInvoice.List(null, null).Rows.Count;
                     break;
                 case Setting.eDocument.AR_Service:
-                    CarService.C.Biz.Bill.AR_Service obks = new Biz.Bill.AR_Service(Drarivan.C.Global.Config.eDBType.Access);
-                    Count = obks.List(null, null).Rows.Count;
+                    CarService.C.Biz.Bill.AR_Service oService = new Biz.Bill.AR_Service(Drarivan.C.Global.Config.eDBType.Access);
+                    Count = oService.List(null, null).Rows.Count;
                     break;
                 case Setting.eDocument.Quotation:
                     CarService.C.DataObject.Quotations oQuotations = new CarService.C.DataObject.Quotations();

@@ -454,9 +454,9 @@ namespace CarService.C
                 // and the first row taken; its ID column is the lookup list's name.
                 if (drFound == null)
                 {
-                    CarService.C.Biz.StockManager mCar = new CarService.C.Biz.StockManager();
-                    DataTable dt = mCar.ListService(ServiceCode, "", "", 0, true, 0);
-                    mCar = null;
+                    CarService.C.Biz.StockManager oStock = new CarService.C.Biz.StockManager();
+                    DataTable dt = oStock.ListService(ServiceCode, "", "", 0, true, 0);
+                    oStock = null;
                     if (dt != null && dt.Rows.Count != 0)
                     {
                         drFound = dt.Rows[0];

@@ -343,13 +343,13 @@ namespace CarService.C
                 else
                     obj = null;
 
-                CarService.C.DataObject.Quotations objb = new DataObject.Quotations();
-                objb.drSearch["CarID"] = row.Cells[cCarID.Name].Value;
-                objb.Load(objb.drSearch, null);
-                if (objb.CurrentDataTable.Rows.Count != 0)
+                CarService.C.DataObject.Quotations oQuotations = new DataObject.Quotations();
+                oQuotations.drSearch["CarID"] = row.Cells[cCarID.Name].Value;
+                oQuotations.Load(oQuotations.drSearch, null);
+                if (oQuotations.CurrentDataTable.Rows.Count != 0)
                     throw new Exception(Message.Can.Not.Delete(Cells[cCarRegistration.Name].Value.ToString()).WithRelatedQuotationBill);
                 else
-                    objb = null;
+                    oQuotations = null;
 
 
             }

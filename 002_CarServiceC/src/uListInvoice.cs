@@ -269,7 +269,7 @@ namespace CarService.C
             CarService.C.Biz.Bill.AR_Invoice.Master v = ao.oMaster;
 
             #region remove stock 
-            CarService.C.Biz.StockManager smag = new CarService.C.Biz.StockManager();
+            CarService.C.Biz.StockManager oStock = new CarService.C.Biz.StockManager();
             Drarivan.C.Biz.StockManager.Bill bill = new Drarivan.C.Biz.StockManager.Bill(null);
 
             bill.BillID = v.BillID;
@@ -277,10 +277,10 @@ namespace CarService.C
             bill.Type = 2;
             bill.Status = 3;
             bill.dtDetail = ao.dtDetail.Copy();
-            smag.UpdateStock(bill, Trans);
+            oStock.UpdateStock(bill, Trans);
 
             bill = null;
-            smag = null;
+            oStock = null;
 
             #endregion 
             Receipts o = new Receipts();

@@ -385,11 +385,11 @@ namespace CarService.C
             // The master row is marked deleted and saved through its own table. The table is
             // renamed first so the save targets CustomerInvoiceMasters.
             m.CurrentDataRow.Delete();
-            CarService.C.DataObject.CustomerInvoiceMasters oAROM = new CarService.C.DataObject.CustomerInvoiceMasters();
-            oAROM.CurrentDataTable = m.CurrentDataRow.Table;
-            oAROM.CurrentDataTable.TableName = "CustomerInvoiceMasters";
-            if (!oAROM.Save(Trans)) throw new Exception(Message.Can.Not.Delete(m.BillCode.ToString()).ToString());
-            oAROM = null;
+            CarService.C.DataObject.CustomerInvoiceMasters oMaster = new CarService.C.DataObject.CustomerInvoiceMasters();
+            oMaster.CurrentDataTable = m.CurrentDataRow.Table;
+            oMaster.CurrentDataTable.TableName = "CustomerInvoiceMasters";
+            if (!oMaster.Save(Trans)) throw new Exception(Message.Can.Not.Delete(m.BillCode.ToString()).ToString());
+            oMaster = null;
 
             oAR = null;
         }

@@ -108,13 +108,13 @@ namespace CarService.C
 		/// </summary>
 		private void SyncMechnicData(DataRow dr)
 		{
-			CarService.C.DataObject.Mechanics Mechanicso = new Mechanics();
+			CarService.C.DataObject.Mechanics oMechanic = new Mechanics();
 
-			Mechanicso.CurrentDataRow = dr;
-			Mechanicso.MechanicID = (int)_dr["MechanicID"];
-			Mechanicso.MechanicName = (string)_dr["MechanicName"];
+			oMechanic.CurrentDataRow = dr;
+			oMechanic.MechanicID = (int)_dr["MechanicID"];
+			oMechanic.MechanicName = (string)_dr["MechanicName"];
 
-			Mechanicso = null;
+			oMechanic = null;
 		}
 		#endregion
 
@@ -159,11 +159,11 @@ namespace CarService.C
 		/// </summary>
 		private void RefreshMechanic(DataRow dr)
 		{
-			CarService.C.DataObject.Mechanics Mechanicso = new Mechanics();
+			CarService.C.DataObject.Mechanics oMechanic = new Mechanics();
 
-			Mechanicso.CurrentDataRow = dr;
-			txtMechanicName.Tag = Mechanicso.MechanicID;
-			txtMechanicName.Text = Mechanicso.MechanicName;
+			oMechanic.CurrentDataRow = dr;
+			txtMechanicName.Tag = oMechanic.MechanicID;
+			txtMechanicName.Text = oMechanic.MechanicName;
 		}
 
 		#endregion

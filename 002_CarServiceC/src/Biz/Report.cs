@@ -605,7 +605,7 @@ namespace CarService.C.Biz
             }
 
 
-            string Gorup = "ProductID, ProductCode, ProductName, UnitPrice, UnitName, CategoryID, CategoryName, FloorsID, FloorsName";
+            string Group = "ProductID, ProductCode, ProductName, UnitPrice, UnitName, CategoryID, CategoryName, FloorsID, FloorsName";
 
             string IfNullMoveInRemain = "IIF(ISNULL(SUM(MoveInRemain)),0,SUM(MoveInRemain))";
             string IfNullMoveInUnitCost = "IIF(ISNULL(MoveInRemain), 0,MoveInRemain) * IIF(ISNULL(MoveInProductUnitCost), 0,MoveInProductUnitCost)";
@@ -622,10 +622,10 @@ namespace CarService.C.Biz
             string MoveInNotMovement = "SELECT DISTINCT Products.ProductID FROM CustomerInvoiceMasters"
                                                     + " INNER JOIN (CustomerInvoiceDetails INNER JOIN Products ON CustomerInvoiceDetails.ProductID = Products.ProductID) ON CustomerInvoiceMasters.BillID = CustomerInvoiceDetails.BillID" + sWhereMoveIn.ToString();
 
-            cmd.CommandText = "SELECT " + Gorup + ", " + IfNullMoveInRemain + " AS SumOfMoveInRemain FROM"
+            cmd.CommandText = "SELECT " + Group + ", " + IfNullMoveInRemain + " AS SumOfMoveInRemain FROM"
                                             + " (SELECT StockProducts.* FROM (" + MoveInRemain + ") AS StockProducts LEFT JOIN (" + MoveInNotMovement
                                             + ") AS qryMovement ON StockProducts.ProductID = qryMovement.ProductID"
-                                            + " WHERE qryMovement.ProductID IS NULL) AS qryNotMovement" + Where.ToString() + " GROUP BY " + Gorup;
+                                            + " WHERE qryMovement.ProductID IS NULL) AS qryNotMovement" + Where.ToString() + " GROUP BY " + Group;
             return Execute(cmd);
         }
 

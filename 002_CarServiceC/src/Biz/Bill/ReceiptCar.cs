@@ -322,15 +322,15 @@ namespace CarService.C.Biz.Bill
       // The master must be saved first so its BillID is known; that key is then copied into every
       // detail row of the copy.
       App.DB.UpdateForeignKeyColumn(oMaster.CurrentDataTable.Columns["BillID"], oMaster.BillID, dtDetailTmp);
-      ReceiptCarDetail oPayBillDetail = new ReceiptCarDetail();
+      ReceiptCarDetail oDetail = new ReceiptCarDetail();
       // Detail rows with no FaultID are dropped before saving, so blank grid lines never reach the
       // database.
       utFormat.RemoveNullRow(dtDetailTmp, "FaultID", true);
-      if (!oPayBillDetail.Save(dtDetailTmp, Trans)) throw new Exception("ไม่สามารถบันทึกรายละเอียดบิลได้");
+      if (!oDetail.Save(dtDetailTmp, Trans)) throw new Exception("ไม่สามารถบันทึกรายละเอียดบิลได้");
       // dtDetail is replaced by the saved copy only after both saves succeed; if either throws,
       // the caller's original detail table is left untouched.
       dtDetail = dtDetailTmp;
-      oPayBillDetail = null;
+      oDetail = null;
       return true;
     } // function
 
