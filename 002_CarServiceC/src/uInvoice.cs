@@ -346,14 +346,14 @@ namespace CarService.C
 
             // A bill with status 1 opens in print mode. The Save button carries the print caption,
             // which makes btnSave_Click skip saving.
-            if (m.BillStatusID == 1)
+            if (m.BillStatusID == (int)App.Setting.eBillStatus.Paid)
             {
                 SetKeyText(btnSave, "พิมพ์");
                 uFooter.cboDiscountType.Enabled = false;
                 chkPromptpay.Enabled = false;
             }
 
-            if (m.BillStatusID != 1)
+            if (m.BillStatusID != (int)App.Setting.eBillStatus.Paid)
                 btnSave.Text = App.Language.GetString("บันทึก");
             btnCancel.Text = App.Language.GetString("ปิด");
 
@@ -361,9 +361,9 @@ namespace CarService.C
             uGrid.DataSource = _bill.dtDetail;
 
             // Status 2 turns receipt printing off and status 1 turns it on.
-            if (Convert.ToInt32(cboStatus.SelectedValue) == 2)
+            if (Convert.ToInt32(cboStatus.SelectedValue) == (int)App.Setting.eBillStatus.Unpaid)
                 chkPrintReceipt.Checked = false;
-            if (Convert.ToInt32(cboStatus.SelectedValue) == 1)
+            if (Convert.ToInt32(cboStatus.SelectedValue) == (int)App.Setting.eBillStatus.Paid)
                 chkPrintReceipt.Checked = true;
 
             if (!chkPromptpay.Checked && !App.Systems.Company.IsUsedPromptPay)
@@ -430,7 +430,7 @@ namespace CarService.C
 
                 langauge l = App.Language;
 
-                if (m1.BillStatusID == 1)
+                if (m1.BillStatusID == (int)App.Setting.eBillStatus.Paid)
                 {
                     txtReceiptNo.Visible = true;
                     if (txtReceiptNo.Text == "")
@@ -442,7 +442,7 @@ namespace CarService.C
                         btnSave.Text = l.GetString("คิดเงิน");
                     else
                     {
-                        if (_bill2.oMaster.BillStatusID == 2)
+                        if (_bill2.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                             btnSave.Text = l.GetString("คิดเงิน");
                         else
                             btnSave.Text = l.GetString("บันทึก");
@@ -532,7 +532,7 @@ namespace CarService.C
                 }
 
                 // Status 1 requires a receipt number before saving.
-                if (Convert.ToInt32(cboStatus.SelectedValue) == 1 && txtReceiptNo.Text == "")
+                if (Convert.ToInt32(cboStatus.SelectedValue) == (int)App.Setting.eBillStatus.Paid && txtReceiptNo.Text == "")
                 {
                     txtReceiptNo.Focus();
                     throw new Exception(GetString("ชำระเงินแล้ว กำหนดเลขที่ใบเสร็จ ให้เรียบร้อย"));
@@ -605,7 +605,7 @@ namespace CarService.C
             m.BillStatusID = Convert.ToInt32(cboStatus.SelectedValue);
             // A receipt number is kept only when the status is 1. Any other status saves the bill
             // with an empty receipt code.
-            if (m.BillStatusID != 1)
+            if (m.BillStatusID != (int)App.Setting.eBillStatus.Paid)
                 m.BillCodeReceipt = "";
 
             // This takes the first company row marked IsSelected. CopyToDataTable throws when no
@@ -737,9 +737,9 @@ namespace CarService.C
             // When the stored status is 1 and the new status is 2, the whole previous grand total
             // (kept in the footer's Tag) is handed back as a negative amount, e.g. -1,200. When
             // both are 1, the cash difference computed above is kept.
-            if (b.oMaster.BillStatusID == 1)
+            if (b.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Paid)
             {
-                if (_bill.oMaster.BillStatusID == 2)
+                if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                 {
                     TotalPrice = -Convert.ToDecimal(uFooter.txtGrandTotal.Tag);
                 }
@@ -750,7 +750,7 @@ namespace CarService.C
             {
                 // When the stored status is not 1, moving to status 2 moves no cash. Any other new
                 // status takes the bill's full TotalPrice as money put into the drawer.
-                if (_bill.oMaster.BillStatusID == 2)
+                if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                     TotalPrice = 0;
                 else
                 {
@@ -885,7 +885,7 @@ namespace CarService.C
             {
                 // The PromptPay version of the delivery note is used only for status 2 bills
                 // outside the Standard edition, and only when the PromptPay box is checked.
-                if (m.BillStatusID == 2 && Global.Config.Edition != Global.Config.eEdition.Standard)
+                if (m.BillStatusID == (int)App.Setting.eBillStatus.Unpaid && Global.Config.Edition != Global.Config.eEdition.Standard)
                 {
                     if (chkPromptpay.Checked)
                         prt = new Bill(App.BillFileName(iDocumentSetting), iDocumentSetting, ds, _bill.payment.CardID, m.SystemID);
@@ -917,7 +917,7 @@ namespace CarService.C
                     prt.SetFormular("CustomerFooter", l.GetString("ผู้รับของ"));
                     prt.SetFormular("Customer", "ลูกค้า :");
                     prt.SetFormular("ShowNewPayment", false.ToString());
-                    if (m.BillStatusID == 2)
+                    if (m.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                     {
                         if (chkPromptpay.Checked)
                         {
@@ -953,7 +953,7 @@ namespace CarService.C
 
                     break;
                 case App.Setting.eDocument.AR_Tax:
-                    if (_bill.oMaster.BillStatusID == 2)
+                    if (_bill.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                     {
                         prt.SetFormular("EmployeeFooter", l.GetString("ผู้ส่งของ"));
                         prt.SetFormular("CustomerFooter", l.GetString("ผู้รับของ"));

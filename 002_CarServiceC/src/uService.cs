@@ -377,7 +377,7 @@ namespace CarService.C
 
             // Status 1 is the paid status. A bill loaded as paid puts the save button into print
             // mode and locks the discount type and the PromptPay choice.
-            if (oMaster.BillStatusID == 1)
+            if (oMaster.BillStatusID == (int)App.Setting.eBillStatus.Paid)
             {
                 SetKeyText(btnSave, "พิมพ์");
                 uFooter.cboDiscountType.Enabled = false;
@@ -387,7 +387,7 @@ namespace CarService.C
             uFooter.txtVatPercent.Text = oMaster.Vat.ToString();
             txtRemark.Text = oMaster.Note;
 
-            if (oMaster.BillStatusID != 1)
+            if (oMaster.BillStatusID != (int)App.Setting.eBillStatus.Paid)
                 btnSave.Text = App.Language.GetString("บันทึก");
             btnCancel.Text = App.Language.GetString("ปิด");
 
@@ -398,7 +398,7 @@ namespace CarService.C
         {
             txtBillCode.Text = App.oSystem.Document(App.Setting.eDocument.AR_Service).GetAutoCode(App.DB.GetActiveTransaction());
             // A receipt number is reserved only when the status already selected is the paid one.
-            if (Convert.ToInt32(cboStatus.SelectedValue) == 1)
+            if (Convert.ToInt32(cboStatus.SelectedValue) == (int)App.Setting.eBillStatus.Paid)
                 txtReceiptNo.Text = App.oSystem.Document(App.Setting.eDocument.AR_Receipt).GetAutoCode(App.DB.GetActiveTransaction());
             txtQuotationCode.Text = "";
             txtQuotationCode.Tag = 0;
@@ -435,7 +435,7 @@ namespace CarService.C
 
                 oMaster.BillStatusID = Convert.ToInt32(cboStatus.SelectedValue);
 
-                if (oMaster.BillStatusID == 1)
+                if (oMaster.BillStatusID == (int)App.Setting.eBillStatus.Paid)
                 {
                     txtReceiptNo.Visible = true;
                     // An auto receipt number is generated only when the field is empty, so a
@@ -446,7 +446,7 @@ namespace CarService.C
                     chkPrintReceipt.Checked = App.oSystem.Document(App.Setting.eDocument.AR_Receipt).PrintDefault;
                     if (oMaster.BillID == 0)
                         btnSave.Text = App.Language.GetString("คิดเงิน");
-                    else if(biz.oMaster.BillStatusID == 2)
+                    else if(biz.oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                         btnSave.Text = App.Language.GetString("คิดเงิน");
                     else
                         btnSave.Text = App.Language.GetString("บันทึก");
@@ -511,7 +511,7 @@ namespace CarService.C
                         if (System.Text.RegularExpressions.Regex.IsMatch(_uReceiveCar.txtKiloMeter.Text, "^[a-zA-Z ]*$"))
                             throw new Exception("กรุณาระบุเลขกิโลเมตรให้ถูกต้อง");
 
-                    if (Convert.ToInt32(cboStatus.SelectedValue) == 1 && txtReceiptNo.Text == "")
+                    if (Convert.ToInt32(cboStatus.SelectedValue) == (int)App.Setting.eBillStatus.Paid && txtReceiptNo.Text == "")
                     {
                         txtReceiptNo.Focus();
                         throw new Exception(Message_Please_Specify_Receipt_BillCode);
@@ -536,7 +536,7 @@ namespace CarService.C
                     }
                     // Receipt numbers are checked for duplicates only for paid bills, the only
                     // ones that keep a receipt code.
-                    if (Convert.ToInt32(cboStatus.SelectedValue) == 1)
+                    if (Convert.ToInt32(cboStatus.SelectedValue) == (int)App.Setting.eBillStatus.Paid)
                     {
                         obj = new DataObject.CustomerInvoiceMasters();
                         obj.drSearch["BillCodeReceipt"] = txtReceiptNo.Text;
@@ -579,7 +579,7 @@ namespace CarService.C
             oMaster.BillDueDate = dtpDueDate.Value;
             oMaster.BillStatusID = Convert.ToInt32(cboStatus.SelectedValue);
             // Only a paid bill keeps a receipt code.
-            if (oMaster.BillStatusID != 1)
+            if (oMaster.BillStatusID != (int)App.Setting.eBillStatus.Paid)
                 oMaster.BillCodeReceipt = "";
             oMaster.ReceiveDate = dtpDueDate.Value;
             _uHeaderCustomer.GetData(oMaster);
@@ -996,7 +996,7 @@ namespace CarService.C
             {
                 // The PromptPay QR is printed only on a repair bill with status 2, outside
                 // Express, with PromptPay ticked.
-                if (oMaster.BillStatusID == 2 && Config.Edition != Config.eEdition.Express)
+                if (oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid && Config.Edition != Config.eEdition.Express)
                 {
                     if (chkPromptpay.Checked)
                         prt = new PrintObject.Bill(App.BillFileName(PrintName, true), PrintName, ds, _bill.payment.CardID, oMaster.SystemID);
@@ -1018,7 +1018,7 @@ namespace CarService.C
                     prt.SetFormular("EmployeeFooter", lang.GetString("ผู้รับงาน"));
                     prt.SetFormular("CustomerFooter", lang.GetString("ลูกค้า"));
                     prt.SetFormular("Customer", "ลูกค้า :");
-                    if (oMaster.BillStatusID == 2)
+                    if (oMaster.BillStatusID == (int)App.Setting.eBillStatus.Unpaid)
                     {
                         if (chkPromptpay.Checked)
                         {
