@@ -89,7 +89,7 @@ namespace CarService.C
             // converts to true. Permission 130 overrides that only when a record for it exists.
             btnEdit.Enabled = Convert.ToBoolean(grid.Rows.Count);
             Drarivan.C.Biz.Users o = Config.ActiveUser;
-            if (o.CheckPermission(130, null).IsExist) btnEdit.Enabled = o.HasPermission(130);
+            if (o.CheckPermission((int)App.Setting.ePermission.Product_Edit, null).IsExist) btnEdit.Enabled = o.HasPermission((int)App.Setting.ePermission.Product_Edit);
             base.EnableControl(IsEnabled);
         }
         private void load()

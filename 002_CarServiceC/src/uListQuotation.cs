@@ -58,13 +58,13 @@ namespace CarService.C
             if (grid.Rows.Count > 0)
             {
                 Drarivan.C.Biz.Users user = Config.ActiveUser;
-                Drarivan.C.Global.UI.SetEnabled(btnEdit, user.HasPermission(8));
+                Drarivan.C.Global.UI.SetEnabled(btnEdit, user.HasPermission((int)App.Setting.ePermission.Bill_Edit_Quotation));
 
                 // In non-free editions, delete follows permission 1203 only when that permission
                 // is defined for the user; otherwise the row-count rule stands.
                 if (Config.Edition != Config.eEdition.Free)
-                    if (user.CheckPermission(1203, null).IsExist)
-                        btnDelete.Enabled = user.HasPermission(1203);
+                    if (user.CheckPermission((int)App.Setting.ePermission.Bill_Delete_Quotation, null).IsExist)
+                        btnDelete.Enabled = user.HasPermission((int)App.Setting.ePermission.Bill_Delete_Quotation);
             }
 
             base.EnableControl(IsEnabled);

@@ -86,15 +86,15 @@ namespace CarService.C
             if (grid.Rows.Count > 0)
             {
                 Drarivan.C.Biz.Users objUser = Config.ActiveUser;
-                Drarivan.C.Global.UI.SetEnabled(btnEdit, objUser.HasPermission(33));
+                Drarivan.C.Global.UI.SetEnabled(btnEdit, objUser.HasPermission((int)App.Setting.ePermission.Bill_Edit_ReceiptCar));
 
 
 
                 // In the Full edition, delete is tied to permission 1206 only when the user has an
                 // entry for it; otherwise the row-count value stays.
                 if (Config.Edition == Config.eEdition.Full)
-                    if (objUser.CheckPermission((object)1206, null).IsExist)
-                        btnDelete.Enabled = objUser.HasPermission(1206);
+                    if (objUser.CheckPermission((int)App.Setting.ePermission.Bill_Delete_ReceiptCar, null).IsExist)
+                        btnDelete.Enabled = objUser.HasPermission((int)App.Setting.ePermission.Bill_Delete_ReceiptCar);
             }
             base.EnableControl(IsEnabled);
         }

@@ -86,14 +86,14 @@ namespace CarService.C
             if (grid.Rows.Count > 0)
             {
                 Drarivan.C.Biz.Users user = Global.Config.ActiveUser;
-                Global.UI.SetEnabled(btnEdit, user.HasPermission(9));
+                Global.UI.SetEnabled(btnEdit, user.HasPermission((int)App.Setting.ePermission.Bill_Edit_Service));
 
                 if (Global.Config.Edition != Global.Config.eEdition.Demo)
                 {
                     // Permission 1204 overrides Delete only when that permission is defined for
                     // the user. If it is not defined, Delete stays enabled.
-                    if (user.CheckPermission(1204, null).IsExist)
-                        btnDelete.Enabled = user.HasPermission(1204);
+                    if (user.CheckPermission((int)App.Setting.ePermission.Bill_Delete_Service, null).IsExist)
+                        btnDelete.Enabled = user.HasPermission((int)App.Setting.ePermission.Bill_Delete_Service);
                 }
             }
             base.EnableControl(IsEnabled);

@@ -137,9 +137,9 @@ namespace CarService40
             Drarivan.C.Biz.Users user = Global.Config.ActiveUser;
             // A disabled button raises no Click, so a user without a permission can never open
             // that panel from this toolbar.
-            this.tbCompany.Enabled = user.HasPermission(21);
-            this.tbDocument.Enabled = user.HasPermission(22);
-            this.tbUser.Enabled = user.HasPermission(23);
+            this.tbCompany.Enabled = user.HasPermission((int)CarService.C.App.Setting.ePermission.System_Company);
+            this.tbDocument.Enabled = user.HasPermission((int)CarService.C.App.Setting.ePermission.System_Document);
+            this.tbUser.Enabled = user.HasPermission((int)CarService.C.App.Setting.ePermission.System_Permission);
         }
 
         private void TbCompany_Click(object sender, EventArgs e)
