@@ -55,11 +55,11 @@ namespace CarService.C
         {
             InitializeComponent();
             uDateRepair.UsedCheckDate = true ;
-            System.DateTime ac = System.DateTime.Now.Date;
-            uBillDate.DateStart = ac.Date.AddYears(-1);
-            uBillDate.DateEnd = ac.Date;
-            uDateRepair.DateStart = ac.Date.AddYears(-1);
-            uDateRepair.DateEnd = ac.Date;
+            System.DateTime today = System.DateTime.Now.Date;
+            uBillDate.DateStart = today.AddYears(-1);
+            uBillDate.DateEnd = today;
+            uDateRepair.DateStart = today.AddYears(-1);
+            uDateRepair.DateEnd = today;
 
             SetCaption();
         }
@@ -99,9 +99,9 @@ namespace CarService.C
         /// </summary>
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
-            System.DateTime ac = System.DateTime.Now.Date;
-            uBillDate.DateStart = ac.Date.AddYears(-1);
-            uBillDate.DateEnd = ac.Date;
+            System.DateTime today = System.DateTime.Now.Date;
+            uBillDate.DateStart = today.AddYears(-1);
+            uBillDate.DateEnd = today;
             ParentForm.DialogResult = System.Windows.Forms.DialogResult.OK;
             txtMechanic.Text = "";
         }
