@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The licence module (003) refuses a wrong key and makes the activation code from this machine.
+    // The licence module (SytaZo) refuses a wrong key and makes the activation code from this machine.
     public class LicenceTests
     {
         private static SytaZoLib NewLicence()

@@ -8,7 +8,7 @@ using Drarivan.C.Global;
 namespace CarServiceExample
 {
     /// <summary>
-    /// ทำอย่างที่โปรแกรมภายนอก (COM) ทำกับไลบรารี 001: อ่านข้อมูลบริษัทผ่าน SystemSetting แล้วหาโปรโมชันส่วนลด
+    /// ทำอย่างที่โปรแกรมภายนอก (COM) ทำกับไลบรารี CarService: อ่านข้อมูลบริษัทผ่าน SystemSetting แล้วหาโปรโมชันส่วนลด
     /// ของประเภทลูกค้าผ่าน BizObject.Customer. ฐานข้อมูลคือฐานปัจจุบันของโปรแกรม หรือไฟล์ที่ให้มา
     /// </summary>
     static class Program

@@ -1,4 +1,4 @@
-// Stands in for the LINE Messaging API push endpoint (POST /v2/bot/message/push) that 002
+// Stands in for the LINE Messaging API push endpoint (POST /v2/bot/message/push) that CarService.C's
 // Utility/Network.cs posts to. It listens on http://127.0.0.1:<port>/ only, takes a push only with
 // "Authorization: Bearer <token>" for one of the tokens it was given and a JSON body
 // {"to": "<user id>", "messages": [{"type": "text", "text": "..."}, ...]}, and appends each message

@@ -1,5 +1,5 @@
 // Stands in for System.Management (WMI), a Windows service that does not exist here. Only what the
-// licence module (003) asks of it: ManagementObjectSearcher over Win32_BaseBoard, Win32_Processor and
+// licence module (SytaZo) asks of it: ManagementObjectSearcher over Win32_BaseBoard, Win32_Processor and
 // Win32_DiskDrive, answered from this machine's own identifiers (/sys/class/dmi/id or the device
 // tree, /proc/cpuinfo, /sys/block), so that the licence hardware hash is this machine's.
 using System;

@@ -1,5 +1,5 @@
 // Stands in for System.Data.OleDb's OleDbCommand, OleDbParameter and OleDbType, which Mono leaves
-// unimplemented (their constructors and finalizers throw). The 001 library fills these with a command's
+// unimplemented (their constructors and finalizers throw). The CarService library fills these with a command's
 // text and parameters; its mdMain copies them into a command of the program's data layer, which runs it
 // on the database stand-in.
 using System.Collections.Generic;

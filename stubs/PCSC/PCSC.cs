@@ -1,5 +1,5 @@
 // Stands in for the PC/SC smart-card library (namespaces PCSC and PCSC.Iso7816) that the Thai ID card
-// reader (002 IDCard/ThaiIDCard.cs) calls. It serves one reader, "Stand-in ID card reader 0". Its card
+// reader (CarService.C's IDCard/ThaiIDCard.cs) calls. It serves one reader, "Stand-in ID card reader 0". Its card
 // is a plain text file named by the environment variable THAI_IDCARD_FILE: one APDU exchange a line,
 // the command and the card's response in hex separated by a space (spaces inside are not allowed),
 // e.g. "00A4040008A000000054480001 9000"; blank lines and lines starting with # are skipped. While

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using Stubs.OleDb;
 
-// ชื่อรุ่นเก่าที่ไลบรารี 001 ใช้ ส่งงานต่อให้คลาสรุ่นใหม่ (Drarivan.C.*). Transaction ส่งแบบ object
+// ชื่อรุ่นเก่าที่ไลบรารี CarService ใช้ ส่งงานต่อให้คลาสรุ่นใหม่ (Drarivan.C.*). Transaction ส่งแบบ object
 namespace Drarivan
 {
     public static partial class mdConfig

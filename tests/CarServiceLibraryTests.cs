@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    // The 001 library's BizObject.Customer finds a customer type's discount promotion for a product.
-    public class Lib001Tests
+    // The CarService library's BizObject.Customer finds a customer type's discount promotion for a product.
+    public class CarServiceLibraryTests
     {
         [Fact]
         public void DiscountPromotionOfCustomerTypeAndProductIsFoundFromItsOrderQuantity()
