@@ -284,7 +284,7 @@ namespace CarService.C.Biz.Bill
                         ods.ServiceName = drTemp["ServiceName"].ToString();
                         ods.Price = Convert.ToDecimal(drTemp["Price"] is System.DBNull ? 0 : drTemp["Price"]);
                         ods.CurrentDataRow["Quantity"] = drTemp["Quantity"];
-                        DecTotalPrice += Convert.ToDecimal(drTemp["Price"] is System.DBNull ? 0 : drTemp["Price"]) * Convert.ToDecimal(drTemp["Quantity"] is System.DBNull ? 0 : drTemp["Quantity"]);
+                        DecTotalPrice += ods.Price * Convert.ToDecimal(drTemp["Quantity"] is System.DBNull ? 0 : drTemp["Quantity"]);
                         // Each filled row is added to the table and a new blank row is started, so
                         // the last NewRow stays detached and is not saved.
                         ods.CurrentDataTable.Rows.Add(ods.CurrentDataRow);
