@@ -285,7 +285,7 @@ namespace CarService.C
 
             // The transaction opened here is committed in bw_Completed after the refresh search
             // ends, not in this method, so the delete and the reload finish under one active
-            // transaction.
+            // transaction. A failed delete is rolled back in the catch.
             App.DB.BeginTransaction();
             try
             {
@@ -305,6 +305,7 @@ namespace CarService.C
             }
             catch (Exception ex)
             {
+                App.DB.RollbackTransaction();
                 Drarivan.C.Global.UI.MessageBox.Warning.Show(ex.Message);
             }
 

@@ -248,6 +248,8 @@ namespace CarService.C
             }
             catch (Exception ex)
             {
+                App.DB.RollbackTransaction(Drarivan.C.Global.Config.eDBType.Service);
+                dtCustomerTypes.RejectChanges();
                 MessageBox.Show(ex.Message, Drarivan.C.Global.Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

@@ -135,7 +135,7 @@ namespace CarService.C
             if (row.Index < 0) return;
             if (!ValidateData(row)) return;
 
-            // The transaction is committed in bw_Completed after the refresh search.
+            // The transaction is committed in bw_Completed after the refresh search, or rolled back on failure.
             App.DB.BeginTransaction();
             try
             {
@@ -146,6 +146,7 @@ namespace CarService.C
             }
             catch (Exception ex)
             {
+                App.DB.RollbackTransaction();
                 MessageBox.Show(ex.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             btnSearch_Click(null, null);

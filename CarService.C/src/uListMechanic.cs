@@ -245,7 +245,8 @@ namespace CarService.C
             DataGridViewRow cr = (DataGridViewRow)grid.CurrentRow;
             if (cr.Index < 0) return;
             if (!ValidateData(cr)) return;
-            // The transaction stays open past this method and is committed in bw_Completed.
+            // The transaction stays open past this method and is committed in bw_Completed, unless
+            // the delete fails and the catch rolls it back.
             App.DB.BeginTransaction(Config.eDBType.Main);
             try
             {
@@ -259,10 +260,11 @@ namespace CarService.C
             }
             catch(Exception ex)
             {
+                App.DB.RollbackTransaction(Config.eDBType.Main);
                 MessageBox.Show(ex.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             // This refresh runs whether or not the delete succeeded, and its completion handler
-            // commits the open Main transaction.
+            // commits the Main transaction still open.
             btnSearch_Click(null, null);
         }
 

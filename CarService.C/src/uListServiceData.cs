@@ -247,8 +247,8 @@ namespace CarService.C
 			if (!ValidateData(row)) return;
 
 			// The transaction opened here is committed in bw_Completed after the refresh search
-			// ends, not in this method. The search runs even when the save throws, and that is
-			// what ends the transaction.
+			// ends, not in this method. The search runs even when the save throws; the catch
+			// has then rolled the transaction back.
 			App.DB.BeginTransaction();
 			try
 			{
@@ -266,6 +266,7 @@ namespace CarService.C
 			}
             catch (Exception ex)
 			{
+				App.DB.RollbackTransaction();
 				MessageBox.Show(ex.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 			this.btnSearch_Click(null, null);

@@ -252,6 +252,7 @@ namespace CarService.C
             }
             catch (Exception ex)
             {
+                App.DB.RollbackTransaction();
                 MessageBox.Show(ex.Message, Config.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
