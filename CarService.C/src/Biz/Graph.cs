@@ -152,13 +152,17 @@ namespace CarService.C.Biz
                     int year = Convert.ToInt32(DateEnd);
                     // Unlike IncomeOutCome, the year here is used as given, with no -543. The end
                     // date 12/31 runs to the end of that day.
-                    Where.Append(Concat).Append("BillDate Between '" + year + "/1/1' AND '" + year + "/12/31 23:59:59:000'");
+                    if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.MSSql)
+                        Where.Append(Concat).Append("BillDate Between '" + year + "/1/1' AND '" + year + "/12/31 23:59:59:000'");
+                    else Where.Append(Concat).Append("BillDate Between #1/1/" + year + "# AND #12/31/" + year + " 11:59:59 PM#");
                     Concat = " AND ";
                 }
                 else
                 {
                     DateTime startDate = DateTime.Now.AddYears(-1).AddMonths(1);
-                    Where.Append(Concat).Append("BillDate Between '" + startDate.Year + "/" + startDate.Month + "/" + startDate.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:000'");
+                    if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.MSSql)
+                        Where.Append(Concat).Append("BillDate Between '" + startDate.Year + "/" + startDate.Month + "/" + startDate.Day + "' AND '" + DateTime.Now.Year + "/" + DateTime.Now.Month + "/" + DateTime.Now.Day + " 23:59:59:000'");
+                    else Where.Append(Concat).Append("BillDate Between #" + startDate.Month + "/" + startDate.Day + "/" + startDate.Year + "# AND #" + DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year + " 11:59:59 PM#");
                     Concat = " AND ";
                 }
             }
@@ -176,11 +180,20 @@ namespace CarService.C.Biz
             string strProduct = "ProductCode, ProductName, UnitName";
             string strOrderBy = strMonth + ", " + strYear + ", " + strProduct;
             string strMonthYear = "CAST(" + strMonth + " AS NVARCHAR) + '/' + CAST(" + strYear + " AS NVARCHAR)";
-            string cmdtxt = "SELECT " + strMonth + " AS Month, " + strYear + " AS Year, " + strMonthYear + " AS Month_Year, " + strProduct + ", SUM(Quantity) AS Amount, " +
+            string strSort = "Year, Month";
+            if (Drarivan.C.Global.Config.DatabaseType == Drarivan.C.Global.Config.eDBType.MSAcccess)
+            {
+                strMonth = "DATEPART('m', BillDate)";
+                strYear = "CSTR(DATEPART('yyyy', BillDate))";
+                strMonthYear = "CSTR(" + strMonth + ") + '/' + " + strYear;
+                strOrderBy = strMonth + ", " + strYear + ", " + strProduct;
+                strSort = strYear + ", " + strMonth;
+            }
+            string cmdtxt = "SELECT " + strMonth + " AS [Month], " + strYear + " AS [Year], " + strMonthYear + " AS Month_Year, " + strProduct + ", SUM(Quantity) AS Amount, " +
                                     "SUM((Price - DiscountPrice) * Quantity) AS Total " +
                                 "FROM (" + InvoiceDetail + " UNION ALL " + ServiceDetail +
                                 ") AS qryDetail " +
-                                "GROUP BY " + strOrderBy + " ORDER BY Year, Month ";
+                                "GROUP BY " + strOrderBy + " ORDER BY " + strSort + " ";
             cmd.CommandText = cmdtxt;
             return Execute(cmd);
         }
