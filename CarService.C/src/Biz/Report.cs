@@ -1252,6 +1252,8 @@ namespace CarService.C.Biz
                 qryWhereDisplay = qryWhereDisplay.Replace("CalcKilometers", KM);
                 qryWhereReport = qryWhereDisplay;
             }
+            _WhereServiceSummaryWithValue = qryWhereReport.ToString();
+            this.cmd = cmd;
 
 
             string qryDetails = @"SELECT  ServiceMasters.ServiceMasterID, (ServiceDetails.ServiceName) AS Name, ServiceDetails.Quantity, ('-') AS UnitName , 1 as GroupType,'" +
