@@ -299,7 +299,7 @@ namespace CarService.C
             if (row.Index < 0) return;
             if (!ValidateData()) return;
             // This transaction stays open past this method. Bw_RunWorkerCompleted commits it after
-            // the refresh that line 292 starts. Only the catch below rolls it back.
+            // the refresh that the end of this method starts. Only the catch below rolls it back.
             App.DB.BeginTransaction();
             try
             {
